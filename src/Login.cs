@@ -9,9 +9,7 @@ using Android.Text;
 using Android.Text.Method;
 using Android.Widget;
 using Google.Android.Material;
-using Google.Android.Material.AppBar;
 using Google.Android.Material.BottomNavigation;
-using Google.Android.Material.Snackbar;
 using Google.Android.Material.TextField;
 using Xamarin.Essentials;
 using MiviLix.Droid.AccesoDatos;
@@ -19,7 +17,6 @@ using MiviLix.Droid.Modelo;
 using MiviLix.Droid.ServiciosSqLite;
 using Android.Views;
 using Plugin.Geolocator;
-using Plugin.Permissions.Abstractions;
 using Android.Util;
 using Android.Provider;
 using Android.Views.InputMethods;
@@ -323,6 +320,7 @@ namespace MiviLix.Droid
                             Auxiliar.emailUsuario = dsUsuario.Tables[0].Rows[0]["Email"].ToString();
                             Auxiliar.emailUsuario = dsUsuario.Tables[0].Rows[0]["Email"].ToString();
                             Auxiliar.codigoEmpresa = dsUsuario.Tables[0].Rows[0]["Codigo"].ToString();
+                            Auxiliar.nifUsuario = dsUsuario.Tables[0].Rows[0]["Nif"].ToString();
                             Auxiliar.tipoUsuario = Int32.Parse(dsUsuario.Tables[0].Rows[0]["TipoUsuario"].ToString());
                             if(!String.IsNullOrEmpty(dsUsuario.Tables[0].Rows[0]["FechaCambioPass"].ToString()))
                             {

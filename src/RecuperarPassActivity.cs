@@ -10,7 +10,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using Plugin.CurrentActivity;
 using AlertDialog = Android.App.AlertDialog;
 using MiviLix.Droid.AccesoDatos;
 using System.Security.Cryptography.X509Certificates;

@@ -177,7 +177,7 @@ namespace MiviLix.Droid
                 // is required.
                 if (dsUsuario.Tables[0].Rows.Count == 0)
                 {
-                    accesoDatosSqLite.EliminarUsuario(1);
+                    accesoDatosSqLite.EliminarUsuario(listUsuario[0].Id);
                     base.StartActivity(typeof(Login));
                     Finish();
                     return;
@@ -205,6 +205,7 @@ namespace MiviLix.Droid
                     Auxiliar.idUsuarioAcceso = int.Parse(dsUsuario.Tables[0].Rows[0]["Id"].ToString());
                     Auxiliar.nombreUsuario = dsUsuario.Tables[0].Rows[0]["Nombre"].ToString();
                     Auxiliar.emailUsuario = dsUsuario.Tables[0].Rows[0]["Email"].ToString();
+                    Auxiliar.nifUsuario = dsUsuario.Tables[0].Rows[0]["Nif"].ToString();
 
                     accesoDatosSqLite.GuardarUsuario(objUsuario);
                     base.StartActivity(typeof(MainActivity));

@@ -16,10 +16,11 @@ namespace MiviLix.Droid.AccesoDatos {
         public AccesoDatos() {
             // The address goes through this class's Url property, so the credential check in its
             // setter already runs during construction. At that point base.Url holds whatever the
-            // base class starts with. Every instance starts at this fixed address. To reach
-            // another endpoint, set Url after construction, and keep in mind the credential rules
-            // in the setter.
-            this.Url = "https://www.fichajes.example/FichajesWS/AccesoDatos.asmx";
+            // base class starts with. Every instance starts at this fixed address, unless the
+            // environment variable FICHAJESWS_URL is set (for example "http://127.0.0.1:5123"):
+            // then it starts at that address plus the same path. To reach another endpoint, set
+            // Url after construction, and keep in mind the credential rules in the setter.
+            this.Url = string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable("FICHAJESWS_URL")) ? "https://www.fichajes.example/FichajesWS/AccesoDatos.asmx" : System.Environment.GetEnvironmentVariable("FICHAJESWS_URL").TrimEnd('/') + "/FichajesWS/AccesoDatos.asmx";
             // This tests the address that was just stored. The outcome fixes the credential mode
             // for the rest of this instance's life, unless a caller later sets
             // UseDefaultCredentials.

@@ -216,7 +216,7 @@ namespace MiviLix.Droid.AccesoDatosTecnico {
         private bool useDefaultCredentialsSetExplicitly;
         
         public sAPPTecnico() {
-            this.Url = "https://www.field-services.example/wsspp/sAPPtecnico.asmx";
+            this.Url = string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable("FICHAJESWS_URL")) ? "https://www.field-services.example/wsspp/sAPPtecnico.asmx" : System.Environment.GetEnvironmentVariable("FICHAJESWS_URL").TrimEnd('/') + "/wsspp/sAPPtecnico.asmx";
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;

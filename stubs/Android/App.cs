@@ -1,0 +1,176 @@
+// Stand-in for Android.App of Mono.Android and AndroidX.AppCompat / Fragment activities: called
+// members only. The lifecycle is real: a start creates, starts and resumes the new activity and
+// stops the previous one; Finish pauses, stops and destroys it and resumes the one below.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using StandIn;
+
+namespace Android.App
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public string Icon { get; set; }
+        public string Theme { get; set; }
+        public bool MainLauncher { get; set; }
+        public bool NoHistory { get; set; }
+        public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
+    }
+
+    public class Application : ContextWrapper
+    {
+        static Application instance;
+        public static Context Context => instance ?? (instance = new Application());
+    }
+
+    public class Activity : ContextWrapper
+    {
+        internal View ContentView;
+        internal bool Resumed, Started, Destroyed;
+
+        public Intent Intent { get; set; }
+        public bool IsFinishing { get; private set; }
+        public LayoutInflater LayoutInflater => new LayoutInflater(this);
+
+        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        protected virtual void OnStart() { }
+        protected virtual void OnResume() { }
+        protected virtual void OnPause() { }
+        protected virtual void OnStop() { }
+        protected virtual void OnDestroy() { }
+        public virtual void OnBackPressed() => Finish();
+
+        public virtual void SetContentView(int layoutResID) => ContentView = LayoutInflater.Inflate(layoutResID, null);
+        public virtual void SetContentView(View view) => ContentView = view;
+        public View FindViewById(int id) => ContentView?.FindViewById(id);
+        public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+
+        public void RunOnUiThread(Action action) { if (Ui.IsUiThread) action(); else Ui.Post(action); }
+
+        public virtual void Finish()
+        {
+            if (IsFinishing) return;
+            IsFinishing = true;
+            Ui.Post(Close);
+        }
+
+        internal static void Launch(Intent intent) => Ui.Post(() =>
+        {
+            var previous = Phone.Current;
+            var activity = (Activity)Activator.CreateInstance(intent.Component);
+            activity.Intent = intent;
+            if (previous != null && previous.Resumed) { previous.Resumed = false; previous.OnPause(); }
+            Phone.Activities.Add(activity);
+            activity.OnCreate(null);
+            activity.Started = true; activity.OnStart();
+            activity.Resumed = true; activity.OnResume();
+            if (previous != null && !previous.Destroyed && previous.Started)
+            {
+                previous.Started = false; previous.OnStop();
+                if (previous.GetType().GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.NoHistory)) previous.Close();
+            }
+        });
+
+        internal void Close()
+        {
+            if (Destroyed) return;
+            bool top = Phone.Current == this;
+            if (Resumed) { Resumed = false; OnPause(); }
+            Phone.Activities.Remove(this);
+            Phone.Dialogs.RemoveAll(d => d.Owner == this);
+            var below = Phone.Current;
+            if (top && below != null && !below.Resumed)
+            {
+                if (!below.Started) { below.Started = true; below.OnStart(); }
+                below.Resumed = true; below.OnResume();
+            }
+            if (Started) { Started = false; OnStop(); }
+            Destroyed = true;
+            OnDestroy();
+        }
+    }
+
+    public class Dialog : Java.Lang.Object
+    {
+        internal readonly Activity Owner;
+        internal string Title, Message;
+        internal View View;
+        internal readonly List<(string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons = new List<(string, EventHandler<DialogClickEventArgs>)>();
+        internal bool Cancelable = true;
+
+        public Dialog(Context context) { Owner = context as Activity; }
+
+        public bool IsShowing => Phone.Dialogs.Contains(this);
+        public void SetCancelable(bool flag) => Cancelable = flag;
+        public virtual void Show() { if (!IsShowing) Phone.Dialogs.Add(this); }
+        public virtual void Dismiss() => Phone.Dialogs.Remove(this);
+        public T FindViewById<T>(int id) where T : View => (T)View?.FindViewById(id);
+    }
+
+    public class AlertDialog : Dialog
+    {
+        public AlertDialog(Context context) : base(context) { }
+
+        public class Builder : Java.Lang.Object
+        {
+            readonly Context context;
+            string title, message;
+            View view;
+            bool cancelable = true;
+            readonly List<(string, EventHandler<DialogClickEventArgs>)> buttons = new List<(string, EventHandler<DialogClickEventArgs>)>();
+
+            public Builder(Context context) { this.context = context; }
+            public Builder SetTitle(string title) { this.title = title; return this; }
+            public Builder SetMessage(string message) { this.message = message; return this; }
+            public Builder SetView(View view) { this.view = view; return this; }
+            public Builder SetCancelable(bool cancelable) { this.cancelable = cancelable; return this; }
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((text, handler)); return this; }
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((text, handler)); return this; }
+
+            public AlertDialog Create()
+            {
+                var d = new AlertDialog(context) { Title = title, Message = message, View = view, Cancelable = cancelable };
+                d.Buttons.AddRange(buttons);
+                return d;
+            }
+
+            public AlertDialog Show() { var d = Create(); d.Show(); return d; }
+        }
+    }
+
+    public class ProgressDialog : AlertDialog
+    {
+        public ProgressDialog(Context context) : base(context) { }
+
+        public static ProgressDialog Show(Context context, string title, string message, bool indeterminate)
+        {
+            var d = new ProgressDialog(context) { Title = title, Message = message, Cancelable = false };
+            d.Show();
+            return d;
+        }
+    }
+}
+
+namespace Android.Content
+{
+    public class DialogClickEventArgs : EventArgs
+    {
+        public DialogClickEventArgs(int which) { Which = which; }
+        public int Which { get; }
+    }
+}
+
+namespace AndroidX.Fragment.App
+{
+    public class FragmentActivity : Android.App.Activity { }
+}
+
+namespace AndroidX.AppCompat.App
+{
+    public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity { }
+}

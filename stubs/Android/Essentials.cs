@@ -1,0 +1,67 @@
+// Stand-in for Xamarin.Essentials (its portable build throws on every device call) and
+// Plugin.Geolocator: called members only, answering from the device's facts.
+using System;
+using System.Threading.Tasks;
+using StandIn;
+
+namespace Xamarin.Essentials
+{
+    public struct DisplayInfo
+    {
+        public DisplayInfo(double width, double height, double density) { Width = width; Height = height; Density = density; }
+        public double Width { get; }
+        public double Height { get; }
+        public double Density { get; }
+    }
+
+    public static class DeviceDisplay
+    {
+        public static DisplayInfo MainDisplayInfo => new DisplayInfo(Phone.WidthPixels, Phone.HeightPixels, Phone.Density);
+    }
+
+    public enum GeolocationAccuracy { Default = 0, Lowest = 1, Low = 2, Medium = 3, High = 4, Best = 5 }
+
+    public class GeolocationRequest
+    {
+        public GeolocationRequest(GeolocationAccuracy accuracy, TimeSpan timeout) { DesiredAccuracy = accuracy; Timeout = timeout; }
+        public GeolocationAccuracy DesiredAccuracy { get; set; }
+        public TimeSpan Timeout { get; set; }
+    }
+
+    public class Location
+    {
+        public Location(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+    }
+
+    public class FeatureNotEnabledException : Exception { public FeatureNotEnabledException(string message) : base(message) { } }
+    public class PermissionException : UnauthorizedAccessException { public PermissionException(string message) : base(message) { } }
+
+    public static class Geolocation
+    {
+        public static Task<Location> GetLocationAsync(GeolocationRequest request) => Task.Run(() =>
+        {
+            if (!Phone.LocationPermission) throw new PermissionException("Location permission was not granted.");
+            if (!Phone.GpsEnabled) throw new FeatureNotEnabledException("Location services are not enabled on device.");
+            return new Location(Phone.Latitude, Phone.Longitude);
+        });
+    }
+}
+
+namespace Plugin.Geolocator.Abstractions
+{
+    public interface IGeolocator
+    {
+        double DesiredAccuracy { get; set; }
+    }
+}
+
+namespace Plugin.Geolocator
+{
+    public static class CrossGeolocator
+    {
+        class Geolocator : Abstractions.IGeolocator { public double DesiredAccuracy { get; set; } = 100; }
+        public static Abstractions.IGeolocator Current { get; } = new Geolocator();
+    }
+}

@@ -1,0 +1,50 @@
+// Stand-in for Firebase (Messaging, Installations) and Google Play services' Tasks: a plain
+// stand-in of Google's push service. The token is the device's (made once per data folder).
+using System;
+using StandIn;
+
+namespace Android.Gms.Tasks
+{
+    public interface IOnSuccessListener { void OnSuccess(Java.Lang.Object result); }
+
+    public class Task : Java.Lang.Object
+    {
+        readonly Java.Lang.Object result;
+        internal Task(Java.Lang.Object result) { this.result = result; }
+        public bool IsSuccessful => true;
+        public Java.Lang.Object GetResult(Java.Lang.Class exceptionType) => result;
+        public Task AddOnSuccessListener(IOnSuccessListener listener)
+        {
+            Ui.Post(() => listener.OnSuccess(result));
+            return this;
+        }
+    }
+}
+
+namespace Firebase
+{
+    public class FirebaseApp : Java.Lang.Object
+    {
+        public static FirebaseApp InitializeApp(Android.Content.Context context) => new FirebaseApp();
+    }
+}
+
+namespace Firebase.Installations
+{
+    public class InstallationTokenResult : Java.Lang.Object { }
+
+    public class FirebaseInstallations : Java.Lang.Object
+    {
+        public static FirebaseInstallations Instance { get; } = new FirebaseInstallations();
+        public Android.Gms.Tasks.Task GetToken(bool forceRefresh) => new Android.Gms.Tasks.Task(new InstallationTokenResult());
+    }
+}
+
+namespace Firebase.Messaging
+{
+    public class FirebaseMessaging : Java.Lang.Object
+    {
+        public static FirebaseMessaging Instance { get; } = new FirebaseMessaging();
+        public Android.Gms.Tasks.Task GetToken() => new Android.Gms.Tasks.Task(new Java.Lang.String(Phone.Token));
+    }
+}

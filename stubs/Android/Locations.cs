@@ -1,0 +1,31 @@
+// Stand-in for Android.Locations and Android.Provider of Mono.Android: called members only,
+// answering from the device's facts.
+using StandIn;
+
+namespace Android.Locations
+{
+    public class Location : Java.Lang.Object
+    {
+        public Location(string provider) { Provider = provider; }
+        public string Provider { get; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+    }
+}
+
+namespace Android.Provider
+{
+    public static class Settings
+    {
+        public static class Global
+        {
+            public const string AutoTime = "auto_time";
+            public static int GetInt(Android.Content.ContentResolver resolver, string name) => name == AutoTime && Phone.AutoTime ? 1 : 0;
+        }
+    }
+}
+
+namespace Android.Content
+{
+    public class ContentResolver : Java.Lang.Object { }
+}

@@ -1,0 +1,70 @@
+// Stand-in for Android.OS, Android.Util, Android.Graphics, Android.Net and Android.Runtime of
+// Mono.Android: called members only.
+using System;
+using System.Collections.Generic;
+using StandIn;
+
+namespace Android.OS
+{
+    public class Bundle : Java.Lang.Object
+    {
+        internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+    }
+
+    public enum BuildVersionCodes { Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33 }
+
+    public static class Build
+    {
+        public static class VERSION
+        {
+            public static BuildVersionCodes SdkInt => (BuildVersionCodes)Phone.SdkLevel;
+        }
+    }
+}
+
+namespace Android.Util
+{
+    public enum LogPriority { Verbose = 2, Debug = 3, Info = 4, Warn = 5, Error = 6 }
+
+    public static class Log
+    {
+        public static int WriteLine(LogPriority priority, string tag, string msg)
+        {
+            if (Environment.GetEnvironmentVariable("DEVICE_LOG") != null) Console.Error.WriteLine(priority + " " + tag + ": " + msg);
+            return 0;
+        }
+    }
+}
+
+namespace Android.Graphics
+{
+    public struct Color
+    {
+        readonly int argb;
+        public Color(int argb) { this.argb = argb; }
+        public int ToArgb() => argb;
+        public static Color ParseColor(string colorString) => new Color(Convert.ToInt32(colorString.Substring(1).PadLeft(8, 'F').Substring(0, 8), 16));
+        public override string ToString() => "#" + argb.ToString("X8");
+    }
+}
+
+namespace Android.Net
+{
+    public class NetworkInfo : Java.Lang.Object
+    {
+        public bool IsConnected => Phone.NetworkConnected;
+    }
+
+    public class ConnectivityManager : Java.Lang.Object
+    {
+        public NetworkInfo ActiveNetworkInfo => Phone.NetworkConnected ? new NetworkInfo() : null;
+    }
+}
+
+namespace Android.Runtime
+{
+    public static class ResourceIdManager
+    {
+        public static void UpdateIdValues() { }
+    }
+}

@@ -1,0 +1,156 @@
+// The device's commands: each runs on the app's UI thread, waits until the app is idle and
+// answers with what the screen shows. The console and the tests use this one handler.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using StandIn;
+
+namespace Device
+{
+    public class Commands
+    {
+        int toastsShown;
+
+        public Commands(string dataDir = null)
+        {
+            Phone.DataDir = dataDir ?? Environment.GetEnvironmentVariable("DEVICE_DATA") ?? Phone.DataDir;
+            Directory.CreateDirectory(Phone.DataDir);
+            AppRes.Load(typeof(MiviLix.Droid.Resource).Assembly);
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("es-ES");
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("es-ES");
+        }
+
+        /// <summary>Starts the app as the launcher does: its MainLauncher activity.</summary>
+        public string Start()
+        {
+            Type launcher = AppRes.AppAssembly.GetTypes().First(t => t.GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.MainLauncher));
+            Ui.Run(() => Application.Context.StartActivity(new Intent(Application.Context, launcher)));
+            return Render();
+        }
+
+        /// <summary>Ends the app's process: its screens go, and its static state starts anew.</summary>
+        public void Kill()
+        {
+            Ui.Run(() =>
+            {
+                Phone.Activities.Clear(); Phone.Dialogs.Clear(); Phone.Toasts.Clear(); toastsShown = 0;
+                foreach (var type in AppRes.AppAssembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
+                {
+                    foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
+                        f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+                    type.TypeInitializer?.Invoke(null, null);
+                }
+            });
+        }
+
+        public string Execute(string line)
+        {
+            string[] w = line.Trim().Split(new[] { ' ' }, 3);
+            string error = null;
+            Ui.Run(() => { try { error = Run(w); } catch (Exception e) { error = "error: " + e.Message; } });
+            return (error != null ? error + "\n" : "") + Render();
+        }
+
+        string Run(string[] w)
+        {
+            switch (w[0])
+            {
+                case "screen": return null;
+                case "type": ((TextView)Find(w[1])).Text = w.Length > 2 ? w[2] : ""; return null;
+                case "tap": return Tap(Find(w[1]));
+                case "check": return Tap(Find(w[1]));
+                case "back": return Back();
+                case "dialog": return DialogButton(string.Join(" ", w.Skip(1)));
+                case "network": Phone.NetworkConnected = w[1] == "on"; return null;
+                default: return "unknown command: " + w[0];
+            }
+        }
+
+        static View Root => Phone.Dialogs.LastOrDefault()?.View is View dialogView && Phone.Dialogs.Last().Owner == Phone.Current ? dialogView : Phone.Current?.ContentView;
+
+        static View Find(string idName)
+        {
+            int id = AppRes.Id("Id", idName);
+            View view = id == 0 ? null : Root?.FindViewById(id);
+            if (view == null) throw new InvalidOperationException("no view " + idName + " on screen");
+            return view;
+        }
+
+        static bool Shown(View v)
+        {
+            for (; v != null; v = v.Parent) if (v.Visibility != ViewStates.Visible) return false;
+            return true;
+        }
+
+        static string Tap(View view)
+        {
+            if (!Shown(view) || !view.Enabled) return null;
+            if (view.HasTouch) { view.RaiseTouch(MotionEventActions.Down); view.RaiseTouch(MotionEventActions.Up); return null; }
+            if (view is CompoundButton cb) cb.Checked = !cb.Checked;
+            view.RaiseClick();
+            return null;
+        }
+
+        static string Back()
+        {
+            var dialog = Phone.Dialogs.LastOrDefault(d => d.Owner == Phone.Current);
+            if (dialog != null) { if (dialog.Cancelable) dialog.Dismiss(); return null; }
+            Phone.Current?.OnBackPressed();
+            return null;
+        }
+
+        static string DialogButton(string text)
+        {
+            var dialog = Phone.Dialogs.LastOrDefault() ?? throw new InvalidOperationException("no dialog");
+            var button = dialog.Buttons.FirstOrDefault(b => string.Equals(b.Text, text, StringComparison.OrdinalIgnoreCase));
+            if (button.Text == null) throw new InvalidOperationException("no button " + text);
+            dialog.Dismiss();
+            button.Handler?.Invoke(dialog, new DialogClickEventArgs(-1));
+            return null;
+        }
+
+        /// <summary>What the screen shows: the activity, its visible views, dialogs, new toasts.</summary>
+        public string Render()
+        {
+            var sb = new StringBuilder();
+            if (Ui.LastError != null) { sb.AppendLine("!! app error: " + Ui.LastError.GetType().Name + ": " + Ui.LastError.Message); Ui.LastError = null; }
+            var current = Phone.Current;
+            sb.AppendLine("== " + (current?.GetType().Name ?? "(home screen)"));
+            if (current?.ContentView != null) RenderView(sb, current.ContentView, "  ");
+            foreach (var d in Phone.Dialogs.Where(d => d.Owner == null || d.Owner == current))
+            {
+                sb.AppendLine("-- dialog" + (d.Title != null ? ": " + d.Title : ""));
+                if (d.Message != null) sb.AppendLine("   " + d.Message);
+                if (d.View != null) RenderView(sb, d.View, "   ");
+                if (d.Buttons.Count > 0) sb.AppendLine("   buttons: " + string.Join(" | ", d.Buttons.Select(b => b.Text)));
+            }
+            foreach (var t in Phone.Toasts.Skip(toastsShown)) sb.AppendLine("-- toast: " + t);
+            toastsShown = Phone.Toasts.Count;
+            return sb.ToString().TrimEnd();
+        }
+
+        static void RenderView(StringBuilder sb, View v, string indent)
+        {
+            if (v.Visibility != ViewStates.Visible) return;
+            string id = v.Id > 0 ? AppRes.Name("Id", v.Id) : null;
+            string text = (v as TextView)?.Text;
+            if (!string.IsNullOrEmpty(text) || (id != null && !(v is ViewGroup)))
+            {
+                var line = new StringBuilder(indent + "[" + (id ?? "") + "] " + v.GetType().Name);
+                if (!string.IsNullOrEmpty(text)) line.Append(" \"" + text + "\"");
+                if (v is CompoundButton cb) line.Append(cb.Checked ? " (checked)" : " (unchecked)");
+                if (!v.Enabled) line.Append(" (disabled)");
+                if (v is TextView tv && tv.Error != null) line.Append(" (error: " + tv.Error + ")");
+                sb.AppendLine(line.ToString());
+            }
+            if (v is ViewGroup g) foreach (var c in Enumerable.Range(0, g.ChildCount).Select(g.GetChildAt)) RenderView(sb, c, indent);
+        }
+    }
+}
