@@ -1,6 +1,9 @@
 using Android.App;
 using Android.OS;
+using Android.Views;
 using AndroidX.AppCompat.App;
+using Google.Android.Material.BottomNavigation;
+using Google.Android.Material.Navigation;
 
 namespace MiviLix.Droid
 {
@@ -11,10 +14,32 @@ namespace MiviLix.Droid
     [Activity(Label = "MiviLix", Theme = "@style/MainTheme", MainLauncher = false, ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class MainActivity : AppCompatActivity
     {
+        private BottomNavigationView bottomNavigation;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_main);
+            SetSupportActionBar(FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.toolbar));
+
+            bottomNavigation = FindViewById<BottomNavigationView>(Resource.Id.bottom_navigation);
+            bottomNavigation.NavigationItemSelected += BottomNavigation_NavigationItemSelected;
+            bottomNavigation.SelectedItemId = Resource.Id.page_MisDatos;
+        }
+
+        private void BottomNavigation_NavigationItemSelected(object sender, NavigationBarView.ItemSelectedEventArgs e)
+        {
+            switch (e.Item.ItemId)
+            {
+                case Resource.Id.page_MisDatos:
+                    mostrarFragmento(MisDatosActivity.NewInstance());
+                    break;
+            }
+        }
+
+        private void mostrarFragmento(AndroidX.Fragment.App.Fragment fragmento)
+        {
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.frame_layout, fragmento).Commit();
         }
     }
 }

@@ -44,6 +44,32 @@ namespace Android.App
         protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
         public virtual void OnBackPressed() => Finish();
+        public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+        public virtual MenuInflater MenuInflater => new MenuInflater(this);
+
+        internal IMenu OptionsMenu;
+        internal virtual IEnumerable<AndroidX.Fragment.App.Fragment> MenuFragments => Enumerable.Empty<AndroidX.Fragment.App.Fragment>();
+        internal virtual void ResumeFragments() { }
+        internal virtual void PauseFragments() { }
+
+        public void InvalidateOptionsMenu()
+        {
+            var menu = new Menu();
+            OnCreateOptionsMenu(menu);
+            foreach (var f in MenuFragments) f.OnCreateOptionsMenu(menu, MenuInflater);
+            OptionsMenu = menu;
+        }
+
+        /// <summary>A tap on an options menu item: the activity first, then its fragments.</summary>
+        internal void SelectOptionsItem(IMenuItem item)
+        {
+            if (!OnOptionsItemSelected(item))
+                foreach (var f in MenuFragments.ToList()) if (f.OnOptionsItemSelected(item)) break;
+        }
+
+        internal void Resume() { Resumed = true; OnResume(); ResumeFragments(); }
+        internal void Pause() { Resumed = false; PauseFragments(); OnPause(); }
 
         public virtual void SetContentView(int layoutResID) => ContentView = LayoutInflater.Inflate(layoutResID, null);
         public virtual void SetContentView(View view) => ContentView = view;
@@ -64,11 +90,12 @@ namespace Android.App
             var previous = Phone.Current;
             var activity = (Activity)Activator.CreateInstance(intent.Component);
             activity.Intent = intent;
-            if (previous != null && previous.Resumed) { previous.Resumed = false; previous.OnPause(); }
+            if (previous != null && previous.Resumed) previous.Pause();
             Phone.Activities.Add(activity);
             activity.OnCreate(null);
             activity.Started = true; activity.OnStart();
-            activity.Resumed = true; activity.OnResume();
+            activity.Resume();
+            activity.InvalidateOptionsMenu();
             if (previous != null && !previous.Destroyed && previous.Started)
             {
                 previous.Started = false; previous.OnStop();
@@ -80,14 +107,14 @@ namespace Android.App
         {
             if (Destroyed) return;
             bool top = Phone.Current == this;
-            if (Resumed) { Resumed = false; OnPause(); }
+            if (Resumed) Pause();
             Phone.Activities.Remove(this);
             Phone.Dialogs.RemoveAll(d => d.Owner == this);
             var below = Phone.Current;
             if (top && below != null && !below.Resumed)
             {
                 if (!below.Started) { below.Started = true; below.OnStart(); }
-                below.Resumed = true; below.OnResume();
+                below.Resume();
             }
             if (Started) { Started = false; OnStop(); }
             Destroyed = true;
@@ -167,10 +194,10 @@ namespace Android.Content
 
 namespace AndroidX.Fragment.App
 {
-    public class FragmentActivity : Android.App.Activity { }
+    public partial class FragmentActivity : Android.App.Activity { }
 }
 
 namespace AndroidX.AppCompat.App
 {
-    public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity { }
+    public partial class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity { }
 }

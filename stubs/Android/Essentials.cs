@@ -14,6 +14,11 @@ namespace Xamarin.Essentials
         public double Density { get; }
     }
 
+    public static class Platform
+    {
+        public static void Init(Android.App.Activity activity, Android.OS.Bundle bundle) { }
+    }
+
     public static class DeviceDisplay
     {
         public static DisplayInfo MainDisplayInfo => new DisplayInfo(Phone.WidthPixels, Phone.HeightPixels, Phone.Density);

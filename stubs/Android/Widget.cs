@@ -24,7 +24,11 @@ namespace Android.Widget
         public void SetAllCaps(bool allCaps) { }
     }
 
-    public class EditText : TextView { public EditText(Context context) : base(context) { } }
+    public class EditText : TextView
+    {
+        public EditText(Context context) : base(context) { }
+        public void SetSelection(int index) { }
+    }
     public class Button : TextView { public Button(Context context) : base(context) { } }
 
     public class CompoundButton : Button
@@ -50,7 +54,12 @@ namespace Android.Widget
     public class FrameLayout : ViewGroup { public FrameLayout(Context context) : base(context) { } }
     public class RelativeLayout : ViewGroup { public RelativeLayout(Context context) : base(context) { } }
     public class ScrollView : FrameLayout { public ScrollView(Context context) : base(context) { } }
-    public class ImageView : View { public ImageView(Context context) : base(context) { } }
+    public class ImageView : View
+    {
+        public ImageView(Context context) : base(context) { }
+        public int ImageResource { get; private set; }
+        public void SetImageResource(int resId) => ImageResource = resId;
+    }
     public class ImageButton : ImageView { public ImageButton(Context context) : base(context) { } }
 
     public class Toast : Java.Lang.Object

@@ -69,6 +69,9 @@ namespace Device
                 case "back": return Back();
                 case "dialog": return DialogButton(string.Join(" ", w.Skip(1)));
                 case "network": Phone.NetworkConnected = w[1] == "on"; return null;
+                case "nav": return Nav(w[1]);
+                case "menu": return OptionsItem(w[1]);
+                case "swipe": ((AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout)Find(w[1])).RaiseRefresh(); return null;
                 default: return "unknown command: " + w[0];
             }
         }
@@ -98,6 +101,24 @@ namespace Device
             return null;
         }
 
+        static IEnumerable<View> All(View v) =>
+            new[] { v }.Concat(v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => All(g.GetChildAt(i))) : Enumerable.Empty<View>());
+
+        static string Nav(string idName)
+        {
+            var bar = All(Phone.Current.ContentView).OfType<Google.Android.Material.BottomNavigation.BottomNavigationView>().First();
+            bar.Select(bar.Menu.FindItem(AppRes.Id("Id", idName)) ?? throw new InvalidOperationException("no item " + idName));
+            return null;
+        }
+
+        static string OptionsItem(string idName)
+        {
+            var item = Phone.Current.OptionsMenu?.FindItem(AppRes.Id("Id", idName));
+            if (item == null || !item.IsVisible) throw new InvalidOperationException("no menu item " + idName);
+            Phone.Current.SelectOptionsItem(item);
+            return null;
+        }
+
         static string Back()
         {
             var dialog = Phone.Dialogs.LastOrDefault(d => d.Owner == Phone.Current);
@@ -124,6 +145,9 @@ namespace Device
             var current = Phone.Current;
             sb.AppendLine("== " + (current?.GetType().Name ?? "(home screen)"));
             if (current?.ContentView != null) RenderView(sb, current.ContentView, "  ");
+            var menu = current?.OptionsMenu;
+            if (menu != null && Enumerable.Range(0, menu.Size()).Any(i => menu.GetItem(i).IsVisible))
+                sb.AppendLine("  menu: " + string.Join(" | ", Enumerable.Range(0, menu.Size()).Select(menu.GetItem).Where(i => i.IsVisible).Select(i => AppRes.Name("Id", i.ItemId) + " \"" + i.TitleFormatted + "\"")));
             foreach (var d in Phone.Dialogs.Where(d => d.Owner == null || d.Owner == current))
             {
                 sb.AppendLine("-- dialog" + (d.Title != null ? ": " + d.Title : ""));
@@ -141,11 +165,13 @@ namespace Device
             if (v.Visibility != ViewStates.Visible) return;
             string id = v.Id > 0 ? AppRes.Name("Id", v.Id) : null;
             string text = (v as TextView)?.Text;
-            if (!string.IsNullOrEmpty(text) || (id != null && !(v is ViewGroup)))
+            if (!string.IsNullOrEmpty(text) || (id != null && (!(v is ViewGroup) || v is Google.Android.Material.BottomNavigation.BottomNavigationView)))
             {
                 var line = new StringBuilder(indent + "[" + (id ?? "") + "] " + v.GetType().Name);
                 if (!string.IsNullOrEmpty(text)) line.Append(" \"" + text + "\"");
                 if (v is CompoundButton cb) line.Append(cb.Checked ? " (checked)" : " (unchecked)");
+                if (v is Google.Android.Material.BottomNavigation.BottomNavigationView bar)
+                    line.Append(": " + string.Join(" | ", Enumerable.Range(0, bar.Menu.Size()).Select(bar.Menu.GetItem).Select(i => AppRes.Name("Id", i.ItemId) + (i.IsChecked ? " (checked)" : ""))));
                 if (!v.Enabled) line.Append(" (disabled)");
                 if (v is TextView tv && tv.Error != null) line.Append(" (error: " + tv.Error + ")");
                 sb.AppendLine(line.ToString());
