@@ -10,10 +10,11 @@ namespace Android.Widget
 {
     public enum ToastLength { Short = 0, Long = 1 }
 
-    public class TextView : View
+    public partial class TextView : View
     {
         public TextView(Context context) : base(context) { }
-        public virtual string Text { get; set; } = "";
+        string text = "";
+        public virtual string Text { get => text; set { text = value ?? ""; RaiseTextChanged(); } }
         public Java.Lang.ICharSequence TextFormatted { get => new Java.Lang.String(Text); set => Text = value?.ToString(); }
         public string Hint { get; set; }
         public virtual float TextSize { get; set; } = 14;

@@ -70,6 +70,8 @@ namespace Device
                 case "dialog": return DialogButton(string.Join(" ", w.Skip(1)));
                 case "network": Phone.NetworkConnected = w[1] == "on"; return null;
                 case "nav": return Nav(w[1]);
+                case "item": ((ListView)Find(w[1])).RaiseItemClick(int.Parse(w[2])); return null;
+                case "date": return PickDate(DateTime.ParseExact(w[1], "yyyy-MM-dd", null));
                 case "menu": return OptionsItem(w[1]);
                 case "swipe": ((AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout)Find(w[1])).RaiseRefresh(); return null;
                 default: return "unknown command: " + w[0];
@@ -116,6 +118,14 @@ namespace Device
             var item = Phone.Current.OptionsMenu?.FindItem(AppRes.Id("Id", idName));
             if (item == null || !item.IsVisible) throw new InvalidOperationException("no menu item " + idName);
             Phone.Current.SelectOptionsItem(item);
+            return null;
+        }
+
+        static string PickDate(DateTime date)
+        {
+            var picker = Phone.Dialogs.OfType<DatePickerDialog>().LastOrDefault() ?? throw new InvalidOperationException("no date picker");
+            picker.Dismiss();
+            picker.Listener.OnDateSet(null, date.Year, date.Month - 1, date.Day);
             return null;
         }
 
@@ -173,9 +183,16 @@ namespace Device
                 if (v is Google.Android.Material.BottomNavigation.BottomNavigationView bar)
                     line.Append(": " + string.Join(" | ", Enumerable.Range(0, bar.Menu.Size()).Select(bar.Menu.GetItem).Select(i => AppRes.Name("Id", i.ItemId) + (i.IsChecked ? " (checked)" : ""))));
                 if (!v.Enabled) line.Append(" (disabled)");
+                if (v is TextView colored && colored.TextColor.ToArgb() != 0) line.Append(" (color " + colored.TextColor + ")");
                 if (v is TextView tv && tv.Error != null) line.Append(" (error: " + tv.Error + ")");
                 sb.AppendLine(line.ToString());
             }
+            if (v is ListView list && list.Adapter != null)
+                for (int i = 0; i < list.Adapter.Count; i++)
+                {
+                    sb.AppendLine(indent + "  item " + i + ":");
+                    RenderView(sb, list.Adapter.GetView(i, null, list), indent + "    ");
+                }
             if (v is ViewGroup g) foreach (var c in Enumerable.Range(0, g.ChildCount).Select(g.GetChildAt)) RenderView(sb, c, indent);
         }
     }
