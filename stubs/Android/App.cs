@@ -12,7 +12,7 @@ using StandIn;
 namespace Android.App
 {
     [AttributeUsage(AttributeTargets.Class)]
-    public sealed class ActivityAttribute : Attribute
+    public sealed partial class ActivityAttribute : Attribute
     {
         public string Label { get; set; }
         public string Icon { get; set; }
@@ -22,13 +22,13 @@ namespace Android.App
         public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
     }
 
-    public class Application : ContextWrapper
+    public partial class Application : ContextWrapper
     {
         static Application instance;
         public static Context Context => instance ?? (instance = new Application());
     }
 
-    public class Activity : ContextWrapper
+    public partial class Activity : ContextWrapper
     {
         internal View ContentView;
         internal bool Resumed, Started, Destroyed;
@@ -122,7 +122,7 @@ namespace Android.App
         }
     }
 
-    public class Dialog : Java.Lang.Object
+    public partial class Dialog : Java.Lang.Object
     {
         internal readonly Activity Owner;
         internal string Title, Message;
@@ -139,11 +139,11 @@ namespace Android.App
         public T FindViewById<T>(int id) where T : View => (T)View?.FindViewById(id);
     }
 
-    public class AlertDialog : Dialog
+    public partial class AlertDialog : Dialog
     {
         public AlertDialog(Context context) : base(context) { }
 
-        public class Builder : Java.Lang.Object
+        public partial class Builder : Java.Lang.Object
         {
             readonly Context context;
             string title, message;
@@ -170,7 +170,7 @@ namespace Android.App
         }
     }
 
-    public class ProgressDialog : AlertDialog
+    public partial class ProgressDialog : AlertDialog
     {
         public ProgressDialog(Context context) : base(context) { }
 
@@ -185,7 +185,7 @@ namespace Android.App
 
 namespace Android.Content
 {
-    public class DialogClickEventArgs : EventArgs
+    public partial class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }
         public int Which { get; }

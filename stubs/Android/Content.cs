@@ -6,7 +6,7 @@ using StandIn;
 
 namespace Android.Content
 {
-    public abstract class Context : Java.Lang.Object
+    public abstract partial class Context : Java.Lang.Object
     {
         public const string InputMethodService = "input_method";
         public const string ConnectivityService = "connectivity";
@@ -42,9 +42,9 @@ namespace Android.Content
         public virtual void UnregisterReceiver(BroadcastReceiver receiver) => BroadcastReceiver.Registered.RemoveAll(r => r.Item1 == receiver);
     }
 
-    public class ContextWrapper : Context { }
+    public partial class ContextWrapper : Context { }
 
-    public class Intent : Java.Lang.Object
+    public partial class Intent : Java.Lang.Object
     {
         public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
         public const string ActionLockedBootCompleted = "android.intent.action.LOCKED_BOOT_COMPLETED";
@@ -58,13 +58,13 @@ namespace Android.Content
         public Dictionary<string, object> Extras { get; } = new Dictionary<string, object>();
     }
 
-    public class IntentFilter : Java.Lang.Object
+    public partial class IntentFilter : Java.Lang.Object
     {
         public readonly List<string> Actions = new List<string>();
         public void AddAction(string action) => Actions.Add(action);
     }
 
-    public abstract class BroadcastReceiver : Java.Lang.Object
+    public abstract partial class BroadcastReceiver : Java.Lang.Object
     {
         internal static readonly List<(BroadcastReceiver, IntentFilter)> Registered = new List<(BroadcastReceiver, IntentFilter)>();
         public abstract void OnReceive(Context context, Intent intent);
@@ -75,12 +75,12 @@ namespace Android.Content.PM
 {
     public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
 
-    public class PackageManager : Java.Lang.Object
+    public partial class PackageManager : Java.Lang.Object
     {
         public PackageInfo GetPackageInfo(string packageName, int flags) => new PackageInfo();
     }
 
-    public class PackageInfo : Java.Lang.Object
+    public partial class PackageInfo : Java.Lang.Object
     {
         public string VersionName => (string)AppRes.Manifest.Root.Attributes().First(a => a.Name.LocalName == "versionName");
     }
@@ -88,9 +88,9 @@ namespace Android.Content.PM
 
 namespace Android.Content.Res
 {
-    public class Resources : Java.Lang.Object { }
+    public partial class Resources : Java.Lang.Object { }
 
-    public class ColorStateList : Java.Lang.Object
+    public partial class ColorStateList : Java.Lang.Object
     {
         public Android.Graphics.Color Color { get; private set; }
         public static ColorStateList ValueOf(Android.Graphics.Color color) => new ColorStateList { Color = color };
@@ -100,7 +100,7 @@ namespace Android.Content.Res
 namespace Android.Content
 {
     [AttributeUsage(AttributeTargets.Class)]
-    public sealed class BroadcastReceiverAttribute : Attribute
+    public sealed partial class BroadcastReceiverAttribute : Attribute
     {
         public bool Enabled { get; set; }
         public bool Exported { get; set; }

@@ -14,36 +14,36 @@ namespace Xamarin.Essentials
         public double Density { get; }
     }
 
-    public static class Platform
+    public static partial class Platform
     {
         public static void Init(Android.App.Activity activity, Android.OS.Bundle bundle) { }
     }
 
-    public static class DeviceDisplay
+    public static partial class DeviceDisplay
     {
         public static DisplayInfo MainDisplayInfo => new DisplayInfo(Phone.WidthPixels, Phone.HeightPixels, Phone.Density);
     }
 
     public enum GeolocationAccuracy { Default = 0, Lowest = 1, Low = 2, Medium = 3, High = 4, Best = 5 }
 
-    public class GeolocationRequest
+    public partial class GeolocationRequest
     {
         public GeolocationRequest(GeolocationAccuracy accuracy, TimeSpan timeout) { DesiredAccuracy = accuracy; Timeout = timeout; }
         public GeolocationAccuracy DesiredAccuracy { get; set; }
         public TimeSpan Timeout { get; set; }
     }
 
-    public class Location
+    public partial class Location
     {
         public Location(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
     }
 
-    public class FeatureNotEnabledException : Exception { public FeatureNotEnabledException(string message) : base(message) { } }
-    public class PermissionException : UnauthorizedAccessException { public PermissionException(string message) : base(message) { } }
+    public partial class FeatureNotEnabledException : Exception { public FeatureNotEnabledException(string message) : base(message) { } }
+    public partial class PermissionException : UnauthorizedAccessException { public PermissionException(string message) : base(message) { } }
 
-    public static class Geolocation
+    public static partial class Geolocation
     {
         public static Task<Location> GetLocationAsync(GeolocationRequest request) => Task.Run(() =>
         {
@@ -64,7 +64,7 @@ namespace Plugin.Geolocator.Abstractions
 
 namespace Plugin.Geolocator
 {
-    public static class CrossGeolocator
+    public static partial class CrossGeolocator
     {
         class Geolocator : Abstractions.IGeolocator { public double DesiredAccuracy { get; set; } = 100; }
         public static Abstractions.IGeolocator Current { get; } = new Geolocator();

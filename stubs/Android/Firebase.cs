@@ -7,7 +7,7 @@ namespace Android.Gms.Tasks
 {
     public interface IOnSuccessListener { void OnSuccess(Java.Lang.Object result); }
 
-    public class Task : Java.Lang.Object
+    public partial class Task : Java.Lang.Object
     {
         readonly Java.Lang.Object result;
         internal Task(Java.Lang.Object result) { this.result = result; }
@@ -23,7 +23,7 @@ namespace Android.Gms.Tasks
 
 namespace Firebase
 {
-    public class FirebaseApp : Java.Lang.Object
+    public partial class FirebaseApp : Java.Lang.Object
     {
         public static FirebaseApp InitializeApp(Android.Content.Context context) => new FirebaseApp();
     }
@@ -31,9 +31,9 @@ namespace Firebase
 
 namespace Firebase.Installations
 {
-    public class InstallationTokenResult : Java.Lang.Object { }
+    public partial class InstallationTokenResult : Java.Lang.Object { }
 
-    public class FirebaseInstallations : Java.Lang.Object
+    public partial class FirebaseInstallations : Java.Lang.Object
     {
         public static FirebaseInstallations Instance { get; } = new FirebaseInstallations();
         public Android.Gms.Tasks.Task GetToken(bool forceRefresh) => new Android.Gms.Tasks.Task(new InstallationTokenResult());
@@ -42,7 +42,7 @@ namespace Firebase.Installations
 
 namespace Firebase.Messaging
 {
-    public class FirebaseMessaging : Java.Lang.Object
+    public partial class FirebaseMessaging : Java.Lang.Object
     {
         public static FirebaseMessaging Instance { get; } = new FirebaseMessaging();
         public Android.Gms.Tasks.Task GetToken() => new Android.Gms.Tasks.Task(new Java.Lang.String(Phone.Token));

@@ -12,7 +12,7 @@ using StandIn;
 
 namespace AndroidX.Fragment.App
 {
-    public class Fragment : Java.Lang.Object
+    public partial class Fragment : Java.Lang.Object
     {
         internal int ContainerId;
         internal View View;
@@ -42,7 +42,7 @@ namespace AndroidX.Fragment.App
         internal void Pause() { if (Resumed) { Resumed = false; OnPause(); } }
     }
 
-    public class FragmentManager : Java.Lang.Object
+    public partial class FragmentManager : Java.Lang.Object
     {
         internal readonly FragmentActivity Host;
         internal readonly List<Fragment> Added = new List<Fragment>();
@@ -51,7 +51,7 @@ namespace AndroidX.Fragment.App
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
     }
 
-    public class FragmentTransaction : Java.Lang.Object
+    public partial class FragmentTransaction : Java.Lang.Object
     {
         readonly FragmentManager manager;
         readonly List<Action> steps = new List<Action>();
@@ -101,7 +101,7 @@ namespace AndroidX.Fragment.App
 
 namespace AndroidX.AppCompat.Widget
 {
-    public class Toolbar : global::Android.Views.ViewGroup { public Toolbar(Context context) : base(context) { } }
+    public partial class Toolbar : global::Android.Views.ViewGroup { public Toolbar(Context context) : base(context) { } }
 }
 
 namespace AndroidX.AppCompat.App
@@ -114,7 +114,7 @@ namespace AndroidX.AppCompat.App
 
 namespace AndroidX.SwipeRefreshLayout.Widget
 {
-    public class SwipeRefreshLayout : global::Android.Views.ViewGroup
+    public partial class SwipeRefreshLayout : global::Android.Views.ViewGroup
     {
         public SwipeRefreshLayout(Context context) : base(context) { }
         public bool Refreshing { get; set; }
@@ -125,9 +125,9 @@ namespace AndroidX.SwipeRefreshLayout.Widget
 
 namespace Google.Android.Material.Navigation
 {
-    public class NavigationBarView
+    public partial class NavigationBarView
     {
-        public class ItemSelectedEventArgs : EventArgs
+        public partial class ItemSelectedEventArgs : EventArgs
         {
             public ItemSelectedEventArgs(bool handled, IMenuItem item) { Handled = handled; Item = item; }
             public bool Handled { get; set; }

@@ -10,7 +10,7 @@ using System.Threading;
 
 namespace StandIn
 {
-    public static class Phone
+    public static partial class Phone
     {
         public static bool NetworkConnected = true;
         public static bool GpsEnabled = true;
@@ -50,7 +50,7 @@ namespace StandIn
     }
 
     /// <summary>The app's one UI thread and its message queue.</summary>
-    public static class Ui
+    public static partial class Ui
     {
         class Item { public DateTime Due; public Action Action; }
         static readonly List<Item> queue = new List<Item>();
@@ -148,7 +148,7 @@ namespace StandIn
 
     /// <summary>The app's resources: ids resolved by reflection over its Resource class, files read
     /// from the Resources folder copied beside the program.</summary>
-    public static class AppRes
+    public static partial class AppRes
     {
         static Type resource;
 

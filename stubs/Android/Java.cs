@@ -3,13 +3,13 @@ using System;
 
 namespace Java.Lang
 {
-    public class Object : IDisposable
+    public partial class Object : IDisposable
     {
         public Class Class => new Class(GetType());
         public virtual void Dispose() { }
     }
 
-    public class Class : Object
+    public partial class Class : Object
     {
         readonly Type type;
         public Class(Type type) { this.type = type; }
@@ -27,7 +27,7 @@ namespace Java.Lang
 
 namespace Java.IO
 {
-    public class File : Java.Lang.Object
+    public partial class File : Java.Lang.Object
     {
         public File(string path) { AbsolutePath = path; }
         public string AbsolutePath { get; }

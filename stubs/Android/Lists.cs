@@ -9,23 +9,23 @@ using StandIn;
 
 namespace Android.Widget
 {
-    public abstract class BaseAdapter : Java.Lang.Object
+    public abstract partial class BaseAdapter : Java.Lang.Object
     {
         public abstract int Count { get; }
         public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
     }
 
-    public abstract class BaseAdapter<T> : BaseAdapter
+    public abstract partial class BaseAdapter<T> : BaseAdapter
     {
         public abstract T this[int position] { get; }
     }
 
-    public class AdapterView : ViewGroup
+    public partial class AdapterView : ViewGroup
     {
         public AdapterView(Context context) : base(context) { }
 
-        public class ItemClickEventArgs : EventArgs
+        public partial class ItemClickEventArgs : EventArgs
         {
             public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
             public AdapterView Parent { get; }
@@ -35,7 +35,7 @@ namespace Android.Widget
         }
     }
 
-    public class ListView : AdapterView
+    public partial class ListView : AdapterView
     {
         public ListView(Context context) : base(context) { }
         public BaseAdapter Adapter { get; set; }
@@ -45,7 +45,7 @@ namespace Android.Widget
             ItemClick?.Invoke(this, new ItemClickEventArgs(this, Adapter.GetView(position, null, this), position, Adapter.GetItemId(position)));
     }
 
-    public class DatePicker : FrameLayout { public DatePicker(Context context) : base(context) { } }
+    public partial class DatePicker : FrameLayout { public DatePicker(Context context) : base(context) { } }
 
     public partial class TextView
     {
@@ -56,7 +56,7 @@ namespace Android.Widget
 
 namespace Android.Text
 {
-    public class TextChangedEventArgs : EventArgs
+    public partial class TextChangedEventArgs : EventArgs
     {
         public TextChangedEventArgs(string text) { Text = text; }
         public string Text { get; }
@@ -65,7 +65,7 @@ namespace Android.Text
 
 namespace Android.App
 {
-    public class DatePickerDialog : AlertDialog
+    public partial class DatePickerDialog : AlertDialog
     {
         internal readonly IOnDateSetListener Listener;
 
@@ -84,7 +84,7 @@ namespace Android.App
 
 namespace AndroidX.Fragment.App
 {
-    public class DialogFragment : Fragment
+    public partial class DialogFragment : Fragment
     {
         Android.App.Dialog dialog;
         public virtual Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) => null;
@@ -103,7 +103,7 @@ namespace AndroidX.Fragment.App
 
 namespace AndroidX.Core.Content
 {
-    public static class ContextCompat
+    public static partial class ContextCompat
     {
         public static int GetColor(Context context, int id) =>
             Android.Graphics.Color.ParseColor(AppRes.Value("color", AppRes.Name("Color", id))).ToArgb();

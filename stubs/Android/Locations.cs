@@ -4,7 +4,7 @@ using StandIn;
 
 namespace Android.Locations
 {
-    public class Location : Java.Lang.Object
+    public partial class Location : Java.Lang.Object
     {
         public Location(string provider) { Provider = provider; }
         public string Provider { get; }
@@ -15,9 +15,9 @@ namespace Android.Locations
 
 namespace Android.Provider
 {
-    public static class Settings
+    public static partial class Settings
     {
-        public static class Global
+        public static partial class Global
         {
             public const string AutoTime = "auto_time";
             public static int GetInt(Android.Content.ContentResolver resolver, string name) => name == AutoTime && Phone.AutoTime ? 1 : 0;
@@ -27,5 +27,5 @@ namespace Android.Provider
 
 namespace Android.Content
 {
-    public class ContentResolver : Java.Lang.Object { }
+    public partial class ContentResolver : Java.Lang.Object { }
 }

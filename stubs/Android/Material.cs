@@ -6,7 +6,7 @@ using Android.Views;
 
 namespace Google.Android.Material.BottomNavigation
 {
-    public class BottomNavigationView : global::Android.Widget.FrameLayout, IMenuHolder
+    public partial class BottomNavigationView : global::Android.Widget.FrameLayout, IMenuHolder
     {
         public BottomNavigationView(Context context) : base(context) { }
         public IMenu Menu { get; } = new Menu();

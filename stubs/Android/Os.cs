@@ -6,16 +6,16 @@ using StandIn;
 
 namespace Android.OS
 {
-    public class Bundle : Java.Lang.Object
+    public partial class Bundle : Java.Lang.Object
     {
         internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
     }
 
     public enum BuildVersionCodes { Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33 }
 
-    public static class Build
+    public static partial class Build
     {
-        public static class VERSION
+        public static partial class VERSION
         {
             public static BuildVersionCodes SdkInt => (BuildVersionCodes)Phone.SdkLevel;
         }
@@ -26,7 +26,7 @@ namespace Android.Util
 {
     public enum LogPriority { Verbose = 2, Debug = 3, Info = 4, Warn = 5, Error = 6 }
 
-    public static class Log
+    public static partial class Log
     {
         public static int WriteLine(LogPriority priority, string tag, string msg)
         {
@@ -50,12 +50,12 @@ namespace Android.Graphics
 
 namespace Android.Net
 {
-    public class NetworkInfo : Java.Lang.Object
+    public partial class NetworkInfo : Java.Lang.Object
     {
         public bool IsConnected => Phone.NetworkConnected;
     }
 
-    public class ConnectivityManager : Java.Lang.Object
+    public partial class ConnectivityManager : Java.Lang.Object
     {
         public NetworkInfo ActiveNetworkInfo => Phone.NetworkConnected ? new NetworkInfo() : null;
     }
@@ -63,7 +63,7 @@ namespace Android.Net
 
 namespace Android.Runtime
 {
-    public static class ResourceIdManager
+    public static partial class ResourceIdManager
     {
         public static void UpdateIdValues() { }
     }

@@ -11,7 +11,7 @@ namespace Android.Views
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
     public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
 
-    public class MotionEvent : Java.Lang.Object
+    public partial class MotionEvent : Java.Lang.Object
     {
         public MotionEvent(MotionEventActions action) { Action = action; }
         public MotionEventActions Action { get; }
@@ -19,7 +19,7 @@ namespace Android.Views
 
     public interface IBinder { }
 
-    public class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object
     {
         public View(Android.Content.Context context) { Context = context; }
 
@@ -54,21 +54,21 @@ namespace Android.Views
             return GetType().FullName + "{" + GetHashCode().ToString("x") + (Visibility == ViewStates.Visible ? " V" : " G") + (Enabled ? "E" : ".") + " #" + Id.ToString("x") + (name != null ? " app:id/" + name : "") + "}";
         }
 
-        public class TouchEventArgs : EventArgs
+        public partial class TouchEventArgs : EventArgs
         {
             public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
             public bool Handled { get; set; }
             public MotionEvent Event { get; }
         }
 
-        public class FocusChangeEventArgs : EventArgs
+        public partial class FocusChangeEventArgs : EventArgs
         {
             public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
             public bool HasFocus { get; }
         }
     }
 
-    public class ViewGroup : View
+    public partial class ViewGroup : View
     {
         internal readonly List<View> Children = new List<View>();
         public ViewGroup(Android.Content.Context context) : base(context) { }
@@ -87,7 +87,7 @@ namespace Android.Views
         }
     }
 
-    public class LayoutInflater : Java.Lang.Object
+    public partial class LayoutInflater : Java.Lang.Object
     {
         readonly Android.Content.Context context;
         public LayoutInflater(Android.Content.Context context) { this.context = context; }
@@ -151,7 +151,7 @@ namespace Android.Views
         IMenuItem FindItem(int id);
     }
 
-    internal class MenuItem : Java.Lang.Object, IMenuItem
+    internal partial class MenuItem : Java.Lang.Object, IMenuItem
     {
         internal Menu Owner;
         public int ItemId { get; set; }
@@ -167,7 +167,7 @@ namespace Android.Views
         }
     }
 
-    internal class Menu : Java.Lang.Object, IMenu
+    internal partial class Menu : Java.Lang.Object, IMenu
     {
         internal readonly List<MenuItem> Items = new List<MenuItem>();
         public int Size() => Items.Count;
@@ -175,7 +175,7 @@ namespace Android.Views
         public IMenuItem FindItem(int id) => Items.FirstOrDefault(i => i.ItemId == id);
     }
 
-    public class MenuInflater : Java.Lang.Object
+    public partial class MenuInflater : Java.Lang.Object
     {
         public MenuInflater(Android.Content.Context context) { }
 
@@ -195,7 +195,7 @@ namespace Android.Views.InputMethods
 {
     public enum HideSoftInputFlags { None = 0 }
 
-    public class InputMethodManager : Java.Lang.Object
+    public partial class InputMethodManager : Java.Lang.Object
     {
         public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) => true;
     }

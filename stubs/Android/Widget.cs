@@ -25,14 +25,14 @@ namespace Android.Widget
         public void SetAllCaps(bool allCaps) { }
     }
 
-    public class EditText : TextView
+    public partial class EditText : TextView
     {
         public EditText(Context context) : base(context) { }
         public void SetSelection(int index) { }
     }
-    public class Button : TextView { public Button(Context context) : base(context) { } }
+    public partial class Button : TextView { public Button(Context context) : base(context) { } }
 
-    public class CompoundButton : Button
+    public partial class CompoundButton : Button
     {
         public CompoundButton(Context context) : base(context) { }
         bool isChecked;
@@ -43,27 +43,27 @@ namespace Android.Widget
         }
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
-        public class CheckedChangeEventArgs : EventArgs
+        public partial class CheckedChangeEventArgs : EventArgs
         {
             public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
             public bool IsChecked { get; }
         }
     }
 
-    public class CheckBox : CompoundButton { public CheckBox(Context context) : base(context) { } }
-    public class LinearLayout : ViewGroup { public LinearLayout(Context context) : base(context) { } }
-    public class FrameLayout : ViewGroup { public FrameLayout(Context context) : base(context) { } }
-    public class RelativeLayout : ViewGroup { public RelativeLayout(Context context) : base(context) { } }
-    public class ScrollView : FrameLayout { public ScrollView(Context context) : base(context) { } }
-    public class ImageView : View
+    public partial class CheckBox : CompoundButton { public CheckBox(Context context) : base(context) { } }
+    public partial class LinearLayout : ViewGroup { public LinearLayout(Context context) : base(context) { } }
+    public partial class FrameLayout : ViewGroup { public FrameLayout(Context context) : base(context) { } }
+    public partial class RelativeLayout : ViewGroup { public RelativeLayout(Context context) : base(context) { } }
+    public partial class ScrollView : FrameLayout { public ScrollView(Context context) : base(context) { } }
+    public partial class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
         public int ImageResource { get; private set; }
         public void SetImageResource(int resId) => ImageResource = resId;
     }
-    public class ImageButton : ImageView { public ImageButton(Context context) : base(context) { } }
+    public partial class ImageButton : ImageView { public ImageButton(Context context) : base(context) { } }
 
-    public class Toast : Java.Lang.Object
+    public partial class Toast : Java.Lang.Object
     {
         string text;
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast { text = text };
@@ -81,7 +81,7 @@ namespace Android.Text
 {
     public interface ISpanned : Java.Lang.ICharSequence { }
 
-    public static class Html
+    public static partial class Html
     {
         class Spanned : Java.Lang.Object, ISpanned
         {
@@ -96,7 +96,7 @@ namespace Android.Text.Method
 {
     public interface IMovementMethod { }
 
-    public class LinkMovementMethod : Java.Lang.Object, IMovementMethod
+    public partial class LinkMovementMethod : Java.Lang.Object, IMovementMethod
     {
         public static IMovementMethod Instance { get; } = new LinkMovementMethod();
     }
@@ -104,7 +104,7 @@ namespace Android.Text.Method
 
 namespace Google.Android.Material.TextField
 {
-    public class TextInputLayout : global::Android.Widget.LinearLayout
+    public partial class TextInputLayout : global::Android.Widget.LinearLayout
     {
         public TextInputLayout(global::Android.Content.Context context) : base(context) { }
     }
