@@ -31,6 +31,9 @@ namespace MiviLix.Droid
         {
             switch (e.Item.ItemId)
             {
+                case Resource.Id.page_Registros:
+                    mostrarFragmento(ListViewActivity.NewInstance());
+                    break;
                 case Resource.Id.page_MisDatos:
                     mostrarFragmento(MisDatosActivity.NewInstance());
                     break;
