@@ -5,14 +5,11 @@ using Android.OS;
 using Android.Widget;
 using MiviLix.Droid.AccesoDatos;
 using MiviLix.Droid.AccesoDatosTecnico;
-using MiviLix.Droid.Auxiliares;
-using MiviLix.Droid.Vistas;
 using Xamarin.Essentials;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Firebase;
-using Firebase.Iid;
 using Firebase.Messaging;
 using Android.Util;
 using Android.Content;
@@ -24,11 +21,8 @@ using Android.Content;
 using Android.Runtime;
 using Plugin.Geolocator;
 using System.Data;
-using Android.Gms.Common;
 using Android.Gms.Tasks;
-using Android.Gms.Location;
 
-using Plugin.CurrentActivity;
 using Android.Graphics;
 using AndroidX.Core.Content;
 

@@ -34,6 +34,9 @@ namespace MiviLix.Droid
                 case Resource.Id.page_MisDatos:
                     mostrarFragmento(MisDatosActivity.NewInstance());
                     break;
+                case Resource.Id.page_Partes:
+                    mostrarFragmento(ListadoParteActivity.NewInstance());
+                    break;
             }
         }
 

@@ -35,7 +35,7 @@ namespace Android.Widget
         }
     }
 
-    public partial class ListView : AdapterView
+    public partial class ListView : AbsListView
     {
         public ListView(Context context) : base(context) { }
         public BaseAdapter Adapter { get; set; }

@@ -38,7 +38,7 @@ namespace Android.Util
 
 namespace Android.Graphics
 {
-    public struct Color
+    public partial struct Color
     {
         readonly int argb;
         public Color(int argb) { this.argb = argb; }

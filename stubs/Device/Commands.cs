@@ -16,7 +16,7 @@ namespace Device
 {
     public class Commands
     {
-        int toastsShown;
+        int toastsShown, openedShown;
 
         public Commands(string dataDir = null)
         {
@@ -40,7 +40,7 @@ namespace Device
         {
             Ui.Run(() =>
             {
-                Phone.Activities.Clear(); Phone.Dialogs.Clear(); Phone.Toasts.Clear(); toastsShown = 0;
+                Phone.Activities.Clear(); Phone.Dialogs.Clear(); Phone.Toasts.Clear(); toastsShown = 0; Phone.Opened.Clear(); openedShown = 0;
                 foreach (var type in AppRes.AppAssembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
                 {
                     foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
@@ -167,6 +167,8 @@ namespace Device
             }
             foreach (var t in Phone.Toasts.Skip(toastsShown)) sb.AppendLine("-- toast: " + t);
             toastsShown = Phone.Toasts.Count;
+            foreach (var o in Phone.Opened.Skip(openedShown)) sb.AppendLine("-- opened: " + o);
+            openedShown = Phone.Opened.Count;
             return sb.ToString().TrimEnd();
         }
 
@@ -182,6 +184,7 @@ namespace Device
                 if (v is CompoundButton cb) line.Append(cb.Checked ? " (checked)" : " (unchecked)");
                 if (v is Google.Android.Material.BottomNavigation.BottomNavigationView bar)
                     line.Append(": " + string.Join(" | ", Enumerable.Range(0, bar.Menu.Size()).Select(bar.Menu.GetItem).Select(i => AppRes.Name("Id", i.ItemId) + (i.IsChecked ? " (checked)" : ""))));
+                if (v is ImageView img && img.ImageResource != 0) line.Append(" (image " + AppRes.Name("Drawable", img.ImageResource) + ")");
                 if (!v.Enabled) line.Append(" (disabled)");
                 if (v is TextView colored && colored.TextColor.ToArgb() != 0) line.Append(" (color " + colored.TextColor + ")");
                 if (v is TextView tv && tv.Error != null) line.Append(" (error: " + tv.Error + ")");
