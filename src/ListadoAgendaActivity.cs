@@ -17,14 +17,10 @@ using Android.Widget;
 using Xamarin.Essentials;
 using MiviLix.Droid.ServiciosSqLite;
 using System.Data;
-using MiviLix.Droid.Helpers;
 using MiviLix.Droid.Modelo;
 using AndroidX.Fragment.App;
 using Android.Text;
-using Android.Appwidget;
 using AndroidX.SwipeRefreshLayout.Widget;
-using AndroidX.CoordinatorLayout.Widget;
-using Google.Android.Material.AppBar;
 
 namespace MiviLix.Droid
 {
