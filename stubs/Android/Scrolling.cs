@@ -1,7 +1,15 @@
-// Stand-in for Android.Widget.AbsListView's scrolling, View.Top and SwipeRefreshLayout's colours:
-// called members only. The device does not scroll, so a list shows its first row at the top.
+// Stand-in for the scrolling of Android.Widget.AbsListView and the colours of AndroidX's
+// SwipeRefreshLayout: called members only. The device does not scroll, so lists stay at the top.
 using System;
 using Android.Content;
+
+namespace Android.Views
+{
+    public partial class View
+    {
+        public int Top { get; set; }
+    }
+}
 
 namespace Android.Widget
 {
@@ -15,16 +23,10 @@ namespace Android.Widget
     }
 }
 
-namespace Android.Views
-{
-    public partial class View { public int Top => 0; }
-}
-
 namespace AndroidX.SwipeRefreshLayout.Widget
 {
     public partial class SwipeRefreshLayout
     {
-        internal int[] ColorScheme;
-        public void SetColorSchemeColors(params int[] colors) { ColorScheme = colors; }
+        public void SetColorSchemeColors(params int[] colors) { }
     }
 }
