@@ -9,9 +9,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content;
-using MiviLix.Controles;
 using MiviLix.Droid.Modelo;
-using MiviLix.Droid.Recursos;
 using Xamarin.Essentials;
 
 namespace MiviLix.Droid

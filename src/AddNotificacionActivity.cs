@@ -9,8 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using AndroidX.AppCompat.App;
-using AndroidX.Core.View;
-using Android.Annotation;
 using Android.Views;
 using System.Linq;
 using Android.Widget;

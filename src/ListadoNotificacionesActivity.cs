@@ -20,8 +20,6 @@ using Android.Content.PM;
 using Android.Util;
 using Xamarin.Essentials;
 using Java.Util;
-using Java.Util.Concurrent;
-using Android.Media;
 
 namespace MiviLix.Droid
 {

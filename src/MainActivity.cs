@@ -37,6 +37,24 @@ namespace MiviLix.Droid
             }
         }
 
+        /// <summary>
+        /// The toolbar's options: the profile shows the reminders item, the reminders list its add
+        /// button.
+        /// </summary>
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            switch (item.ItemId)
+            {
+                case Resource.Id.menu_notificaciones:
+                    mostrarFragmento(ListadoNotificacionesActivity.NewInstance());
+                    return true;
+                case Resource.Id.menu_addNotificacion:
+                    StartActivity(new Android.Content.Intent(this, typeof(AddNotificacionActivity)));
+                    return true;
+            }
+            return base.OnOptionsItemSelected(item);
+        }
+
         private void mostrarFragmento(AndroidX.Fragment.App.Fragment fragmento)
         {
             SupportFragmentManager.BeginTransaction().Replace(Resource.Id.frame_layout, fragmento).Commit();

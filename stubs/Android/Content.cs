@@ -26,6 +26,7 @@ namespace Android.Content
             {
                 case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
                 case ConnectivityService: return new Android.Net.ConnectivityManager();
+                case AlarmService: return new Android.App.AlarmManager();
                 default: return null;
             }
         }

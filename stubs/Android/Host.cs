@@ -46,6 +46,7 @@ namespace StandIn
         {
             Activities.Clear(); Dialogs.Clear(); Toasts.Clear(); Opened.Clear();
             NetworkConnected = GpsEnabled = LocationPermission = AutoTime = true;
+            Alarms.Clear(); Notifications.Clear(); NotificationChannels.Clear(); ClockOffset = TimeSpan.Zero;
         }
     }
 

@@ -16,7 +16,7 @@ namespace Device
 {
     public class Commands
     {
-        int toastsShown;
+        int toastsShown, notificationsShown;
 
         public Commands(string dataDir = null)
         {
@@ -74,6 +74,10 @@ namespace Device
                 case "date": return PickDate(DateTime.ParseExact(w[1], "yyyy-MM-dd", null));
                 case "menu": return OptionsItem(w[1]);
                 case "swipe": ((AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout)Find(w[1])).RaiseRefresh(); return null;
+                case "time": return SetTime((TimePicker)Find(w[1]), w[2]);
+                case "alarms": return Alarms();
+                case "fire-alarm": Phone.FireAlarm(int.Parse(w[1])); return null;
+                case "notifications": return Phone.Notifications.Count == 0 ? "no notifications" : string.Join("\n", Phone.Notifications.Select((n, i) => "notification " + i + ": " + Phone.Describe(n)));
                 default: return "unknown command: " + w[0];
             }
         }
@@ -147,6 +151,17 @@ namespace Device
             return null;
         }
 
+        static string SetTime(TimePicker picker, string hhmm)
+        {
+            var t = DateTime.ParseExact(hhmm, "HH:mm", null);
+            picker.Hour = t.Hour; picker.Minute = t.Minute;
+            return null;
+        }
+
+        static string Alarms() => "clock: " + Phone.Now.ToString("yyyy-MM-dd HH:mm ddd") + string.Concat(Phone.AlarmsByTime.Select((a, i) =>
+            "\nalarm " + i + ": " + Phone.AlarmTime(a.At).ToString("yyyy-MM-dd HH:mm ddd") + " " + a.Operation.Intent.Component.Name + " #" + a.Operation.RequestCode +
+            " " + string.Join(" ", a.Operation.Intent.Extras.Where(e => !e.Key.StartsWith("Body")).Select(e => e.Key + "=" + e.Value))));
+
         /// <summary>What the screen shows: the activity, its visible views, dialogs, new toasts.</summary>
         public string Render()
         {
@@ -167,6 +182,8 @@ namespace Device
             }
             foreach (var t in Phone.Toasts.Skip(toastsShown)) sb.AppendLine("-- toast: " + t);
             toastsShown = Phone.Toasts.Count;
+            foreach (var n in Phone.Notifications.Where(n => n.Seq > notificationsShown)) sb.AppendLine("-- notification " + Phone.Notifications.IndexOf(n) + ": " + Phone.Describe(n));
+            notificationsShown = Phone.NotificationsPosted;
             return sb.ToString().TrimEnd();
         }
 
@@ -175,11 +192,13 @@ namespace Device
             if (v.Visibility != ViewStates.Visible) return;
             string id = v.Id > 0 ? AppRes.Name("Id", v.Id) : null;
             string text = (v as TextView)?.Text;
-            if (!string.IsNullOrEmpty(text) || (id != null && (!(v is ViewGroup) || v is Google.Android.Material.BottomNavigation.BottomNavigationView)))
+            if (!string.IsNullOrEmpty(text) || (id != null && (!(v is ViewGroup) || v is Google.Android.Material.BottomNavigation.BottomNavigationView || v is TimePicker)))
             {
                 var line = new StringBuilder(indent + "[" + (id ?? "") + "] " + v.GetType().Name);
                 if (!string.IsNullOrEmpty(text)) line.Append(" \"" + text + "\"");
                 if (v is CompoundButton cb) line.Append(cb.Checked ? " (checked)" : " (unchecked)");
+                if (v is TimePicker tp) line.Append(" " + tp.Hour.ToString("00") + ":" + tp.Minute.ToString("00"));
+                if (v.Selected) line.Append(" (selected)");
                 if (v is Google.Android.Material.BottomNavigation.BottomNavigationView bar)
                     line.Append(": " + string.Join(" | ", Enumerable.Range(0, bar.Menu.Size()).Select(bar.Menu.GetItem).Select(i => AppRes.Name("Id", i.ItemId) + (i.IsChecked ? " (checked)" : ""))));
                 if (!v.Enabled) line.Append(" (disabled)");
