@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Widget;
 using MiviLix.Droid.AccesoDatos;
 using MiviLix.Droid.AccesoDatosTecnico;
-using MiviLix.Droid.Auxiliares;
 using MiviLix.Droid.Vistas;
 using Xamarin.Essentials;
 using Android.App;

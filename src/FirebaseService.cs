@@ -1,12 +1,10 @@
 using Android.App;
 using Android.Content;
-using Android.Media;
 using Android.OS;
 using Android.Util;
 using AndroidX.Core.App;
 using Firebase.Iid;
 using Firebase.Messaging;
-using MiviLix.Droid.Auxiliares;
 using System.Text;
 
 namespace MiviLix.Droid

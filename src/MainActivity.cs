@@ -25,6 +25,16 @@ namespace MiviLix.Droid
             bottomNavigation = FindViewById<BottomNavigationView>(Resource.Id.bottom_navigation);
             bottomNavigation.NavigationItemSelected += BottomNavigation_NavigationItemSelected;
             bottomNavigation.SelectedItemId = Resource.Id.page_MisDatos;
+
+            // A push notification with a link opens this screen with its extras; ActionNotification
+            // reads them and opens the link.
+            if (Intent.GetStringExtra("ACCION_NOTIFICATION") != null)
+            {
+                Android.Content.Intent accion = new Android.Content.Intent(this, typeof(ActionNotification));
+                accion.PutExtra("ACCION_NOTIFICATION", Intent.GetStringExtra("ACCION_NOTIFICATION"));
+                accion.PutExtra("URL", Intent.GetStringExtra("URL"));
+                StartActivity(accion);
+            }
         }
 
         private void BottomNavigation_NavigationItemSelected(object sender, NavigationBarView.ItemSelectedEventArgs e)

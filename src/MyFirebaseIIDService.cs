@@ -13,7 +13,7 @@ namespace MiviLix.Droid
         {
             // The refreshed token is only stored in a shared static field; nothing is sent from
             // here.
-            Auxiliares.Auxiliar.tokenGlobal = FirebaseInstanceId.Instance.Token;
+            Auxiliar.tokenGlobal = FirebaseInstanceId.Instance.Token;
         }
     }
 }

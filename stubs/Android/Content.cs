@@ -31,7 +31,7 @@ namespace Android.Content
             }
         }
 
-        public virtual void StartActivity(Intent intent) => Android.App.Activity.Launch(intent);
+        public virtual void StartActivity(Intent intent) => intent.Start();
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)

@@ -16,7 +16,7 @@ namespace Device
 {
     public class Commands
     {
-        int toastsShown, notificationsShown;
+        int toastsShown, notificationsShown, openedShown;
 
         public Commands(string dataDir = null)
         {
@@ -78,6 +78,9 @@ namespace Device
                 case "alarms": return Alarms();
                 case "fire-alarm": Phone.FireAlarm(int.Parse(w[1])); return null;
                 case "notifications": return Phone.Notifications.Count == 0 ? "no notifications" : string.Join("\n", Phone.Notifications.Select((n, i) => "notification " + i + ": " + Phone.Describe(n)));
+                case "push": return Push(string.Join(" ", w.Skip(1)));
+                case "push-token": Phone.RefreshToken(); return "token: " + Phone.Token;
+                case "open-notification": Phone.OpenNotification(int.Parse(w[1])); return null;
                 default: return "unknown command: " + w[0];
             }
         }
@@ -162,6 +165,18 @@ namespace Device
             "\nalarm " + i + ": " + Phone.AlarmTime(a.At).ToString("yyyy-MM-dd HH:mm ddd") + " " + a.Operation.Intent.Component.Name + " #" + a.Operation.RequestCode +
             " " + string.Join(" ", a.Operation.Intent.Extras.Where(e => !e.Key.StartsWith("Body")).Select(e => e.Key + "=" + e.Value))));
 
+        /// <summary>"body=..." makes the notification part; other keys are data.
+        /// A value runs to the next " key=".</summary>
+        static string Push(string pairs)
+        {
+            var data = System.Text.RegularExpressions.Regex.Matches(pairs, @"(\w+)=(.*?)(?=\s+\w+=|$)").Cast<System.Text.RegularExpressions.Match>()
+                .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+            data.TryGetValue("body", out string body);
+            data.Remove("body");
+            Phone.Push(body, data);
+            return null;
+        }
+
         /// <summary>What the screen shows: the activity, its visible views, dialogs, new toasts.</summary>
         public string Render()
         {
@@ -184,6 +199,8 @@ namespace Device
             toastsShown = Phone.Toasts.Count;
             foreach (var n in Phone.Notifications.Where(n => n.Seq > notificationsShown)) sb.AppendLine("-- notification " + Phone.Notifications.IndexOf(n) + ": " + Phone.Describe(n));
             notificationsShown = Phone.NotificationsPosted;
+            foreach (var o in Phone.Opened.Skip(openedShown)) sb.AppendLine("-- opened: " + o);
+            openedShown = Phone.Opened.Count;
             return sb.ToString().TrimEnd();
         }
 
