@@ -1,11 +1,8 @@
 // Stand-in for what Xamarin.Android's base library has beyond net48: string.Split(string) and
 // the conversion of Android.Graphics.Color to its ARGB int.
-namespace System
+public static partial class StringSplit
 {
-    public static partial class StringSplit
-    {
-        public static string[] Split(this string s, string separator) => s.Split(new[] { separator }, StringSplitOptions.None);
-    }
+    public static string[] Split(this string s, string separator) => s.Split(new[] { separator }, System.StringSplitOptions.None);
 }
 
 namespace Android.Graphics

@@ -26,11 +26,12 @@ namespace Android.Content
             {
                 case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
                 case ConnectivityService: return new Android.Net.ConnectivityManager();
+                case AlarmService: return new Android.App.AlarmManager();
                 default: return null;
             }
         }
 
-        public virtual void StartActivity(Intent intent) => Android.App.Activity.Launch(intent);
+        public virtual void StartActivity(Intent intent) => intent.Start();
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)

@@ -28,5 +28,6 @@ namespace AndroidX.SwipeRefreshLayout.Widget
     public partial class SwipeRefreshLayout
     {
         public void SetColorSchemeColors(params int[] colors) { }
+        public void SetColorSchemeResources(params int[] colorResIds) { }
     }
 }

@@ -16,7 +16,7 @@ namespace Device
 {
     public class Commands
     {
-        int toastsShown, openedShown;
+        int toastsShown, notificationsShown, openedShown;
 
         public Commands(string dataDir = null)
         {
@@ -74,6 +74,13 @@ namespace Device
                 case "date": return PickDate(DateTime.ParseExact(w[1], "yyyy-MM-dd", null));
                 case "menu": return OptionsItem(w[1]);
                 case "swipe": ((AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout)Find(w[1])).RaiseRefresh(); return null;
+                case "time": return SetTime((TimePicker)Find(w[1]), w[2]);
+                case "alarms": return Alarms();
+                case "fire-alarm": Phone.FireAlarm(int.Parse(w[1])); return null;
+                case "notifications": return Phone.Notifications.Count == 0 ? "no notifications" : string.Join("\n", Phone.Notifications.Select((n, i) => "notification " + i + ": " + Phone.Describe(n)));
+                case "push": return Push(string.Join(" ", w.Skip(1)));
+                case "push-token": Phone.RefreshToken(); return "token: " + Phone.Token;
+                case "open-notification": Phone.OpenNotification(int.Parse(w[1])); return null;
                 default: return "unknown command: " + w[0];
             }
         }
@@ -147,6 +154,29 @@ namespace Device
             return null;
         }
 
+        static string SetTime(TimePicker picker, string hhmm)
+        {
+            var t = DateTime.ParseExact(hhmm, "HH:mm", null);
+            picker.Hour = t.Hour; picker.Minute = t.Minute;
+            return null;
+        }
+
+        static string Alarms() => "clock: " + Phone.Now.ToString("yyyy-MM-dd HH:mm ddd") + string.Concat(Phone.AlarmsByTime.Select((a, i) =>
+            "\nalarm " + i + ": " + Phone.AlarmTime(a.At).ToString("yyyy-MM-dd HH:mm ddd") + " " + a.Operation.Intent.Component.Name + " #" + a.Operation.RequestCode +
+            " " + string.Join(" ", a.Operation.Intent.Extras.Where(e => !e.Key.StartsWith("Body")).Select(e => e.Key + "=" + e.Value))));
+
+        /// <summary>"body=..." makes the notification part; other keys are data.
+        /// A value runs to the next " key=".</summary>
+        static string Push(string pairs)
+        {
+            var data = System.Text.RegularExpressions.Regex.Matches(pairs, @"(\w+)=(.*?)(?=\s+\w+=|$)").Cast<System.Text.RegularExpressions.Match>()
+                .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+            data.TryGetValue("body", out string body);
+            data.Remove("body");
+            Phone.Push(body, data);
+            return null;
+        }
+
         /// <summary>What the screen shows: the activity, its visible views, dialogs, new toasts.</summary>
         public string Render()
         {
@@ -167,6 +197,8 @@ namespace Device
             }
             foreach (var t in Phone.Toasts.Skip(toastsShown)) sb.AppendLine("-- toast: " + t);
             toastsShown = Phone.Toasts.Count;
+            foreach (var n in Phone.Notifications.Where(n => n.Seq > notificationsShown)) sb.AppendLine("-- notification " + Phone.Notifications.IndexOf(n) + ": " + Phone.Describe(n));
+            notificationsShown = Phone.NotificationsPosted;
             foreach (var o in Phone.Opened.Skip(openedShown)) sb.AppendLine("-- opened: " + o);
             openedShown = Phone.Opened.Count;
             return sb.ToString().TrimEnd();
@@ -177,11 +209,13 @@ namespace Device
             if (v.Visibility != ViewStates.Visible) return;
             string id = v.Id > 0 ? AppRes.Name("Id", v.Id) : null;
             string text = (v as TextView)?.Text;
-            if (!string.IsNullOrEmpty(text) || (id != null && (!(v is ViewGroup) || v is Google.Android.Material.BottomNavigation.BottomNavigationView)))
+            if (!string.IsNullOrEmpty(text) || (id != null && (!(v is ViewGroup) || v is Google.Android.Material.BottomNavigation.BottomNavigationView || v is TimePicker)))
             {
                 var line = new StringBuilder(indent + "[" + (id ?? "") + "] " + v.GetType().Name);
                 if (!string.IsNullOrEmpty(text)) line.Append(" \"" + text + "\"");
                 if (v is CompoundButton cb) line.Append(cb.Checked ? " (checked)" : " (unchecked)");
+                if (v is TimePicker tp) line.Append(" " + tp.Hour.ToString("00") + ":" + tp.Minute.ToString("00"));
+                if (v.Selected) line.Append(" (selected)");
                 if (v is Google.Android.Material.BottomNavigation.BottomNavigationView bar)
                     line.Append(": " + string.Join(" | ", Enumerable.Range(0, bar.Menu.Size()).Select(bar.Menu.GetItem).Select(i => AppRes.Name("Id", i.ItemId) + (i.IsChecked ? " (checked)" : ""))));
                 if (v is ImageView img && img.ImageResource != 0) line.Append(" (image " + AppRes.Name("Drawable", img.ImageResource) + ")");
