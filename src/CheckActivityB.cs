@@ -19,12 +19,9 @@ using Android.Locations;
 using Android.OS;
 using Android.Provider;
 using Android.Runtime;
-using Android.Service.Autofill;
 using Android.Views;
 using Android.Widget;
 using Xamarin.Essentials;
-using Google.Android.Material.FloatingActionButton;
-using Google.Android.Material.Snackbar;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 using Android.Gms.Common;
@@ -32,7 +29,6 @@ using Android.Gms.Location;
 using AppLocation = Android.Locations.Location;
 using LocationRequest = Android.Gms.Location.LocationRequest;
 using Xamarin.Forms.PlatformConfiguration;
-using Javax.Security.Auth;
 using Android.Net;
 using Android.Util;
 using DisplayInfo = Xamarin.Essentials.DisplayInfo;
@@ -49,7 +45,7 @@ using System.Diagnostics;
 namespace MiviLix.Droid
 {
     [Activity(Label = "", Icon = "@mipmap/icon", MainLauncher = false, Theme = "@style/MainTheme", ScreenOrientation = ScreenOrientation.Portrait)]
-    public class CheckActivityB : AndroidX.Fragment.App.Fragment, IOnSuccessListener
+    public class CheckActivityB : AndroidX.Fragment.App.Fragment, Android.Gms.Tasks.IOnSuccessListener
     {
         Context context;
 

@@ -25,8 +25,6 @@ using AndroidX.Core.Content;
 using AndroidX.Fragment.App;
 using AndroidX.SwipeRefreshLayout.Widget;
 using Android.Views;
-using Plugin.CurrentActivity;
-using Plugin.Permissions;
 using View = Android.Views.View;
 using Task = System.Threading.Tasks.Task;
 using Java.Util;

@@ -1,7 +1,6 @@
 using Android.Gms.Location;
 using Android.Runtime;
 using Android.Util;
-using MiviLix.Droid.Auxiliares;
 
 namespace MiviLix.Droid
 {

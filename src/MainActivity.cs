@@ -24,13 +24,16 @@ namespace MiviLix.Droid
 
             bottomNavigation = FindViewById<BottomNavigationView>(Resource.Id.bottom_navigation);
             bottomNavigation.NavigationItemSelected += BottomNavigation_NavigationItemSelected;
-            bottomNavigation.SelectedItemId = Resource.Id.page_MisDatos;
+            bottomNavigation.SelectedItemId = Resource.Id.page_Check;
         }
 
         private void BottomNavigation_NavigationItemSelected(object sender, NavigationBarView.ItemSelectedEventArgs e)
         {
             switch (e.Item.ItemId)
             {
+                case Resource.Id.page_Check:
+                    mostrarFragmento(CheckActivityC.NewInstance());
+                    break;
                 case Resource.Id.page_MisDatos:
                     mostrarFragmento(MisDatosActivity.NewInstance());
                     break;

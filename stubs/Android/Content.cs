@@ -26,11 +26,12 @@ namespace Android.Content
             {
                 case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
                 case ConnectivityService: return new Android.Net.ConnectivityManager();
+                case LocationService: return new Android.Locations.LocationManager();
                 default: return null;
             }
         }
 
-        public virtual void StartActivity(Intent intent) => Android.App.Activity.Launch(intent);
+        public virtual void StartActivity(Intent intent) { if (intent.Component == null) Phone.Opened.Add(intent.ToString()); else Android.App.Activity.Launch(intent); }
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)

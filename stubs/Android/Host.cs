@@ -134,7 +134,7 @@ namespace StandIn
                 Thread.Sleep(30);
                 bool busy;
                 lock (queue) busy = running || queue.Any(i => i.Due <= DateTime.Now.AddMilliseconds(1500));
-                busy |= BusyWorkers() > baseline || pending > 0;
+                busy |= BusyWorkers() > baseline || pending > 0 || DelayPending();
                 quiet = busy ? 0 : quiet + 1;
             }
         }

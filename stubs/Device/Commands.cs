@@ -2,6 +2,7 @@
 // answers with what the screen shows. The console and the tests use this one handler.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -73,6 +74,9 @@ namespace Device
                 case "item": ((ListView)Find(w[1])).RaiseItemClick(int.Parse(w[2])); return null;
                 case "date": return PickDate(DateTime.ParseExact(w[1], "yyyy-MM-dd", null));
                 case "menu": return OptionsItem(w[1]);
+                case "gps": return Gps(w);
+                case "autotime": Phone.AutoTime = w[1] == "on"; return null;
+                case "permission": if (w[1] != "location") return "no permission " + w[1]; Phone.LocationPermission = w[2] == "grant"; return null;
                 case "swipe": ((AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout)Find(w[1])).RaiseRefresh(); return null;
                 default: return "unknown command: " + w[0];
             }
@@ -110,6 +114,15 @@ namespace Device
         {
             var bar = All(Phone.Current.ContentView).OfType<Google.Android.Material.BottomNavigation.BottomNavigationView>().First();
             bar.Select(bar.Menu.FindItem(AppRes.Id("Id", idName)) ?? throw new InvalidOperationException("no item " + idName));
+            return null;
+        }
+
+        /// <summary>GPS on or off, or the device moved to a position: the fused provider tells its callbacks.</summary>
+        static string Gps(string[] w)
+        {
+            if (w[1] == "off" || w[1] == "on") Phone.GpsEnabled = w[1] == "on";
+            else { Phone.Latitude = double.Parse(w[1], CultureInfo.InvariantCulture); Phone.Longitude = double.Parse(w[2], CultureInfo.InvariantCulture); }
+            Android.Gms.Location.FusedLocationProviderClient.Deliver();
             return null;
         }
 
