@@ -24,7 +24,7 @@ namespace MiviLix.Droid
 
             bottomNavigation = FindViewById<BottomNavigationView>(Resource.Id.bottom_navigation);
             bottomNavigation.NavigationItemSelected += BottomNavigation_NavigationItemSelected;
-            bottomNavigation.SelectedItemId = Resource.Id.page_MisDatos;
+            bottomNavigation.SelectedItemId = Resource.Id.page_Check;
 
             // A push notification with a link opens this screen with its extras; ActionNotification
             // reads them and opens the link.
@@ -41,6 +41,9 @@ namespace MiviLix.Droid
         {
             switch (e.Item.ItemId)
             {
+                case Resource.Id.page_Check:
+                    mostrarFragmento(CheckActivityC.NewInstance());
+                    break;
                 case Resource.Id.page_Registros:
                     mostrarFragmento(ListViewActivity.NewInstance());
                     break;

@@ -30,6 +30,7 @@ namespace MiviLix.Tests
         public void ProfileOpensTheRemindersListAndItsAddScreen()
         {
             LogIn();
+            Do("nav page_MisDatos");
             Assert.Contains("menu: menu_notificaciones", Do("screen"));
 
             Assert.Contains("menu: menu_addNotificacion", Do("menu menu_notificaciones"));
@@ -44,6 +45,7 @@ namespace MiviLix.Tests
         public void AddAReminderListsItAndArmsItsAlarm()
         {
             LogIn();
+            Do("nav page_MisDatos");
             string screen = AddReminder("Salida", "18:30", "btnLunes", "btnMiercoles");
 
             Assert.Equal("MainActivity", Screen);
@@ -61,6 +63,7 @@ namespace MiviLix.Tests
         public void RepeatedDaysShowTheirSummary()
         {
             LogIn();
+            Do("nav page_MisDatos");
             AddReminder("Entrada", "08:00", "btnLunes", "btnMartes", "btnMiercoles", "btnJueves", "btnViernes");
             AddReminder("Entrada", "10:00", "btnSabado", "btnDomingo");
             string screen = AddReminder("Salida", "15:00", DayButtons);
@@ -75,6 +78,7 @@ namespace MiviLix.Tests
         public void EditAReminderChangesItsTimeAndItsAlarm()
         {
             LogIn();
+            Do("nav page_MisDatos");
             AddReminder("Entrada", "08:05", "btnJueves");
 
             Do("item lstListaNotificaciones 0");
@@ -94,6 +98,7 @@ namespace MiviLix.Tests
         public void DeleteAReminderCancelsItsAlarm()
         {
             LogIn();
+            Do("nav page_MisDatos");
             AddReminder("Entrada", "07:45", "btnViernes");
 
             Do("item lstListaNotificaciones 0");
@@ -109,6 +114,7 @@ namespace MiviLix.Tests
         public void AnAlarmRemindsOnItsDaysAndArmsTheNext()
         {
             LogIn();
+            Do("nav page_MisDatos");
             DateTime tomorrow = Phone.Now.Date.AddDays(1);
             AddReminder("Entrada", "00:00", DayButton(tomorrow));
             AddReminder("Salida", "00:01", DayButton(tomorrow), DayButton(tomorrow.AddDays(1)));
@@ -128,6 +134,7 @@ namespace MiviLix.Tests
         public void ABootArmsTheStoredRemindersAgain()
         {
             LogIn();
+            Do("nav page_MisDatos");
             AddReminder("Entrada", "08:00", "btnLunes");
             AddReminder("Salida", "17:00", "btnLunes");
             Phone.Alarms.Clear();

@@ -2,7 +2,7 @@
 // the conversion of Android.Graphics.Color to its ARGB int.
 public static partial class StringSplit
 {
-    public static string[] Split(this string s, string separator) => s.Split(new[] { separator }, System.StringSplitOptions.None);
+    public static string[] Split(this string s, string separator, System.StringSplitOptions options = System.StringSplitOptions.None) => s.Split(new[] { separator }, options);
 }
 
 namespace Android.Graphics

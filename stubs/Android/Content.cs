@@ -27,6 +27,7 @@ namespace Android.Content
                 case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
                 case ConnectivityService: return new Android.Net.ConnectivityManager();
                 case AlarmService: return new Android.App.AlarmManager();
+                case LocationService: return new Android.Locations.LocationManager();
                 default: return null;
             }
         }
