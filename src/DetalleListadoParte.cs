@@ -10,6 +10,7 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Firebase;
+using Firebase.Iid;
 using Firebase.Messaging;
 using Android.Util;
 using Android.Content;
@@ -21,7 +22,9 @@ using Android.Content;
 using Android.Runtime;
 using Plugin.Geolocator;
 using System.Data;
+using Android.Gms.Common;
 using Android.Gms.Tasks;
+using Android.Gms.Location;
 
 using Android.Graphics;
 using AndroidX.Core.Content;
