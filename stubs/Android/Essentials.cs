@@ -45,7 +45,7 @@ namespace Xamarin.Essentials
 
     public static partial class Geolocation
     {
-        public static Task<Location> GetLocationAsync(GeolocationRequest request) => Task.Run(() =>
+        public static Task<Location> GetLocationAsync(GeolocationRequest request) => Ui.Background(() =>
         {
             if (!Phone.LocationPermission) throw new PermissionException("Location permission was not granted.");
             if (!Phone.GpsEnabled) throw new FeatureNotEnabledException("Location services are not enabled on device.");

@@ -109,24 +109,21 @@ namespace StandIn
             protected override IEnumerable<System.Threading.Tasks.Task> GetScheduledTasks() => null;
         }
 
-        static int BusyWorkers()
-        {
-            ThreadPool.GetMaxThreads(out int max, out _);
-            ThreadPool.GetAvailableThreads(out int free, out _);
-            return max - free;
-        }
+        /// <summary>Work of the phone itself (a location fix, a push delivery) on a pool thread,
+        /// counted like the app's tasks.</summary>
+        public static System.Threading.Tasks.Task<T> Background<T>(Func<T> work) =>
+            System.Threading.Tasks.Task.Factory.StartNew(work, CancellationToken.None, System.Threading.Tasks.TaskCreationOptions.None, scheduler);
 
         /// <summary>Runs an action on the UI thread, then waits until the app is idle: nothing due on
-        /// the UI thread soon and no more pool threads busy than before.</summary>
+        /// the UI thread soon, no task of the app running and no short timer pending.</summary>
         public static void Run(Action action, int timeoutMs = 20000)
         {
             Start();
-            int baseline = BusyWorkers();
             if (IsUiThread) action(); else Post(action);
-            WaitIdle(baseline, timeoutMs);
+            WaitIdle(timeoutMs);
         }
 
-        public static void WaitIdle(int baseline, int timeoutMs = 20000)
+        public static void WaitIdle(int timeoutMs = 20000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
             int quiet = 0;
@@ -135,7 +132,7 @@ namespace StandIn
                 Thread.Sleep(30);
                 bool busy;
                 lock (queue) busy = running || queue.Any(i => i.Due <= DateTime.Now.AddMilliseconds(1500));
-                busy |= BusyWorkers() > baseline || pending > 0 || DelayPending();
+                busy |= pending > 0 || DelayPending();
                 quiet = busy ? 0 : quiet + 1;
             }
         }

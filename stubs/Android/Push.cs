@@ -88,10 +88,11 @@ namespace StandIn
         static void ToServices<T>(Action<T> call) where T : Android.App.Service
         {
             foreach (var type in AppRes.AppAssembly.GetTypes().Where(t => typeof(T).IsAssignableFrom(t) && !t.IsAbstract))
-                Task.Run(() =>
+                Ui.Background(() =>
                 {
                     try { call((T)Activator.CreateInstance(type)); }
                     catch (Exception e) { Ui.LastError = e; }
+                    return 0;
                 });
         }
     }
