@@ -20,7 +20,6 @@ using Android.Gms.Common.Apis;
 
 using Xamarin;
 using Xamarin.Essentials;
-using Plugin.CurrentActivity;
 
 using AndroidX.Core.App;
 using AndroidX.Core.Content;

@@ -29,7 +29,6 @@ using MiviLix.Droid.AccesoDatosTecnico;
 using MiviLix.Droid.AccesoDatos;
 using MiviLix.Droid.ServiciosSqLite;
 using MiviLix.Droid.Modelo;
-using static Xamarin.Essentials.Permissions;
 using Android.Gms.Tasks;
 using Java.Util;
 using System.Reflection;

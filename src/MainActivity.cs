@@ -53,6 +53,9 @@ namespace MiviLix.Droid
                 case Resource.Id.page_Partes:
                     mostrarFragmento(ListadoParteActivity.NewInstance());
                     break;
+                case Resource.Id.page_Agenda:
+                    mostrarFragmento(ListadoAgendaActivity.NewInstance());
+                    break;
             }
         }
 

@@ -56,7 +56,7 @@ namespace Xamarin.Essentials
 
 namespace Plugin.Geolocator.Abstractions
 {
-    public interface IGeolocator
+    public partial interface IGeolocator
     {
         double DesiredAccuracy { get; set; }
     }
@@ -66,7 +66,7 @@ namespace Plugin.Geolocator
 {
     public static partial class CrossGeolocator
     {
-        class Geolocator : Abstractions.IGeolocator { public double DesiredAccuracy { get; set; } = 100; }
+        partial class Geolocator : Abstractions.IGeolocator { public double DesiredAccuracy { get; set; } = 100; }
         public static Abstractions.IGeolocator Current { get; } = new Geolocator();
     }
 }

@@ -112,7 +112,7 @@ namespace Plugin.Geolocator.Abstractions
 {
     public partial class Position
     {
-        public Position(double latitude, double longitude) { }
+        public Position(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
     }
 
     public partial class GeolocationException : Exception { }
