@@ -25,7 +25,7 @@ namespace MiviLix.Tests
             new AccesoDatosSqLite().EliminarUsuario(new AccesoDatosSqLite().ObtenerUsuario().Single().Id);
             Device.Kill();
             Assert.Contains("Los datos introducidos no son válidos.", LogIn("87654321X", "abcd"));
-            Do("dialog Ok");
+            Do("back");
             Do("type txtPass nueva");
             Do("tap btnAcceder");
             Assert.Equal("MainActivity", Screen);

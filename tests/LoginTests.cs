@@ -27,7 +27,6 @@ namespace MiviLix.Tests
         public void LogInRefusesWrongDataEmptyFieldsAndNoNetwork()
         {
             Assert.Contains("Los datos introducidos no son válidos.", LogIn(Nif, "mala"));
-            Do("dialog Ok");
             Do("back");
 
             Do("type txtUsuario ");

@@ -89,7 +89,8 @@ namespace Device
             }
         }
 
-        static View Root => Phone.Dialogs.LastOrDefault()?.View is View dialogView && Phone.Dialogs.Last().Owner == Phone.Current ? dialogView : Phone.Current?.ContentView;
+        /// <summary>What takes a tap: the open dialog of the screen (a modal one covers it), else the screen.</summary>
+        static View Root => Phone.Dialogs.LastOrDefault(d => d.Owner == Phone.Current) is Dialog dialog ? dialog.View : Phone.Current?.ContentView;
 
         static View Find(string idName)
         {
@@ -119,7 +120,7 @@ namespace Device
 
         static string Nav(string idName)
         {
-            var bar = All(Phone.Current.ContentView).OfType<Google.Android.Material.BottomNavigation.BottomNavigationView>().First();
+            var bar = All(Root ?? throw new InvalidOperationException("a dialog is open")).OfType<Google.Android.Material.BottomNavigation.BottomNavigationView>().First();
             bar.Select(bar.Menu.FindItem(AppRes.Id("Id", idName)) ?? throw new InvalidOperationException("no item " + idName));
             return null;
         }
@@ -135,6 +136,7 @@ namespace Device
 
         static string OptionsItem(string idName)
         {
+            if (Root != Phone.Current.ContentView) throw new InvalidOperationException("a dialog is open");
             var item = Phone.Current.OptionsMenu?.FindItem(AppRes.Id("Id", idName));
             if (item == null || !item.IsVisible) throw new InvalidOperationException("no menu item " + idName);
             Phone.Current.SelectOptionsItem(item);
