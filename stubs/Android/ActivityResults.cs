@@ -2,7 +2,7 @@
 // resources (Android.Resource): called members only.
 namespace Android.App
 {
-    public enum Result { Canceled = 0, FirstUser = 1, Ok = -1 }
+    public enum Result { Canceled = 0, Ok = -1 }
 }
 
 namespace Android

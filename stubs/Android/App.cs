@@ -72,7 +72,6 @@ namespace Android.App
         internal void Pause() { Resumed = false; PauseFragments(); OnPause(); }
 
         public virtual void SetContentView(int layoutResID) => ContentView = LayoutInflater.Inflate(layoutResID, null);
-        public virtual void SetContentView(View view) => ContentView = view;
         public View FindViewById(int id) => ContentView?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
 
@@ -133,10 +132,8 @@ namespace Android.App
         public Dialog(Context context) { Owner = context as Activity; }
 
         public bool IsShowing => Phone.Dialogs.Contains(this);
-        public void SetCancelable(bool flag) => Cancelable = flag;
         public virtual void Show() { if (!IsShowing) Phone.Dialogs.Add(this); }
         public virtual void Dismiss() => Phone.Dialogs.Remove(this);
-        public T FindViewById<T>(int id) where T : View => (T)View?.FindViewById(id);
     }
 
     public partial class AlertDialog : Dialog
@@ -157,7 +154,6 @@ namespace Android.App
             public Builder SetView(View view) { this.view = view; return this; }
             public Builder SetCancelable(bool cancelable) { this.cancelable = cancelable; return this; }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((text, handler)); return this; }
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((text, handler)); return this; }
 
             public AlertDialog Create()
             {

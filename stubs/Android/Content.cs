@@ -12,7 +12,6 @@ namespace Android.Content
         public const string ConnectivityService = "connectivity";
         public const string LocationService = "location";
         public const string AlarmService = "alarm";
-        public const string NotificationService = "notification";
 
         public virtual Context ApplicationContext => Android.App.Application.Context;
         public virtual string PackageName => (string)AppRes.Manifest.Root.Attribute("package");
@@ -51,7 +50,6 @@ namespace Android.Content
         public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
         public const string ActionLockedBootCompleted = "android.intent.action.LOCKED_BOOT_COMPLETED";
 
-        public Intent() { }
         public Intent(string action) { Action = action; }
         public Intent(Context context, Type type) { Component = type; }
 
@@ -75,7 +73,7 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
-    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+    public enum ScreenOrientation { Portrait = 1 }
 
     public partial class PackageManager : Java.Lang.Object
     {

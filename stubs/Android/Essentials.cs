@@ -24,7 +24,7 @@ namespace Xamarin.Essentials
         public static DisplayInfo MainDisplayInfo => new DisplayInfo(Phone.WidthPixels, Phone.HeightPixels, Phone.Density);
     }
 
-    public enum GeolocationAccuracy { Default = 0, Lowest = 1, Low = 2, Medium = 3, High = 4, Best = 5 }
+    public enum GeolocationAccuracy { Medium = 3, High = 4 }
 
     public partial class GeolocationRequest
     {

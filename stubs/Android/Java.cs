@@ -31,6 +31,5 @@ namespace Java.IO
     {
         public File(string path) { AbsolutePath = path; }
         public string AbsolutePath { get; }
-        public string Path => AbsolutePath;
     }
 }

@@ -5,7 +5,7 @@ using Android.Views;
 
 namespace Android.Widget
 {
-    public enum Orientation { Horizontal = 0, Vertical = 1 }
+    public enum Orientation { Horizontal = 0 }
 
     public partial class ProgressBar : View
     {

@@ -86,18 +86,15 @@ namespace AndroidX.Fragment.App
 {
     public partial class DialogFragment : Fragment
     {
-        Android.App.Dialog dialog;
         public virtual Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) => null;
 
         public void Show(FragmentManager manager, string tag)
         {
             Activity = manager.Host;
             OnCreate(null);
-            dialog = OnCreateDialog(null);
+            var dialog = OnCreateDialog(null);
             dialog?.Show();
         }
-
-        public void Dismiss() => dialog?.Dismiss();
     }
 }
 

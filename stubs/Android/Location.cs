@@ -100,7 +100,7 @@ namespace Xamarin.Essentials
         public GeolocationRequest(GeolocationAccuracy accuracy) { DesiredAccuracy = accuracy; }
     }
 
-    public partial class FeatureNotSupportedException : NotSupportedException { public FeatureNotSupportedException(string message) : base(message) { } }
+    public partial class FeatureNotSupportedException : NotSupportedException { }
 
     public static partial class VersionTracking
     {

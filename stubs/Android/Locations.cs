@@ -20,7 +20,6 @@ namespace Android.Provider
         public static partial class Global
         {
             public const string AutoTime = "auto_time";
-            public static int GetInt(Android.Content.ContentResolver resolver, string name) => name == AutoTime && Phone.AutoTime ? 1 : 0;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Android.OS
         internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
     }
 
-    public enum BuildVersionCodes { Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33 }
+    public enum BuildVersionCodes { Lollipop = 21 }
 
     public static partial class Build
     {
@@ -24,7 +24,7 @@ namespace Android.OS
 
 namespace Android.Util
 {
-    public enum LogPriority { Verbose = 2, Debug = 3, Info = 4, Warn = 5, Error = 6 }
+    public enum LogPriority { Debug = 3, Info = 4, Error = 6 }
 
     public static partial class Log
     {

@@ -40,7 +40,6 @@ namespace Android.Views
         internal bool HasTouch => Touch != null;
         internal void RaiseClick() => Click?.Invoke(this, EventArgs.Empty);
         internal void RaiseTouch(MotionEventActions action) => Touch?.Invoke(this, new TouchEventArgs(true, new MotionEvent(action)));
-        internal void RaiseFocus(bool hasFocus) => FocusChange?.Invoke(this, new FocusChangeEventArgs(hasFocus));
 
         public virtual void SetBackgroundResource(int resid) { BackgroundResource = resid; }
         public virtual void SetPadding(int left, int top, int right, int bottom) { }
@@ -61,11 +60,7 @@ namespace Android.Views
             public MotionEvent Event { get; }
         }
 
-        public partial class FocusChangeEventArgs : EventArgs
-        {
-            public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
-            public bool HasFocus { get; }
-        }
+        public partial class FocusChangeEventArgs : EventArgs { }
     }
 
     public partial class ViewGroup : View
@@ -76,7 +71,6 @@ namespace Android.Views
         public int ChildCount => Children.Count;
         public View GetChildAt(int index) => Children[index];
         public virtual void AddView(View child) { child.Parent = this; Children.Add(child); }
-        public virtual void RemoveAllViews() { foreach (var c in Children) c.Parent = null; Children.Clear(); }
         public virtual void RemoveView(View child) { child.Parent = null; Children.Remove(child); }
 
         public override View FindViewById(int id)
@@ -193,7 +187,7 @@ namespace Android.Views
 
 namespace Android.Views.InputMethods
 {
-    public enum HideSoftInputFlags { None = 0 }
+    public enum HideSoftInputFlags { }
 
     public partial class InputMethodManager : Java.Lang.Object
     {

@@ -8,7 +8,7 @@ using StandIn;
 
 namespace Android.Widget
 {
-    public enum ToastLength { Short = 0, Long = 1 }
+    public enum ToastLength { Short = 0 }
 
     public partial class TextView : View
     {
@@ -61,7 +61,6 @@ namespace Android.Widget
         public int ImageResource { get; private set; }
         public void SetImageResource(int resId) => ImageResource = resId;
     }
-    public partial class ImageButton : ImageView { public ImageButton(Context context) : base(context) { } }
 
     public partial class Toast : Java.Lang.Object
     {

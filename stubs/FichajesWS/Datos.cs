@@ -23,7 +23,6 @@ public class Usuario
     public int TipoUsuario { get; set; }
     public string FechaCambioPass { get; set; } = "";
     public bool ModoNocturno { get; set; }
-    public bool Tecnico { get; set; }
     public string Token { get; set; } = "";
 }
 
