@@ -140,29 +140,9 @@ namespace Android.App
     {
         public AlertDialog(Context context) : base(context) { }
 
-        public partial class Builder : Java.Lang.Object
+        public partial class Builder : DialogBuilder<Builder, AlertDialog>
         {
-            readonly Context context;
-            string title, message;
-            View view;
-            bool cancelable = true;
-            readonly List<(string, EventHandler<DialogClickEventArgs>)> buttons = new List<(string, EventHandler<DialogClickEventArgs>)>();
-
-            public Builder(Context context) { this.context = context; }
-            public Builder SetTitle(string title) { this.title = title; return this; }
-            public Builder SetMessage(string message) { this.message = message; return this; }
-            public Builder SetView(View view) { this.view = view; return this; }
-            public Builder SetCancelable(bool cancelable) { this.cancelable = cancelable; return this; }
-            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((text, handler)); return this; }
-
-            public AlertDialog Create()
-            {
-                var d = new AlertDialog(context) { Title = title, Message = message, View = view, Cancelable = cancelable };
-                d.Buttons.AddRange(buttons);
-                return d;
-            }
-
-            public AlertDialog Show() { var d = Create(); d.Show(); return d; }
+            public Builder(Context context) : base(context, c => new AlertDialog(c)) { }
         }
     }
 
@@ -176,6 +156,42 @@ namespace Android.App
             d.Show();
             return d;
         }
+    }
+}
+
+namespace StandIn
+{
+    /// <summary>What the platform's and AppCompat's AlertDialog builders share: each gathers a
+    /// dialog's title, message, view and buttons, and makes a new dialog of its kind on Create.</summary>
+    public abstract class DialogBuilder<TBuilder, TDialog> : Java.Lang.Object
+        where TBuilder : DialogBuilder<TBuilder, TDialog> where TDialog : Android.App.Dialog
+    {
+        readonly Context context;
+        readonly Func<Context, TDialog> make;
+        string title, message;
+        View view;
+        bool cancelable = true;
+        readonly List<(string, EventHandler<DialogClickEventArgs>)> buttons = new List<(string, EventHandler<DialogClickEventArgs>)>();
+
+        protected DialogBuilder(Context context, Func<Context, TDialog> make) { this.context = context; this.make = make; }
+
+        protected TBuilder AddButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((text, handler)); return (TBuilder)this; }
+
+        public TBuilder SetTitle(string title) { this.title = title; return (TBuilder)this; }
+        public TBuilder SetMessage(string message) { this.message = message; return (TBuilder)this; }
+        public TBuilder SetView(View view) { this.view = view; return (TBuilder)this; }
+        public TBuilder SetCancelable(bool cancelable) { this.cancelable = cancelable; return (TBuilder)this; }
+        public TBuilder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => AddButton(text, handler);
+
+        public TDialog Create()
+        {
+            TDialog d = make(context);
+            d.Title = title; d.Message = message; d.View = view; d.Cancelable = cancelable;
+            d.Buttons.AddRange(buttons);
+            return d;
+        }
+
+        public TDialog Show() { TDialog d = Create(); d.Show(); return d; }
     }
 }
 

@@ -1,7 +1,6 @@
 // Stand-in for AndroidX.AppCompat's AlertDialog and the dialog setters and window of Mono.Android:
 // called members only. It is shown and recorded like the platform's dialogs.
 using System;
-using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
 
@@ -11,30 +10,10 @@ namespace AndroidX.AppCompat.App
     {
         AlertDialog(Context context) : base(context) { }
 
-        public partial class Builder : Java.Lang.Object
+        public partial class Builder : StandIn.DialogBuilder<Builder, AlertDialog>
         {
-            readonly Context context;
-            string title, message;
-            View view;
-            bool cancelable = true;
-            readonly List<(string, EventHandler<DialogClickEventArgs>)> buttons = new List<(string, EventHandler<DialogClickEventArgs>)>();
-
-            public Builder(Context context) { this.context = context; }
-            public Builder SetTitle(string title) { this.title = title; return this; }
-            public Builder SetMessage(string message) { this.message = message; return this; }
-            public Builder SetView(View view) { this.view = view; return this; }
-            public Builder SetCancelable(bool cancelable) { this.cancelable = cancelable; return this; }
-            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((text, handler)); return this; }
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((text, handler)); return this; }
-
-            public AlertDialog Create()
-            {
-                var d = new AlertDialog(context) { Title = title, Message = message, View = view, Cancelable = cancelable };
-                d.Buttons.AddRange(buttons);
-                return d;
-            }
-
-            public AlertDialog Show() { var d = Create(); d.Show(); return d; }
+            public Builder(Context context) : base(context, c => new AlertDialog(c)) { }
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => AddButton(text, handler);
         }
     }
 }

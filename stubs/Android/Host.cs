@@ -153,17 +153,7 @@ namespace StandIn
         /// <summary>Names the app whose resources these are.</summary>
         public static void Load(Assembly app) => resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
 
-        static Type Resource
-        {
-            get
-            {
-                if (resource == null)
-                    resource = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
-                        .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
-                        .First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
-                return resource;
-            }
-        }
+        static Type Resource => resource ?? throw new InvalidOperationException("AppRes.Load was not called");
 
         public static Assembly AppAssembly => Resource.Assembly;
 
