@@ -83,7 +83,10 @@ namespace MiviLix.Droid
                     listUsuario[0].FechaCambioPass = DateTime.Now;
                     acces.GuardarUsuario(listUsuario[0]);
                     progress.Dismiss();
-                    StartActivity(typeof(MainActivity));
+                    // Reached from the profile, the main screen already open is replaced.
+                    Intent main = new Intent(this, typeof(MainActivity));
+                    main.AddFlags(ActivityFlags.ClearTop);
+                    StartActivity(main);
                     Finish();
                 }
                 else

@@ -60,6 +60,10 @@ namespace MiviLix.Droid
             txtNIFTitulo = view.FindViewById<TextView>(Resource.Id.txtNIFTitulo);
             txtEmailTitulo = view.FindViewById<TextView>(Resource.Id.txtEmailTitulo);
             btnCambiarContraseña = view.FindViewById<Button>(Resource.Id.btnCambiarContraseña);
+            btnEmailModificar = view.FindViewById<Button>(Resource.Id.btnEmailModificar);
+            btnEmailModificar.Click += btnEmailModificar_Click;
+            swipeContainer = view.FindViewById<AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout>(Resource.Id.swipeContainer);
+            swipeContainer.Refresh += RefreshLayout_Refresh;
             // Pressed, released and cancelled states are drawn by hand from touch events. Down
             // gives the light tint, Up and Cancel restore the normal one. Returning from the
             // handler marks the event as handled, so no Click fires.
@@ -147,6 +151,13 @@ namespace MiviLix.Droid
             }
 
             obtenerDatosUsuario();
+
+            // Opened from the initials button of the clock screen: the edit dialog opens once.
+            if (Auxiliar.editarIniciales)
+            {
+                Auxiliar.editarIniciales = false;
+                btnEmailModificar_Click(btnEmailModificar, EventArgs.Empty);
+            }
 
             var metrics = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo;
             // The width is converted to density-independent units. A 1080 px screen at density 3

@@ -281,6 +281,7 @@ namespace MiviLix.Droid {
             public const int volverAtras = 0x7f0800a4;
             public const int wrap_email = 0x7f0800a5;
             public const int wrap_nif = 0x7f0800a6;
+            public const int btnEmailModificar = 0x7f0800a7;
         }
         
         public partial class Layout {

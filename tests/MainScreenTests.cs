@@ -1,4 +1,5 @@
 using MiviLix.Droid.ServiciosSqLite;
+using StandIn;
 using Xunit;
 
 namespace MiviLix.Tests
@@ -19,14 +20,46 @@ namespace MiviLix.Tests
         }
 
         [Fact]
-        public void ProfileChangesPasswordAndClosesTheSession()
+        public void ProfileChangesEmailAndInitials()
         {
             LogIn();
             Do("nav page_MisDatos");
-            Do("tap btnCambiarContraseña");
-            Assert.Equal("ChangePassActivitiy", Screen);
-            Do("back");
+            Assert.Contains("[ETEditIniciales] EditText \"AGL\"", Do("tap btnEmailModificar"));
 
+            Do("type ETEditEmail nuevo@example");
+            Assert.Contains("[ETEditEmail] EditText \"nuevo@example\" (error: Email con formato no válido)", Do("tap btnBio"));
+            Do("type ETEditEmail nuevo@example.com");
+            Do("type ETEditIniciales AGL2");
+
+            Assert.Contains("[txtEmail] TextView \"nuevo@example.com\"", Do("tap btnBio"));
+            Assert.Empty(Phone.Dialogs);
+            Assert.Contains("[btnDatos] Button \"AGL2\"", Do("nav page_Check"));
+            Assert.Contains("[btnDatos] Button \"AGL2\"", Restart());
+        }
+
+        [Fact]
+        public void ProfileFromInitialsRefreshesChangesPasswordAndClosesTheSession()
+        {
+            LogIn();
+            Assert.Contains("[ETEditIniciales] EditText \"AGL\"", Do("tap btnDatos"));
+            Do("tap btnEmailVolver");
+            Do("nav page_Check");
+            Do("nav page_MisDatos");
+            Assert.Empty(Phone.Dialogs);
+
+            new Droid.AccesoDatos.AccesoDatos().Usuario_CambiarEMailUsuario(Nif, "otro@example.com", "AGL");
+            Assert.Contains("[txtEmail] TextView \"otro@example.com\"", Do("swipe swipeContainer"));
+
+            Do("tap btnCambiarContraseña");
+            Do("type txtPassNueva nueva");
+            Do("type txtPassRepetir nueva");
+            Do("tap btnCambiarPass");
+            Assert.Equal("MainActivity", Screen);
+            Do("back");
+            Assert.Null(Screen);
+
+            Restart();
+            Do("nav page_MisDatos");
             Do("tap btnCerrarSesion");
 
             Assert.Equal("Login", Screen);
