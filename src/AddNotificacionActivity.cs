@@ -434,7 +434,7 @@ namespace MiviLix.Droid
                             tipoSalida.SetBackgroundResource(Resource.Drawable.rectangle_roundDaysClick);
                             tipoEntrada.SetTextColor(new Android.Graphics.Color(ContextCompat.GetColor(context, Resource.Color.completedList)));
                             tipoSalida.SetTextColor(new Android.Graphics.Color(ContextCompat.GetColor(context, Resource.Color.pendingList)));
-                            tipoEntrada.Selected = false;
+                            tipoEntrada.Selected = true;
                         }
                         else
                         {
@@ -597,7 +597,7 @@ namespace MiviLix.Droid
             // editarNotificacion matches when reloading.
             if (days.Count <= 0)
             {
-                string dayofweek = DateTime.Now.ToString("dddd", CultureInfo.CreateSpecificCulture("es-ES"));
+                string dayofweek = DateTime.Now.ToString("dddd", CultureInfo.CreateSpecificCulture("es-ES")).Replace("á", "a").Replace("é", "e");
                 repDias = dayofweek.Substring(0, 1).ToUpper() + dayofweek.Substring(1, 1) + ";";
                 if (dayofweek.Equals("lunes"))
                 {

@@ -60,6 +60,24 @@ namespace MiviLix.Tests
         }
 
         [Fact]
+        public void TappingTheSelectedEntryKeepsItsType()
+        {
+            LogIn();
+            Do("nav page_MisDatos");
+            Do("menu menu_notificaciones");
+            Do("menu menu_addNotificacion");
+            Do("tap TipoEntrada");
+            Do("tap " + DayButton(Phone.Now.Date.AddDays(1)));
+            Do("time timePickerNotifica 00:00");
+
+            Assert.Contains("[textViewEntradaSalida] TextView \"ENTRADA trabajo\"", Do("tap btnGuardar"));
+            Do("nav page_Check");
+            Do("nav page_MisDatos");
+            Assert.Contains("[textViewEntradaSalida] TextView \"ENTRADA trabajo\"", Do("menu menu_notificaciones"));
+            Assert.Contains("ENTRADA trabajo: Recuerde registrar su entrada al centro de trabajo", Do("fire-alarm 0"));
+        }
+
+        [Fact]
         public void RepeatedDaysShowTheirSummary()
         {
             LogIn();
