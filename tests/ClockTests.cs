@@ -54,6 +54,20 @@ namespace MiviLix.Tests
         }
 
         [Fact]
+        public void ClockInAndOutCarryTheAddressWhereTheDeviceIs()
+        {
+            LogIn();
+            Do("gps 37.3862 -5.9926");
+            CloseDialogs(Do("tap btnEntrada"));
+            Do("gps 40.4168 -3.7038");
+            Do("tap btnSalida");
+
+            DataRowCollection rows = TodaysRecords();
+            Assert.Equal(new object[] { "SALIDA", "Madrid", "ENTRADA", "Sevilla" },
+                new[] { rows[0]["TipoRegistro"], rows[0]["Poblacion"], rows[1]["TipoRegistro"], rows[1]["Poblacion"] });
+        }
+
+        [Fact]
         public void ClockOutNeedsAnEntryToday()
         {
             LogIn();

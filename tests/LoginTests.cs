@@ -36,7 +36,7 @@ namespace MiviLix.Tests
             Assert.Contains("[txtPass] EditText (error: Campo obligatorio)", screen);
 
             Do("network off");
-            Do("type txtUsuario " + Nif);
+            Assert.Contains("[txtUsuario] EditText \"" + Nif + "\"\n", Do("type txtUsuario " + Nif));
             Do("type txtPass " + Password);
             Assert.Contains("No tiene conexión a Internet.", Do("tap btnAcceder"));
             Assert.Equal("Login", Screen);

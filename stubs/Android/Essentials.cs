@@ -45,12 +45,19 @@ namespace Xamarin.Essentials
 
     public static partial class Geolocation
     {
-        public static Task<Location> GetLocationAsync(GeolocationRequest request) => Ui.Background(() =>
+        /// <summary>As on the phone, the fix never arrives within the current UI step: it completes
+        /// later through the UI queue.</summary>
+        public static Task<Location> GetLocationAsync(GeolocationRequest request)
         {
-            if (!Phone.LocationPermission) throw new PermissionException("Location permission was not granted.");
-            if (!Phone.GpsEnabled) throw new FeatureNotEnabledException("Location services are not enabled on device.");
-            return new Location(Phone.Latitude, Phone.Longitude);
-        });
+            var fix = new TaskCompletionSource<Location>();
+            Ui.Post(() =>
+            {
+                if (!Phone.LocationPermission) fix.SetException(new PermissionException("Location permission was not granted."));
+                else if (!Phone.GpsEnabled) fix.SetException(new FeatureNotEnabledException("Location services are not enabled on device."));
+                else fix.SetResult(new Location(Phone.Latitude, Phone.Longitude));
+            });
+            return fix.Task;
+        }
     }
 }
 

@@ -109,7 +109,7 @@ namespace StandIn
             protected override IEnumerable<System.Threading.Tasks.Task> GetScheduledTasks() => null;
         }
 
-        /// <summary>Work of the phone itself (a location fix, a push delivery) on a pool thread,
+        /// <summary>Work of the phone itself (a push delivery) on a pool thread,
         /// counted like the app's tasks.</summary>
         public static System.Threading.Tasks.Task<T> Background<T>(Func<T> work) =>
             System.Threading.Tasks.Task.Factory.StartNew(work, CancellationToken.None, System.Threading.Tasks.TaskCreationOptions.None, scheduler);

@@ -64,7 +64,11 @@ namespace Device
             switch (w[0])
             {
                 case "screen": return null;
-                case "type": ((TextView)Find(w[1])).Text = w.Length > 2 ? w[2] : ""; return null;
+                case "type": // typing changes the text by key input, which clears the field's error
+                    var field = (TextView)Find(w[1]);
+                    field.Text = w.Length > 2 ? w[2] : "";
+                    field.Error = null;
+                    return null;
                 case "tap": return Tap(Find(w[1]));
                 case "check": return Tap(Find(w[1]));
                 case "back": return Back();
