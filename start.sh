@@ -9,4 +9,4 @@ dotnet stubs/FichajesWS/bin/Debug/net10.0/FichajesWS.dll --urls "http://127.0.0.
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null' EXIT
 for _ in $(seq 100); do (exec 3<>"/dev/tcp/127.0.0.1/$PORT") 2>/dev/null && break; sleep 0.2; done
-FICHAJESWS_URL="http://127.0.0.1:$PORT" mono stubs/Device/bin/Debug/net48/linux-x64/Device.exe "$@"
+FICHAJESWS_URL="http://127.0.0.1:$PORT" mono stubs/Device/bin/Debug/net48/Device.exe "$@"
