@@ -249,15 +249,15 @@ namespace MiviLix.Droid
                         btnAceptar.SetBackgroundResource(Resource.Drawable.buttonBack);
                     }
                     // An edit is a delete followed by a fresh save. The reminder ends up with a
-                    // new database id and a new alarm request code, and the old alarm is cancelled
-                    // before the new one is scheduled.
-                    bool eliminada = eliminarNotificacion(int.Parse(idDelete));
+                    // new database id and a new alarm request code. The old one is deleted, and its
+                    // alarm cancelled, only where the new alarm can be scheduled, just before it.
                     if ((int)Build.VERSION.SdkInt >= 31)
                     {
                         AlarmManager alarmManager = (AlarmManager)GetSystemService(AlarmService);
                         bool alarmPermission = alarmManager.CanScheduleExactAlarms();
                         if (alarmPermission)
                         {
+                            bool eliminada = eliminarNotificacion(int.Parse(idDelete));
                             if (guardarNotificacion() > 0)
                             {
                                 Toast.MakeText(this.ApplicationContext, "Notificación creada correctamente", ToastLength.Short).Show();
@@ -281,6 +281,7 @@ namespace MiviLix.Droid
                     }
                     else
                     {
+                        bool eliminada = eliminarNotificacion(int.Parse(idDelete));
                         if (guardarNotificacion() > 0)
                         {
                             Toast.MakeText(this.ApplicationContext, "Notificación creada correctamente", ToastLength.Short).Show();
@@ -485,6 +486,8 @@ namespace MiviLix.Droid
         public int guardarNotificacion()
         {
             string dias = "";
+            repDias = "";
+            days.Clear();
             if (btnLunes.Selected == true)
             {
                 // Two strings are built side by side. repDias holds two-letter Spanish codes for
@@ -575,21 +578,21 @@ namespace MiviLix.Droid
             }
             else
             {
-                if (time.Hour.ToString().Length == 1)
+                if (time.CurrentHour.ToString().Length == 1)
                 {
-                    hora = "0" + time.Hour.ToString();
+                    hora = "0" + time.CurrentHour.ToString();
                 }
                 else
                 {
-                    hora = time.Hour.ToString();
+                    hora = time.CurrentHour.ToString();
                 }
-                if (time.Minute.ToString().Length == 1)
+                if (time.CurrentMinute.ToString().Length == 1)
                 {
-                    hora = hora + ":0" + time.Minute.ToString();
+                    hora = hora + ":0" + time.CurrentMinute.ToString();
                 }
                 else
                 {
-                    hora = hora + ":" + time.Minute.ToString();
+                    hora = hora + ":" + time.CurrentMinute.ToString();
                 }
             }
             // When days is empty, the stored code falls back to the first two letters of today's
@@ -757,9 +760,9 @@ namespace MiviLix.Droid
                 int hora, min;
                 hora = int.Parse(noti.Hora.Split(":")[0]);
                 min = int.Parse(noti.Hora.Split(":")[1]);
-                time.Hour = hora;
-                time.Minute = min;
-                horaDelete = time.Hour + ":" + time.Minute;
+                time.CurrentHour = Java.Lang.Integer.ValueOf(hora);
+                time.CurrentMinute = Java.Lang.Integer.ValueOf(min);
+                horaDelete = time.CurrentHour + ":" + time.CurrentMinute;
             }
             // RepetirDias always ends with ';', so Split leaves an empty last element, and the
             // loop stops one short to skip it. Example: "Lu;Vi;" splits into "Lu", "Vi", "" and

@@ -62,10 +62,10 @@ namespace MiviLix.Droid
             {
                 if (miLista.GetChildAt(0) != null)
                 {
-                    // The second assignment overwrites the first, so only the first child's top
-                    // offset decides whether pull-to-refresh is enabled.
+                    // Pull-to-refresh is enabled only at the top: the first row is visible and
+                    // its top offset is zero.
                     swipeContainer.Enabled = (miLista.FirstVisiblePosition == 0);
-                    swipeContainer.Enabled = miLista.GetChildAt(0).Top == 0;
+                    swipeContainer.Enabled &= miLista.GetChildAt(0).Top == 0;
                 }
             };
 
@@ -244,12 +244,13 @@ namespace MiviLix.Droid
             if (((int)Build.VERSION.SdkInt) >= 31)
             {
                 // The request code is the alarm id, so saving again with the same id and intent
-                // replaces that notification's PendingIntent instead of adding a second one.
-                pendingIntent = Android.App.PendingIntent.GetBroadcast(Activity, idAlarm, intent2, PendingIntentFlags.Mutable);
+                // updates that notification's PendingIntent, extras included, instead of adding a
+                // second one.
+                pendingIntent = Android.App.PendingIntent.GetBroadcast(Activity, idAlarm, intent2, PendingIntentFlags.Mutable | PendingIntentFlags.UpdateCurrent);
             }
             else
             {
-                pendingIntent = Android.App.PendingIntent.GetBroadcast(Activity, idAlarm, intent2, 0);
+                pendingIntent = Android.App.PendingIntent.GetBroadcast(Activity, idAlarm, intent2, PendingIntentFlags.UpdateCurrent);
             }
 
 

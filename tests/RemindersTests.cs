@@ -102,6 +102,11 @@ namespace MiviLix.Tests
             Do("item lstListaNotificaciones 0");
             Assert.Contains("[timePickerNotifica] TimePicker 08:05", Do("screen"));
             Do("time timePickerNotifica 09:30");
+            Do("permission alarms deny");
+            Assert.Contains("Debe dar permisos", Do("tap btnAceptar"));
+            Assert.Equal("08:05", new AccesoDatosSqLite().ObtenerListadoNotificaciones().Single().Hora);
+            Do("back");
+            Do("permission alarms grant");
             string screen = Do("tap btnAceptar");
 
             Assert.Contains("[textViewHora] TextView \"09:30\"", screen);

@@ -12,18 +12,28 @@ namespace Android.App
     public enum AlarmType { Rtc = 1 }
 
     [Flags]
-    public enum PendingIntentFlags { Mutable = 33554432, Immutable = 67108864, OneShot = 1073741824 }
+    public enum PendingIntentFlags { UpdateCurrent = 134217728, Mutable = 33554432, Immutable = 67108864, OneShot = 1073741824 }
 
     public partial class PendingIntent : Java.Lang.Object
     {
-        internal readonly Intent Intent;
+        internal Intent Intent;
         internal readonly int RequestCode;
         readonly bool broadcast;
 
         PendingIntent(Intent intent, int requestCode, bool broadcast) { Intent = intent; RequestCode = requestCode; this.broadcast = broadcast; }
 
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent, requestCode, true);
-        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent, requestCode, false);
+        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => Get(new PendingIntent(intent, requestCode, true), flags);
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => Get(new PendingIntent(intent, requestCode, false), flags);
+
+        /// <summary>While an alarm or a notification holds a matching pending intent, Android hands
+        /// that one back, with its old extras unless UpdateCurrent is asked.</summary>
+        static PendingIntent Get(PendingIntent wanted, PendingIntentFlags flags)
+        {
+            var live = Phone.Alarms.Select(a => a.Operation).Concat(Phone.Notifications.Select(n => n.ContentIntent)).FirstOrDefault(p => p != null && p.SameAs(wanted));
+            if (live == null) return wanted;
+            if (flags.HasFlag(PendingIntentFlags.UpdateCurrent)) live.Intent = wanted.Intent;
+            return live;
+        }
 
         /// <summary>Android tells pending intents apart by kind, request code and the intent's
         /// target and action, not by its extras.</summary>

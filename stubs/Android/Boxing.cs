@@ -11,6 +11,7 @@ namespace Java.Lang
     {
         readonly int value;
         public Integer(int value) { this.value = value; }
+        public static Integer ValueOf(int i) => new Integer(i);
         public override string ToString() => value.ToString();
     }
 }

@@ -15,7 +15,7 @@ namespace StandIn
         public static bool NetworkConnected = true;
         public static bool GpsEnabled = true;
         public static double Latitude = 40.4168, Longitude = -3.7038;
-        public static bool LocationPermission = true;
+        public static bool LocationPermission = true, ExactAlarmPermission = true;
         public static bool AutoTime = true;
         public static int SdkLevel = 33;
         public static int WidthPixels = 1080, HeightPixels = 2340;
@@ -45,7 +45,7 @@ namespace StandIn
         public static void Reset()
         {
             Activities.Clear(); Dialogs.Clear(); Toasts.Clear(); Opened.Clear();
-            NetworkConnected = GpsEnabled = LocationPermission = AutoTime = true;
+            NetworkConnected = GpsEnabled = LocationPermission = ExactAlarmPermission = AutoTime = true;
             Alarms.Clear(); Notifications.Clear(); NotificationChannels.Clear(); ClockOffset = TimeSpan.Zero;
         }
     }

@@ -64,7 +64,8 @@ namespace StandIn
 {
     public static partial class Phone
     {
-        /// <summary>Location follows the device's setting; other permissions are granted.</summary>
-        public static bool Granted(string permission) => !permission.Contains("LOCATION") || LocationPermission;
+        /// <summary>Location and exact alarms follow the device's settings; other permissions are granted.</summary>
+        public static bool Granted(string permission) =>
+            permission.Contains("LOCATION") ? LocationPermission : permission != Android.Manifest.Permission.ScheduleExactAlarm || ExactAlarmPermission;
     }
 }

@@ -75,6 +75,8 @@ namespace Android.Widget
         public TimePicker(Context context) : base(context) { Hour = Phone.Now.Hour; Minute = Phone.Now.Minute; }
         public int Hour { get; set; }
         public int Minute { get; set; }
+        public Java.Lang.Integer CurrentHour { get => new Java.Lang.Integer(Hour); set => Hour = int.Parse(value.ToString()); }
+        public Java.Lang.Integer CurrentMinute { get => new Java.Lang.Integer(Minute); set => Minute = int.Parse(value.ToString()); }
         public void SetIs24HourView(Java.Lang.Boolean is24HourView) { }
     }
 }

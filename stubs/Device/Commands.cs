@@ -80,7 +80,11 @@ namespace Device
                 case "menu": return OptionsItem(w[1]);
                 case "gps": return Gps(w);
                 case "autotime": Phone.AutoTime = w[1] == "on"; return null;
-                case "permission": if (w[1] != "location") return "no permission " + w[1]; Phone.LocationPermission = w[2] == "grant"; return null;
+                case "permission":
+                    if (w[1] == "location") Phone.LocationPermission = w[2] == "grant";
+                    else if (w[1] == "alarms") Phone.ExactAlarmPermission = w[2] == "grant";
+                    else return "no permission " + w[1];
+                    return null;
                 case "swipe": ((AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout)Find(w[1])).RaiseRefresh(); return null;
                 case "time": return SetTime((TimePicker)Find(w[1]), w[2]);
                 case "alarms": return Alarms();
