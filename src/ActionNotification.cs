@@ -11,7 +11,7 @@ namespace MiviLix.Droid
     {
         /// <summary>
         /// Runs when a tapped notification opens this activity. Only the exact action value "URL"
-        /// leads anywhere; any other or missing value does nothing further.
+        /// leads anywhere; either way the activity then closes.
         /// </summary>
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)
         {
@@ -29,6 +29,7 @@ namespace MiviLix.Droid
                 intent.SetData(Android.Net.Uri.Parse(Intent.GetStringExtra("URL").ToString()));
                 StartActivity(intent);
             }
+            Finish();
         }
     }
 }

@@ -1,6 +1,7 @@
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Android.Text;
 using Android.Util;
 using AndroidX.Core.App;
 using Firebase.Iid;
@@ -58,7 +59,7 @@ namespace MiviLix.Droid
                 icon = Resource.Drawable.Ic_notification;
             }
 
-            PendingIntent pendingIntent = PendingIntent.GetActivity(this, 0, intent, pendingIntentFlags);
+            PendingIntent pendingIntent = PendingIntent.GetActivity(this, 0, intent, pendingIntentFlags | PendingIntentFlags.UpdateCurrent);
 
             var notificationBuilder = new NotificationCompat.Builder(this, CHANNEL_ID)
                 .SetContentTitle("Información")
@@ -121,7 +122,7 @@ namespace MiviLix.Droid
                 pendingIntentFlags = PendingIntentFlags.OneShot;
             }
 
-            PendingIntent pendingIntent = PendingIntent.GetActivity(this, 0, intent, pendingIntentFlags);
+            PendingIntent pendingIntent = PendingIntent.GetActivity(this, 0, intent, pendingIntentFlags | PendingIntentFlags.UpdateCurrent);
 
             // BoldText lists phrases separated by "###". Empty pieces, such as those from a
             // trailing separator, are skipped in the loop below.
@@ -149,11 +150,11 @@ namespace MiviLix.Droid
             }
 
             var bigTextStyle = new NotificationCompat.BigTextStyle();
-            bigTextStyle.BigText(actionMsg);
+            bigTextStyle.BigText(Html.FromHtml(actionMsg));
 
             notificationBuilder.SetContentTitle(title)
                 .SetSmallIcon(icon)
-                .SetContentText(actionMsg)
+                .SetContentText(Html.FromHtml(actionMsg))
                 .SetAutoCancel(true)
                 .SetShowWhen(false)
                 .SetStyle(bigTextStyle)

@@ -29,12 +29,13 @@ namespace MiviLix.Tests
         public void AUrlDataPushOpensTheMainScreenAndItsLink()
         {
             LogIn();
+            Do(DataPush + "URL Url=https://example.com/cita?id=6");
 
-            Assert.Contains("-- notification 0: Aviso: Revise su cita de <b>mañana</b> [Ver]", Do(DataPush + "URL Url=https://example.com/cita?id=7"));
+            Assert.Contains("-- notification 0: Aviso: Revise su cita de mañana [Ver]", Do(DataPush + "URL Url=https://example.com/cita?id=7"));
             string screen = Do("open-notification 0");
 
             Assert.Contains("-- opened: https://example.com/cita?id=7", screen);
-            Assert.Equal(new[] { "MainActivity", "ActionNotification" }, Phone.Activities.Select(a => a.GetType().Name));
+            Assert.Equal(new[] { "MainActivity" }, Phone.Activities.Select(a => a.GetType().Name));
         }
 
         [Fact]

@@ -51,6 +51,7 @@ namespace AndroidX.Core.App
         public partial class BigTextStyle : Style
         {
             public BigTextStyle BigText(string cs) => this;
+            public BigTextStyle BigText(Java.Lang.ICharSequence cs) => this;
         }
 
         public partial class Builder : Java.Lang.Object
@@ -60,6 +61,7 @@ namespace AndroidX.Core.App
 
             public Builder SetContentTitle(string title) { n.Title = title; return this; }
             public Builder SetContentText(string text) { n.Text = text; return this; }
+            public Builder SetContentText(Java.Lang.ICharSequence text) { n.Text = text?.ToString(); return this; }
             public Builder SetSmallIcon(int icon) => this;
             public Builder SetAutoCancel(bool autoCancel) { n.AutoCancel = autoCancel; return this; }
             public Builder SetShowWhen(bool show) => this;
