@@ -98,7 +98,13 @@ namespace MiviLix.Droid
             catch (Exception ex)
             {
                 progress.Dismiss();
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, -1, versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, -1, versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 

@@ -139,20 +139,32 @@ namespace MiviLix.Droid
                 ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback
                     ((s, cert, chain, errors) => errors == SslPolicyErrors.None);
                 // The user id is not known on this screen, so errors are reported with -1.
-                ws.Error_NuevoApp(ex.Message.ToString(),
-                                           ex.Source.ToString(), ex.StackTrace.ToString(),
-                                           this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name
-                                           , -1, versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(),
+                                               ex.Source.ToString(), ex.StackTrace.ToString(),
+                                               this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name
+                                               , -1, versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
 
                 ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback
                        ((s, cert, chain, errors) => errors == SslPolicyErrors.None);
-                ws.Error_NuevoApp(ex.Message.ToString(),
-                                            ex.Source.ToString(), ex.StackTrace.ToString(),
-                                            this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name
-                                            , -1, versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(),
+                                                ex.Source.ToString(), ex.StackTrace.ToString(),
+                                                this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name
+                                                , -1, versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
 
         }

@@ -46,6 +46,12 @@ namespace MiviLix.Tests
             Do("type txtPassRepetir nueva");
             Assert.Contains("No tiene conexión a Internet.", Do("tap btnCambiarPass"));
             Assert.Equal("ChangePassActivitiy", Screen);
+
+            Do("back");
+            Do("network on");
+            StopServer();
+            Assert.StartsWith("== ChangePassActivitiy", Do("tap btnCambiarPass"));
+            Assert.Equal("ChangePassActivitiy", Screen);
         }
     }
 }
