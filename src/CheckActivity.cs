@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -121,7 +122,7 @@ namespace MiviLix.Droid
             btnDatos.Click += btnDatos_Click;
 
             swipeContainer = view.FindViewById<AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout>(Resource.Id.RELOAD);
-            swipeContainer.SetColorSchemeColors(Resource.Color.colorPrimaryDevice,
+            swipeContainer.SetColorSchemeResources(Resource.Color.colorPrimaryDevice,
                 Resource.Color.adminN,
                 Resource.Color.colorPrimaryDark);
             swipeContainer.Refresh += RefreshLayout_Refresh;
@@ -276,10 +277,10 @@ namespace MiviLix.Droid
                             }
                         }
 
-                        // Reached only when the requested type repeats the last one. The text is
-                        // about entries, but an exit after an exit also ends up here.
+                        // Reached only when the requested type repeats the last one. The text names
+                        // the type that must come first.
                         alert.SetTitle("Información");
-                        alert.SetMessage("Debe registrar una SALIDA para poder registrar una ENTRADA.");
+                        alert.SetMessage(tipo.Equals("ENTRADA") ? "Debe registrar una SALIDA para poder registrar una ENTRADA." : "Debe registrar una ENTRADA para poder registrar una SALIDA.");
                         alert.Create();
                         alert.SetCancelable(true);
                         var dialog = alert.Create();
@@ -302,12 +303,24 @@ namespace MiviLix.Droid
             catch (WebException ex)
             {
                 //Me salta cuando no tengo conexion a internet
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
                 //Me salta cuando no tengo conexion a internet
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
 
 
@@ -342,8 +355,11 @@ namespace MiviLix.Droid
 
                 GeolocationRequest request = new GeolocationRequest(GeolocationAccuracy.High, TimeSpan.FromSeconds(5));
                 // latitud and longitud are the last values set by the fused location client. If no
-                // fix has arrived yet, both are still 0 and the address lookup runs for that
-                // point.
+                // fix has arrived yet, both are still 0, so the last location is asked for first.
+                if (latitud == 0 && longitud == 0)
+                {
+                    await GetLastLocationFromDevice();
+                }
                 var location = new Position(latitud, longitud);
 
                 Geocoder geocoder = new Geocoder(Activity);
@@ -456,25 +472,49 @@ namespace MiviLix.Droid
                 loading_dialog.Dismiss();
                 // Cancelled or geolocation failures are only logged. No record is sent and no
                 // message is shown to the user.
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Plugin.Geolocator.Abstractions.GeolocationException ex)
             {
                 loading_dialog.Dismiss();
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
-                // On any other failure, including a failed address lookup, the record is still
-                // sent with every address and coordinate field empty. The user is then told it
-                // succeeded.
-                ws.RegistroUsuario_EntradaSalida(tipoRegistro, "", "", "", "", "", "", idUsuario);
+                // On any other failure, including a failed address lookup or send, the record is
+                // sent again with every address and coordinate field empty. The user is told it
+                // succeeded only when that send works.
+                bool enviado = true;
+                try
+                {
+                    ws.RegistroUsuario_EntradaSalida(tipoRegistro, "", "", "", "", "", "", idUsuario);
+                }
+                catch (Exception)
+                {
+                    enviado = false;
+                }
 
                 loading_dialog.Dismiss();
                 AlertDialog.Builder alert1 = new AlertDialog.Builder(Activity);
-                alert1.SetTitle("Datos correctos");
+                alert1.SetTitle(enviado ? "Datos correctos" : "Información");
 
-                if (this.tipoRegistro.Equals("1"))
+                if (!enviado)
+                {
+                    alert1.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                }
+                else if (this.tipoRegistro.Equals("1"))
                 {
                     alert1.SetMessage("La entrada se ha registrado correctamente.");
                 }
@@ -489,7 +529,13 @@ namespace MiviLix.Droid
                 //Cada vez que se realiza el registro, se vuelve a obtener los datos del usuario
                 obtenerDatosUsuario();
 
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
 
             }
         }
@@ -507,8 +553,8 @@ namespace MiviLix.Droid
                 {
                     List<MiviLix.Droid.Modelo.Usuario> u = acces.ObtenerUsuario();
                     // idUsuario is taken from the first local user row. The error handlers parse
-                    // it with int.Parse, so an empty local table or an unset id makes the error
-                    // logging throw as well.
+                    // it with int.Parse, so with an empty local table or an unset id the error
+                    // report is skipped as well.
                     idUsuario = u[0].UsuarioId.ToString();
                     // The server copy is written to the local database first, so the re-read on
                     // the next line shows the current workplace and job title.
@@ -532,7 +578,7 @@ namespace MiviLix.Droid
                         txtPuesto.Text = u[0].PuestoTrabajo.ToString();
                     }
 
-                    MiviLix.Droid.AccesoDatos.dsRegistroUsuario rs = ws.RegistroUsuario_GetRegistrosPorUsuarioYFecha(idUsuario, DateTime.Now.ToShortDateString());
+                    MiviLix.Droid.AccesoDatos.dsRegistroUsuario rs = ws.RegistroUsuario_GetRegistrosPorUsuarioYFecha(idUsuario, DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
 
                     //Si existen datos
                     if (rs.Tables[0].Rows.Count > 0)
@@ -561,6 +607,11 @@ namespace MiviLix.Droid
                             ultRegistro = "";
                         }
                     }
+                    else
+                    {
+                        txtInfo.Text = "No existen registros para el día de hoy";
+                        ultRegistro = "";
+                    }
 
                 }
                 else
@@ -576,12 +627,24 @@ namespace MiviLix.Droid
             catch (WebException ex)
             {
                 //Me salta cuando no tengo conexion a internet
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
                 //Me salta cuando no tengo conexion a internet
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
 
 
@@ -619,7 +682,13 @@ namespace MiviLix.Droid
             }
             catch (Exception ex)
             {
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
 
             }
@@ -878,12 +947,22 @@ namespace MiviLix.Droid
                     }
 
                     GetLastLocationAsync();
-                    RequestLocationUpdates();
+                    // RequestLocationUpdates toggles, so it is called only while updates are off.
+                    if (!isRequestingLocationUpdates)
+                    {
+                        RequestLocationUpdates();
+                    }
                 }
             }
             catch (Exception ex)
             {
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -123,7 +124,7 @@ namespace MiviLix.Droid
             btnDatos = (Button)view.FindViewById(Resource.Id.btnDatos);
             btnDatos.Click += btnDatos_Click;
             swipeContainer = view.FindViewById<SwipeRefreshLayout>(Resource.Id.SwipeRefreshLayout);
-            swipeContainer.SetColorSchemeColors(Resource.Color.colorPrimary, Resource.Color.colorPrimaryDark, Resource.Color.colorAccent);
+            swipeContainer.SetColorSchemeResources(Resource.Color.colorPrimary, Resource.Color.colorPrimaryDark, Resource.Color.colorAccent);
             swipeContainer.Refresh += RefreshLayout_Refresh;
 
 
@@ -266,20 +267,33 @@ namespace MiviLix.Droid
                                     // "1" marks an entry and "2" an exit. MethodOnUIThread reads
                                     // this field afterwards to pick the confirmation text.
                                     tipoRegistro = "1";
-                                    realizarRegistroAsync();                                
+                                    return realizarRegistroAsync();
                                 }
                                 catch (OperationCanceledException e)
                                 {
                                     progress.Dismiss();                                
                                     
-                                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario),versionApp);
+                                    try
+                                    {
+                                        ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario),versionApp);
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
                                 }
                                 catch (System.Exception e)
                                 {
                                     progress.Dismiss();                                
                                     
-                                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                                    try
+                                    {
+                                        ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
                                 }
+                                return false;
                             }).ContinueWith((task) =>
                             {
                                 
@@ -289,7 +303,12 @@ namespace MiviLix.Droid
                                 }
                                 
                                 // The continuation runs even when the background work failed, so
-                                // the confirmation is shown either way.
+                                // it confirms only a record that realizarRegistroAsync reports as
+                                // sent.
+                                if (!task.Result)
+                                {
+                                    return;
+                                }
                                 if (IsMainThread())
                                 {
                                     MethodOnUIThread();
@@ -338,18 +357,31 @@ namespace MiviLix.Droid
                                     {
                                         // "2" marks an exit.
                                         tipoRegistro = "2";
-                                        realizarRegistroAsync();
+                                        return realizarRegistroAsync();
                                     }
                                     catch (OperationCanceledException e)
                                     {
                                         progress.Dismiss();                                        
-                                        ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                                        try
+                                        {
+                                            ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                                        }
+                                        catch (Exception)
+                                        {
+                                        }
                                     }
                                     catch (System.Exception e)
                                     {
                                         progress.Dismiss();                                        
-                                        ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                                        try
+                                        {
+                                            ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                                        }
+                                        catch (Exception)
+                                        {
+                                        }
                                     }
+                                    return false;
                                 }).ContinueWith((task) =>
                                 {
                                     
@@ -358,6 +390,10 @@ namespace MiviLix.Droid
                                         progress.Dismiss();
                                     }
                                     
+                                    if (!task.Result)
+                                    {
+                                        return;
+                                    }
                                     if (IsMainThread())
                                     {
                                         MethodOnUIThread();
@@ -404,12 +440,24 @@ namespace MiviLix.Droid
             catch (WebException e)
             {
                 progress.Dismiss();
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (System.Exception e)
             {
                 progress.Dismiss();
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             
         }
@@ -452,7 +500,12 @@ namespace MiviLix.Droid
                 return Looper.MyLooper() == Looper.MainLooper;
         }
 
-        private void realizarRegistroAsync()
+        /// <summary>
+        /// This runs on a worker thread, so its dialogs and view updates are posted to the UI
+        /// thread. It returns true when the entry or exit was sent on the normal path, for the
+        /// caller to confirm; the fallback in the general catch shows its own result.
+        /// </summary>
+        private bool realizarRegistroAsync()
         {
 
             try
@@ -463,20 +516,27 @@ namespace MiviLix.Droid
                 {
                     ActivityCompat.RequestPermissions(this.Activity, new String[] { Android.Manifest.Permission.AccessFineLocation, Android.Manifest.Permission.AccessCoarseLocation }, 1);
 
-                    AlertDialog.Builder alert = new AlertDialog.Builder(this.Activity);
-                    alert.SetTitle("Información");
-                    alert.SetMessage("Para poder registrar su Entrada o Salida, deberá ACEPTAR los permisos de Ubicación.");
-                    alert.Create();
-                    alert.SetCancelable(true);
-                    var d = alert.Create();
-                    d.Show();
+                    this.Activity.RunOnUiThread(() =>
+                    {
+                        AlertDialog.Builder alert = new AlertDialog.Builder(this.Activity);
+                        alert.SetTitle("Información");
+                        alert.SetMessage("Para poder registrar su Entrada o Salida, deberá ACEPTAR los permisos de Ubicación.");
+                        alert.Create();
+                        alert.SetCancelable(true);
+                        var d = alert.Create();
+                        d.Show();
+                    });
                 }
                 else
                 {
                     CrossGeolocator.Current.DesiredAccuracy = 50;
                     Geocoder geocoder = new Geocoder(this.Activity);
                     // latitud and longitud come from the fused provider's last known location.
-                    // Until one arrives they stay 0,0.
+                    // Until one arrives they stay 0,0, so it is asked for again first.
+                    if (latitud == 0 && longitud == 0)
+                    {
+                        GetLastLocationFromDevice().Wait();
+                    }
                     IList<Android.Locations.Address> addresses = geocoder.GetFromLocation(latitud, longitud, 1);
                     var numeroCalle = "";
                     var cp = "";
@@ -486,8 +546,9 @@ namespace MiviLix.Droid
                     var lat = "";
                     // The first result is used when it has both a street and a number. Otherwise
                     // the first later result that has both is used. If none has them, the first
-                    // result's feature name and codes are used.
-                    if (addresses.ToList()[0].Thoroughfare == null || addresses.ToList()[0].SubThoroughfare == null)
+                    // result's feature name and codes are used. With no result at all, the
+                    // address fields stay empty.
+                    if (addresses.ToList().Count == 0 || addresses.ToList()[0].Thoroughfare == null || addresses.ToList()[0].SubThoroughfare == null)
                     {
                         bool encontrado = false;
                         int i = 1;
@@ -560,45 +621,80 @@ namespace MiviLix.Droid
                     ws.RegistroUsuario_EntradaSalida(tipoRegistro, numeroCalle, cp, pob, prov, lat, lon, idUsuario);
 
                     System.Diagnostics.Process.GetCurrentProcess().Close();
+                    return true;
                 }
             }
 
             catch (TaskCanceledException e)
             {
                 progress.Dismiss();
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (GeolocationException e)
             {
                 progress.Dismiss();
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception e)
             {
-                // Any other failure still records the entry or exit with empty address fields and
-                // shows the success dialog. The error is logged afterwards.
-                ws.RegistroUsuario_EntradaSalida(tipoRegistro, "", "", "", "", "", "", idUsuario);
+                // Any other failure sends the entry or exit again with empty address fields. The
+                // success dialog, or the error text when that send fails too, is shown on the UI
+                // thread. The error is logged afterwards.
+                bool enviado = true;
+                try
+                {
+                    ws.RegistroUsuario_EntradaSalida(tipoRegistro, "", "", "", "", "", "", idUsuario);
+                }
+                catch (Exception)
+                {
+                    enviado = false;
+                }
 
                 progress.Dismiss();
-                AlertDialog.Builder alert = new AlertDialog.Builder(this.Activity);
-                alert.SetTitle("Datos correctos");
-                if (tipoRegistro == "1")
+                this.Activity.RunOnUiThread(() =>
                 {
-                    alert.SetMessage("La entrada se ha registrado correctamente.");
-                }
-                else
+                    AlertDialog.Builder alert = new AlertDialog.Builder(this.Activity);
+                    alert.SetTitle(enviado ? "Datos correctos" : "Información");
+                    if (!enviado)
+                    {
+                        alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                    }
+                    else if (tipoRegistro == "1")
+                    {
+                        alert.SetMessage("La entrada se ha registrado correctamente.");
+                    }
+                    else
+                    {
+                        alert.SetMessage("La salida se ha registrado correctamente.");
+                    }
+                    alert.SetCancelable(true);
+                    var dialog = alert.Create();
+                    dialog.Show();
+
+                    obtenerDatosUsuario();
+                });
+
+                try
                 {
-                    alert.SetMessage("La salida se ha registrado correctamente.");
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", int.Parse(idUsuario), versionApp);
                 }
-                alert.SetCancelable(true);
-                var dialog = alert.Create();
-                dialog.Show();
-
-                obtenerDatosUsuario();
-
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", int.Parse(idUsuario), versionApp);
+                catch (Exception)
+                {
+                }
             }
-
+            return false;
         }
 
 
@@ -637,15 +733,15 @@ namespace MiviLix.Droid
                         txtPuesto.Text = usuario[0].PuestoTrabajo.ToString();
                     }
 
-                    // Today's records are requested using the device's short date format. Row 0 is
-                    // treated as the most recent record.
-                    dsRegistroUsuario dsRegUsu = ws.RegistroUsuario_GetRegistrosPorUsuarioYFecha(idUsuario, DateTime.Now.ToShortDateString());
+                    // Today's records are requested with the date written day-first, as the
+                    // service reads it. Row 0 is treated as the most recent record.
+                    dsRegistroUsuario dsRegUsu = ws.RegistroUsuario_GetRegistrosPorUsuarioYFecha(idUsuario, DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
                     if (dsRegUsu.Tables[0].Rows.Count > 0)
                     {
                         var partes = dsRegUsu.RegistroUsuario[0].Fecha.Split(" ")[0];
                         // Fecha is expected as "dd/MM/yyyy time". The date part is rearranged to
-                        // yyyy-MM-dd so it can be compared with today. A record from another day
-                        // clears ultRegistro.
+                        // yyyy-MM-dd so it can be compared with today. A record from another day,
+                        // like no record at all, clears ultRegistro.
                         if(DateTime.Today.ToString("yyyy-MM-dd").Equals(partes.Split('/')[2] +"-"+ partes.Split('/')[1] + "-" + partes.Split('/')[0]))
                         {
                             txtInfo.Text = "Último registro: " + dsRegUsu.Tables[0].Rows[0]["Fecha"].ToString() + "  (" + dsRegUsu.Tables[0].Rows[0]["TipoRegistro"].ToString() + ")";
@@ -665,6 +761,11 @@ namespace MiviLix.Droid
                             ultRegistro = "";
                         }
                     }
+                    else
+                    {
+                        txtInfo.Text = "No existen registros para el día de hoy";
+                        ultRegistro = "";
+                    }
                 }
                 else
                 {
@@ -678,11 +779,23 @@ namespace MiviLix.Droid
             }
             catch (WebException e)
             {
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception e)
             {
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
@@ -715,7 +828,13 @@ namespace MiviLix.Droid
             }
             catch (Exception ex)
             {
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
                 Android.Util.Log.Info(TAG, ex.Message);
             }
         }
@@ -961,7 +1080,13 @@ namespace MiviLix.Droid
 
             catch (Exception ex)
             {
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
 
         }

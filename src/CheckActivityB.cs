@@ -41,6 +41,7 @@ using Google.Android.Material.BottomNavigation;
 using Android.Gms.Extensions;
 using System.Linq.Expressions;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace MiviLix.Droid
 {
@@ -146,7 +147,7 @@ namespace MiviLix.Droid
             btnDatos = (Button)view.FindViewById(Resource.Id.btnCheckData);
             btnDatos.Click += btnDatos_Click;
             swipeContainer = (SwipeRefreshLayout)view.FindViewById(Resource.Id.swiperefresh);
-            swipeContainer.SetColorSchemeColors(Resource.Color.main_blueblue, Resource.Color.main_laranja, Resource.Color.main_green);
+            swipeContainer.SetColorSchemeResources(Resource.Color.main_blueblue, Resource.Color.main_laranja, Resource.Color.main_green);
             swipeContainer.Refresh += RefreshLayout_Refresh;
 
             Android.Util.Log.WriteLine(LogPriority.Error, "MiviLix - MAIN:", "prueba 5 --------------> "+ Auxiliar.latitud.ToString() +" /// "+ Auxiliar.longitud.ToString());
@@ -293,25 +294,16 @@ namespace MiviLix.Droid
                                     }
                                     progress.Show();
 
-                                    // The registration runs on a separate thread that has a Looper
-                                    // prepared, because the Android location and dialog calls
-                                    // inside it need a looper on the calling thread. tipoRegistro
-                                    // "1" marks an entry for the web service and for the messages
-                                    // that follow.
-                                    var thread = new Thread(async () =>
+                                    // The registration is awaited on the UI thread, which its
+                                    // location and dialog calls need; only its web call runs off
+                                    // it. tipoRegistro "1" marks an entry for the web service and
+                                    // for the messages that follow. The success dialog below
+                                    // follows only when realizarRegistroAsync reports it as sent.
+                                    tipoRegistro = "1";
+                                    if (!await realizarRegistroAsync())
                                     {
-                                        tipoRegistro = "1";
-                                        Looper.Prepare();
-                                        realizarRegistroAsync();
-                                    });
-                                    thread.Start();
-                                    // This polls the worker every 3 seconds while its state is
-                                    // Running. If the thread is no longer Running at the first
-                                    // check, the success dialog follows immediately, without
-                                    // waiting.
-                                    while (thread.ThreadState == System.Threading.ThreadState.Running)
-                                    {
-                                        await Task.Delay(3000);
+                                        progress.Dismiss();
+                                        return;
                                     }
 
                                     AlertDialog.Builder alert2 = new AlertDialog.Builder(Activity);
@@ -365,19 +357,12 @@ namespace MiviLix.Droid
                                     }
                                     progress.Show();
 
-                                    // tipoRegistro "2" marks an exit. The order of Looper.Prepare
-                                    // and the assignment differs from the entry branch but has no
-                                    // effect, because both run before the registration call.
-                                    var thread = new Thread(() =>
+                                    // tipoRegistro "2" marks an exit.
+                                    tipoRegistro = "2";
+                                    if (!await realizarRegistroAsync())
                                     {
-                                        Looper.Prepare();
-                                        tipoRegistro = "2";
-                                        realizarRegistroAsync();
-                                    });
-                                    thread.Start();
-                                    while (thread.ThreadState == System.Threading.ThreadState.Running)
-                                    {
-                                        await Task.Delay(3000);
+                                        progress.Dismiss();
+                                        return;
                                     }
                                     AlertDialog.Builder alert2 = new AlertDialog.Builder(Activity);
                                     alert2.SetTitle("Datos correctos");
@@ -401,7 +386,7 @@ namespace MiviLix.Droid
                                 else
                                 {
                                     alert.SetTitle("Información");
-                                    alert.SetMessage("Debe registrar una SALIDA para poder registrar una ENTRADA.");
+                                    alert.SetMessage("Debe registrar una ENTRADA para poder registrar una SALIDA.");
                                     alert.Create();
                                     alert.SetCancelable(true);
                                     alert.Show();
@@ -445,17 +430,29 @@ namespace MiviLix.Droid
             }
             catch (System.Net.WebException ex)
             {
-                progress.Dismiss();
+                progress?.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
                 // The calling method name is taken from the frame one above this one. idUsuario
-                // must already hold a number here, or Int32.Parse throws inside the catch block.
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                // must already hold a number here, or Int32.Parse throws and the report is skipped.
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (System.Exception ex)
             {
-                progress.Dismiss();
+                progress?.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
@@ -531,9 +528,11 @@ namespace MiviLix.Droid
         /// <summary>
         /// Collects the coordinates and street address, then sends the record. If location
         /// permission is missing, it asks for it and sends nothing. If any step throws a general
-        /// exception, the record is still sent with empty address and coordinates.
+        /// exception, the record is still sent with empty address and coordinates. It runs on the
+        /// UI thread, and only its web calls run off it. It returns true when the record was sent
+        /// on the normal path, for the caller to confirm; the fallback shows its own result.
         /// </summary>
-        private async Task realizarRegistroAsync()
+        private async Task<bool> realizarRegistroAsync()
         {
             #region "prueba"
             ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
@@ -706,7 +705,7 @@ namespace MiviLix.Droid
                     // The timestamp is the device's local time in the form "dd/MM/yyyy HH:mm:ss".
                     // It depends on the automatic time check done before, which is why that check
                     // blocks registration.
-                    string fecha = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
+                    string fecha = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
                     // This local copy hides the field of the same name. The version sent comes
                     // from VersionTracking, not from the package info.
@@ -715,37 +714,62 @@ namespace MiviLix.Droid
                     Android.Util.Log.WriteLine(LogPriority.Error, "[PRUEBA DEV7] ", "Esto es una prueba:" + latitud + " // "+ Auxiliar.latitud.ToString());
                     // latitud and longitud here are the geocoder's values for the chosen address,
                     // not the raw device fix. Both are empty when no address was found.
-                    ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, calle, codPostal, provincia, pais, latitud, longitud, idUsuario, 1, versionApp, fecha, "", "");
+                    await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, calle, codPostal, provincia, pais, latitud, longitud, idUsuario, 1, versionApp, fecha, "", ""));
+                    return true;
                 }
                 
             }
             catch (TaskCanceledException ex)
             {
-                // These catches run on the worker thread. Dismissing the progress dialog from here
-                // touches a dialog that was created on the UI thread.
+                // These catches run on the UI thread, like the rest of the registration.
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (GeolocationException ex)
             {
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (System.Exception ex)
             {
                 Android.Util.Log.WriteLine(LogPriority.Error, "[ERROR CONTROLADO AL REGISTRAR] ", ex.Message);
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
                 // Fallback send: the record still reaches the service without location data, so a
-                // clock-in or clock-out is not lost when the location or address steps throw.
-                string fecha = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
+                // clock-in or clock-out is not lost when the location or address steps throw. The
+                // user is told it succeeded only when this send works.
+                string fecha = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                 string versionActual = Xamarin.Essentials.VersionTracking.CurrentVersion;
-                ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, "", "", "", "", "", "", idUsuario, 1, versionActual, fecha, "", "");
+                bool enviado = true;
+                try
+                {
+                    await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, "", "", "", "", "", "", idUsuario, 1, versionActual, fecha, "", ""));
+                }
+                catch (System.Exception)
+                {
+                    enviado = false;
+                }
                 progress.Dismiss();
                 AlertDialog.Builder alert2 = new AlertDialog.Builder(Activity);
-                alert2.SetTitle("Datos correctos");
-                if (tipoRegistro == "1")
+                alert2.SetTitle(enviado ? "Datos correctos" : "Información");
+                if (!enviado)
+                {
+                    alert2.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                }
+                else if (tipoRegistro == "1")
                 {
                     alert2.SetMessage("La entrada se ha registrado correctamente.");
                 }
@@ -759,8 +783,15 @@ namespace MiviLix.Droid
                 obtenerDatosUsuario();
                 versionApp = context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
+            return false;
         }
 
         /// <summary>
@@ -790,8 +821,7 @@ namespace MiviLix.Droid
 
                         ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
                         dsRegistroUsuario regDatos = ws.RegistroUsuario_GetRegistrosPorUsuarioYFechaNow(idUsuario);
-                        // When the service returns no rows, neither txtInfo nor ultRegistro is
-                        // reset, so the previous values remain.
+                        // When the service returns no rows, there is no record today either.
                         if (regDatos.Tables[0].Rows.Count > 0)
                         {
                             string fecha = regDatos.RegistroUsuario[0].Fecha.Split(" ")[0];
@@ -818,6 +848,11 @@ namespace MiviLix.Droid
                                 ultRegistro = "";
                             }
                         }
+                        else
+                        {
+                            txtInfo.Text = "No existen registros para el día de hoy";
+                            ultRegistro = "";
+                        }
                     }
                     else
                     {
@@ -840,12 +875,24 @@ namespace MiviLix.Droid
             catch (System.Net.WebException ex)
             {
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (System.Exception ex)
             {
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
@@ -881,7 +928,13 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
                 Android.Util.Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -911,9 +964,13 @@ namespace MiviLix.Droid
                         locationCallback = new FusedLocationProviderCallback();
 
                     // The one-time fix is awaited before the periodic updates start, so the shared
-                    // coordinates are filled as early as possible.
+                    // coordinates are filled as early as possible. RequestLocationUpdatesAsync
+                    // toggles, so it is called only while updates are off.
                     await GetLastLocationAsync();
-                    RequestLocationUpdatesAsync();
+                    if (!isRequestingLocationUpdates)
+                    {
+                        RequestLocationUpdatesAsync();
+                    }
                 }
                 else
                 {
@@ -927,7 +984,13 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
         ////Comprobar si acceso a la localización está disponible
