@@ -294,13 +294,25 @@ namespace MiviLix.Droid
                                     }
                                     progress.Show();
 
-                                    // The registration is awaited on the UI thread, which its
-                                    // location and dialog calls need; only its web call runs off
-                                    // it. tipoRegistro "1" marks an entry for the web service and
-                                    // for the messages that follow. The success dialog below
-                                    // follows only when realizarRegistroAsync reports it as sent.
-                                    tipoRegistro = "1";
-                                    if (!await realizarRegistroAsync())
+                                    // The registration runs on a separate thread that has a Looper
+                                    // prepared, because the Android location and dialog calls
+                                    // inside it need a looper on the calling thread. tipoRegistro
+                                    // "1" marks an entry for the web service and for the messages
+                                    // that follow.
+                                    bool enviado = false;
+                                    var thread = new Thread(() =>
+                                    {
+                                        tipoRegistro = "1";
+                                        Looper.Prepare();
+                                        enviado = realizarRegistroAsync().Result;
+                                    });
+                                    thread.Start();
+                                    // This polls the worker every 3 seconds until it ends. The
+                                    // success dialog follows only when the registration reports
+                                    // the record as sent.
+                                    while (thread.IsAlive)
+                                        await Task.Delay(3000);
+                                    if (!enviado)
                                     {
                                         progress.Dismiss();
                                         return;
@@ -357,9 +369,20 @@ namespace MiviLix.Droid
                                     }
                                     progress.Show();
 
-                                    // tipoRegistro "2" marks an exit.
-                                    tipoRegistro = "2";
-                                    if (!await realizarRegistroAsync())
+                                    // tipoRegistro "2" marks an exit. The order of Looper.Prepare
+                                    // and the assignment differs from the entry branch but has no
+                                    // effect, because both run before the registration call.
+                                    bool enviado = false;
+                                    var thread = new Thread(() =>
+                                    {
+                                        Looper.Prepare();
+                                        tipoRegistro = "2";
+                                        enviado = realizarRegistroAsync().Result;
+                                    });
+                                    thread.Start();
+                                    while (thread.IsAlive)
+                                        await Task.Delay(3000);
+                                    if (!enviado)
                                     {
                                         progress.Dismiss();
                                         return;
@@ -528,9 +551,9 @@ namespace MiviLix.Droid
         /// <summary>
         /// Collects the coordinates and street address, then sends the record. If location
         /// permission is missing, it asks for it and sends nothing. If any step throws a general
-        /// exception, the record is still sent with empty address and coordinates. It runs on the
-        /// UI thread, and only its web calls run off it. It returns true when the record was sent
-        /// on the normal path, for the caller to confirm; the fallback shows its own result.
+        /// exception, the record is still sent with empty address and coordinates. It returns true
+        /// when the record was sent on the normal path, for the caller to confirm; the fallback
+        /// shows its own result.
         /// </summary>
         private async Task<bool> realizarRegistroAsync()
         {
@@ -714,14 +737,15 @@ namespace MiviLix.Droid
                     Android.Util.Log.WriteLine(LogPriority.Error, "[PRUEBA DEV7] ", "Esto es una prueba:" + latitud + " // "+ Auxiliar.latitud.ToString());
                     // latitud and longitud here are the geocoder's values for the chosen address,
                     // not the raw device fix. Both are empty when no address was found.
-                    await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, calle, codPostal, provincia, pais, latitud, longitud, idUsuario, 1, versionApp, fecha, "", ""));
+                    ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, calle, codPostal, provincia, pais, latitud, longitud, idUsuario, 1, versionApp, fecha, "", "");
                     return true;
                 }
                 
             }
             catch (TaskCanceledException ex)
             {
-                // These catches run on the UI thread, like the rest of the registration.
+                // These catches run on the worker thread. Dismissing the progress dialog from here
+                // touches a dialog that was created on the UI thread.
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
                 try
@@ -756,7 +780,7 @@ namespace MiviLix.Droid
                 bool enviado = true;
                 try
                 {
-                    await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, "", "", "", "", "", "", idUsuario, 1, versionActual, fecha, "", ""));
+                    ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, "", "", "", "", "", "", idUsuario, 1, versionActual, fecha, "", "");
                 }
                 catch (System.Exception)
                 {
