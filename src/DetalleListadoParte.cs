@@ -145,25 +145,36 @@ namespace MiviLix.Droid
                 await Xamarin.Essentials.Launcher.OpenAsync("geo:0,0?q=" + txtDireccion.Text + " " + txtLocalidad.Text);
                 return;
             };
-            // The number is handed to the dialer exactly as shown, so whatever text is in the
-            // field is what gets dialled.
+            // The number is handed to the dialer exactly as shown; an empty field dials nothing.
             txtTelefono.Click += delegate
             {
-                PhoneDialer.Open(txtTelefono.Text);
+                if (!string.IsNullOrWhiteSpace(txtTelefono.Text))
+                    PhoneDialer.Open(txtTelefono.Text);
                 
                 return;
             };
             txtTelefono2.Click += delegate
             {
-                PhoneDialer.Open(txtTelefono2.Text);
+                if (!string.IsNullOrWhiteSpace(txtTelefono2.Text))
+                    PhoneDialer.Open(txtTelefono2.Text);
                 
                 return;
             };
 
 
             // The detail is loaded synchronously on the UI thread, so the screen is not drawn
-            // until the service call returns.
-            cargarDetalle();
+            // until the service call returns. A failed load shows a message.
+            try
+            {
+                cargarDetalle();
+            }
+            catch (Exception)
+            {
+                AlertDialog.Builder alert = new AlertDialog.Builder(this);
+                alert.SetTitle("Información");
+                alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                alert.Create().Show();
+            }
           
         }
        

@@ -15,6 +15,7 @@ using System.Net;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
+using System.Threading.Tasks;
 using Xamarin.Essentials;
 
 namespace MiviLix.Droid
@@ -77,7 +78,7 @@ namespace MiviLix.Droid
             txtInfoList = view.FindViewById<TextView>(Resource.Id.txtInfoList);
 
             swipeContainer = view.FindViewById<AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout>(Resource.Id.swipeContainer);
-            swipeContainer.SetColorSchemeColors(Resource.Color.rosa, Resource.Color.backgroundActionBar, Resource.Color.primaryColor);
+            swipeContainer.SetColorSchemeResources(Resource.Color.rosa, Resource.Color.backgroundActionBar, Resource.Color.primaryColor);
             swipeContainer.Refresh += RefreshLayout_Refresh;
 
             miLista.ScrollStateChanged += (o, e) =>
@@ -88,10 +89,9 @@ namespace MiviLix.Droid
                 if (miLista.GetChildAt(0) != null)
                 {
                     swipeContainer.Enabled = miLista.FirstVisiblePosition == 0;
-                    // Both assignments run on every scroll change, so the second one decides:
-                    // swipe-to-refresh is enabled only when the first visible child sits flush at
-                    // the top. FirstVisiblePosition is not what ends up controlling it.
-                    swipeContainer.Enabled = miLista.GetChildAt(0).Top == 0;
+                    // Swipe-to-refresh is enabled only when the first row is the first visible
+                    // child and it sits flush at the top.
+                    swipeContainer.Enabled &= miLista.GetChildAt(0).Top == 0;
                 }
             };
 
@@ -152,7 +152,7 @@ namespace MiviLix.Droid
         /// <summary>
         /// Web service para obtener información de registros de un usuario y poblar el listado con esa información
         /// </summary>
-        public void obtenerListado(String fecha, String fechaH, String tipoFiltro)
+        public async void obtenerListado(String fecha, String fechaH, String tipoFiltro)
         {
             // The button highlight follows filtroTipo, so callers have to update filtroTipo before
             // calling this method.
@@ -183,7 +183,7 @@ namespace MiviLix.Droid
                     //Iniciar TLS
                     ServicePointManager.ServerCertificateValidationCallback = (sendeer, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
 
-                    dsRegistroUsuario dsListadoRegistrosUsuario = ws.RegistroUsuario_GetRegistrosPorUsuarioYFechaYFiltro(usuarioId, fecha, fechaH, tipoFiltro);
+                    dsRegistroUsuario dsListadoRegistrosUsuario = await Task.Factory.StartNew(() => ws.RegistroUsuario_GetRegistrosPorUsuarioYFechaYFiltro(usuarioId, fecha, fechaH, tipoFiltro));
 
                     // Only the first table of the returned data set is read. Each row must have
                     // "TipoRegistro" and "Fecha" columns.
@@ -227,22 +227,40 @@ namespace MiviLix.Droid
             {
                 //En caso de que el WS no este escuchando
                 progress.Dismiss();
+                alert.SetTitle("Información");
+                alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                alert.Create().Show();
 
                 //Iniciar TLS
                 ServicePointManager.ServerCertificateValidationCallback = (sendeer, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
-                // Errors are reported back through the same web service. If that call throws too,
-                // nothing here catches it.
-                ws.Error_NuevoApp(exweb.Message.ToString(), exweb.Source.ToString(), exweb.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(usuarioId), this.versionApp);
+                // Errors are reported back through the same web service; if that call fails too,
+                // the report is dropped.
+                try
+                {
+                    ws.Error_NuevoApp(exweb.Message.ToString(), exweb.Source.ToString(), exweb.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(usuarioId), this.versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
                 progress.Dismiss();
+                alert.SetTitle("Información");
+                alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                alert.Create().Show();
 
                 //Iniciar TLS
                 ServicePointManager.ServerCertificateValidationCallback = (sendeer, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
-                // The caller name is taken from the stack frame one level up, so the report
-                // records which handler triggered the load.
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(usuarioId), this.versionApp);
+                // The caller name is taken from the stack frame one level up, which in this async
+                // method is the code that runs or resumes it.
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(usuarioId), this.versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
@@ -293,7 +311,7 @@ namespace MiviLix.Droid
         void RefreshLayout_Refresh(object sender, EventArgs e)
         {
             // The worker only waits one second and then clears the refresh indicator when it
-            // completes. The reload itself runs synchronously on the UI thread right after.
+            // completes. The reload itself starts right after; its web call runs off the UI thread.
             BackgroundWorker bw = new BackgroundWorker();
             //Set the work you want to perform. Note the signature.
             bw.DoWork += new DoWorkEventHandler(Work_DoWork);

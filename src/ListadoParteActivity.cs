@@ -4,6 +4,7 @@ using System.Data;
 using System.Net;
 using System.Net.Security;
 using System.Threading;
+using System.Threading.Tasks;
 using System.ComponentModel;
 using System.Security.Cryptography.X509Certificates;
 using Android.App;
@@ -98,7 +99,7 @@ namespace MiviLix.Droid
 
             listadoParte.ItemClick += listadoParte_ItemClick;
             swipeContainer = view.FindViewById<SwipeRefreshLayout>(Resource.Id.refresherCall);
-            swipeContainer.SetColorSchemeColors(Resource.Color.colorCarga, Resource.Color.colorSec, Resource.Color.colorPrimary);
+            swipeContainer.SetColorSchemeResources(Resource.Color.colorCarga, Resource.Color.colorSec, Resource.Color.colorPrimary);
             swipeContainer.Refresh += RefreshLayout_Refresh;
             txtInfoList = view.FindViewById<TextView>(Resource.Id.txtInfoList);
 
@@ -122,15 +123,14 @@ namespace MiviLix.Droid
             _dateDisplay.Text = DateTime.Today.ToLongDateString();
             _dateDisplay.TextChanged += _dateDisplay_TextChanged;
 
-            // Pull-to-refresh is enabled only while the first row sits at the top, so scrolling
-            // back up inside the list does not trigger a refresh. The second assignment decides
-            // the final value.
+            // Pull-to-refresh is enabled only while the first row is the first visible child and
+            // sits at the top, so scrolling back up inside the list does not trigger a refresh.
             listadoParte.ScrollStateChanged += (o, e) =>
             {
                 if (listadoParte.GetChildAt(0) != null)
                 {
                     swipeContainer.Enabled = listadoParte.FirstVisiblePosition == 0;
-                    swipeContainer.Enabled = listadoParte.GetChildAt(0).Top == 0;
+                    swipeContainer.Enabled &= listadoParte.GetChildAt(0).Top == 0;
                 }
             };
 
@@ -161,9 +161,9 @@ namespace MiviLix.Droid
 
         /// <summary>
         /// Loads the appointments from fecha to fechaH from the web service and rebinds the list.
-        /// The call is synchronous on the calling thread, and tipoFiltro is not read here.
+        /// Only the web call runs off the UI thread, and tipoFiltro is not read here.
         /// </summary>
-        public void obtenerListado(string fecha, string fechaH, string tipoFiltro)
+        public async void obtenerListado(string fecha, string fechaH, string tipoFiltro)
         {
             // Button highlighting follows filtroTipo, so callers must set filtroTipo before
             // calling this.
@@ -198,7 +198,7 @@ namespace MiviLix.Droid
                     ((page, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; });
 
                     DataSet dr = new DataSet();
-                    dr = wsTecnico.agendaComercialListado(nif, fecha, fechaH, "", gestor);
+                    dr = await Task.Factory.StartNew(() => wsTecnico.agendaComercialListado(nif, fecha, fechaH, "", gestor));
 
                     // Only the first table of the returned DataSet is read. The column names below
                     // must match what the service returns.
@@ -251,24 +251,43 @@ namespace MiviLix.Droid
             catch (WebException wex)
             {
                 progress.Dismiss();
+                ErrorDialog.SetTitle("Información");
+                ErrorDialog.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                ErrorDialog.Create().Show();
                 ServicePointManager.ServerCertificateValidationCallback =
                 (RemoteCertificateValidationCallback)
                 ((page, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; });
-                // Reports to the server with the calling method's name from the stack frame one
-                // level up. codUsuario is parsed, so it is -1 if the user was never read.
-                ws.Error_NuevoApp(wex.Message.ToString(), wex.Source.ToString(), wex.StackTrace.ToString(),
-                    this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name,
-                    int.Parse(codUsuario), versionApp);
+                // Reports to the server with the method name from the stack frame one level up.
+                // codUsuario is parsed, so it is -1 if the user was never read. A report that fails
+                // too is dropped.
+                try
+                {
+                    ws.Error_NuevoApp(wex.Message.ToString(), wex.Source.ToString(), wex.StackTrace.ToString(),
+                        this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name,
+                        int.Parse(codUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
                 progress.Dismiss();
+                ErrorDialog.SetTitle("Información");
+                ErrorDialog.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                ErrorDialog.Create().Show();
                 ServicePointManager.ServerCertificateValidationCallback =
                 (RemoteCertificateValidationCallback)
                 ((page, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; });
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                   this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name,
-                   int.Parse(codUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                       this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name,
+                       int.Parse(codUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
@@ -404,8 +423,8 @@ namespace MiviLix.Droid
             worker.RunWorkerAsync();
             swipeContainer.Refreshing = false;
 
-            // The reload itself runs synchronously here, on the UI thread, with the same branches
-            // as calcularFechas.
+            // The reload starts here, with the same branches as calcularFechas; its web call runs
+            // off the UI thread.
             if (filtroTipo.Contains("Hoy"))
             {
                 filtroTipo = "Hoy";

@@ -67,8 +67,26 @@ namespace MiviLix.Tests
             detalle = Do("item listadoParte 0");
             Assert.Contains("[txtTitle] TextView \"Datos Generales ASESORIA\"", detalle);
             Assert.Contains("[txtTelefono] TextView \"600000007\"", detalle);
+            Do("tap txtTelefono2");
+            Assert.DoesNotContain("tel:", Phone.Opened);
             Assert.Contains("Visita completada entre las 9:00 - 10:30 horas", detalle);
             Assert.Contains("Parte de revisión", Do("tap volverAtras"));
+        }
+
+        [Fact]
+        public void PartesServiceDownShowAnErrorWithoutClosingTheApp()
+        {
+            LogIn("11111111H", "tecnico");
+            Do("nav page_Partes");
+            StopServer();
+            string detalle = Do("item listadoParte 0");
+            Assert.Equal("DetalleListadoParte", Screen);
+            Assert.Contains("Se ha producido un error. Inténtelo de nuevo más tarde.", detalle);
+            Do("back");
+            string lista = Do("back");
+            Assert.Equal("MainActivity", Screen);
+            Assert.Contains("Se ha producido un error. Inténtelo de nuevo más tarde.", lista);
+            Assert.DoesNotContain("error:", detalle + lista);
         }
     }
 }

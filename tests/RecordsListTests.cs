@@ -64,5 +64,17 @@ namespace MiviLix.Tests
             Assert.Contains(Row(old.AddHours(8)), refreshed);
             Assert.DoesNotContain(Row(today), refreshed);
         }
+
+        [Fact]
+        public void RecordsListServiceDownShowsAnErrorWithoutClosingTheApp()
+        {
+            LogIn();
+            Do("nav page_Registros");
+            StopServer();
+            string screen = Do("tap buttonSemana");
+            Assert.Contains("Se ha producido un error. Inténtelo de nuevo más tarde.", screen);
+            Assert.DoesNotContain("error:", screen);
+            Assert.Equal("MainActivity", Screen);
+        }
     }
 }
