@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Graphics;
 using Android.OS;
@@ -265,7 +266,7 @@ namespace MiviLix.Droid
         {
         }
 
-        private void acceder()
+        private async void acceder()
         {
             ProgressDialog progress = new ProgressDialog(this);
             // The first ProgressDialog is replaced at once by the one that Show returns. Only the
@@ -273,8 +274,8 @@ namespace MiviLix.Droid
             progress = ProgressDialog.Show(this, "Espere por favor...", "Accediendo...", true);
             try
             {
-                // The web calls below run on the UI thread inside the touch handler, so the screen
-                // blocks until Usuario_Login and the token call return.
+                // The web calls below run off the UI thread and are awaited, so the screen and the
+                // wait dialog stay live until Usuario_Login and the token call return.
                 if (Connectivity.IsConnected(this))
                 {
                     if (!String.IsNullOrEmpty(txtUsuario.Text) && !String.IsNullOrEmpty(txtClave.Text))
@@ -289,7 +290,7 @@ namespace MiviLix.Droid
                         {
                             return v == SslPolicyErrors.None;
                         };
-                        dsUsuario = ws.Usuario_Login(txtUsuario.Text, txtClave.Text, "");
+                        dsUsuario = await Task.Factory.StartNew(() => ws.Usuario_Login(txtUsuario.Text, txtClave.Text, ""));
 
                         if (dsUsuario.Tables[0].Rows.Count > 0)
                         {
@@ -368,7 +369,7 @@ namespace MiviLix.Droid
                             // that table is empty, this throws and no screen is opened. The token
                             // saved there is Auxiliar.tokenGlobal as it was at acceptance time,
                             // not its current value.
-                            bool estado = ws.UsuarioToken_GuardaToken(txtUsuario.Text.ToUpper(), configuracion[0].Token);
+                            bool estado = await Task.Factory.StartNew(() => ws.UsuarioToken_GuardaToken(txtUsuario.Text.ToUpper(), configuracion[0].Token));
 
                             // A failed token registration only shows a message and still goes on
                             // to navigation. Because Finish() runs right after, the dialog belongs
@@ -445,9 +446,14 @@ namespace MiviLix.Droid
                     return v == SslPolicyErrors.None;
                 };
                 // The web-service error is reported back through the same service. If that call
-                // throws too, the exception leaves the catch block and escapes the touch handler.
-                // The second Dismiss repeats the one above.
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, -1, versionApp);
+                // fails too, its exception is dropped. The second Dismiss repeats the one above.
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, -1, versionApp);
+                }
+                catch (Exception)
+                {
+                }
                 progress.Dismiss();
             }
             catch (Exception ex)
@@ -458,9 +464,20 @@ namespace MiviLix.Droid
                 {
                     return v == SslPolicyErrors.None;
                 };
-                // Any other failure is logged remotely with the app version. Errors include
-                // parsing, a missing column and an empty configuration.
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, -1, versionApp);
+                // Any other failure is logged remotely with the app version and shown to the user.
+                // Errors include parsing, a missing column and an empty configuration.
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, -1, versionApp);
+                }
+                catch (Exception)
+                {
+                }
+                AlertDialog.Builder builder1 = new AlertDialog.Builder(this);
+                builder1.SetTitle("Información");
+                builder1.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                builder1.SetCancelable(true);
+                builder1.Create().Show();
             }
 
         }

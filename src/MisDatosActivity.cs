@@ -255,21 +255,34 @@ namespace MiviLix.Droid
                 ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback
                     ((s, cert, chain, errors) => errors == SslPolicyErrors.None);
                 // Failures are not shown to the user; they are sent back through the same ws
-                // service, with the class and calling method name and the cached user id.
-                ws.Error_NuevoApp(ex.Message.ToString(),
+                // service, with the class and calling method name and the cached user id. A report
+                // that fails too is dropped.
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(),
                                            ex.Source.ToString(), ex.StackTrace.ToString(),
                                            this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name
                                            , idUsuario, versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
 
                 ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback
                        ((s, cert, chain, errors) => errors == SslPolicyErrors.None);
-                ws.Error_NuevoApp(ex.Message.ToString(),
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(),
                                             ex.Source.ToString(), ex.StackTrace.ToString(),
                                             this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name
                                             , idUsuario, versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
 
         }
@@ -280,10 +293,10 @@ namespace MiviLix.Droid
 
             if (Connectivity.IsConnected(Activity))
             {
-                // This assumes a local user row exists. If ObtenerUsuario returned an empty list,
-                // indexing listUsuario[0] throws here. The login screen opens only if the local
-                // delete succeeds.
-                if (acces.EliminarUsuario(listUsuario[0].Id))
+                // The local user is read again here, since a load made offline leaves the list
+                // empty. The login screen opens when there is no local user or its delete succeeds.
+                listUsuario = acces.ObtenerUsuario();
+                if (listUsuario.Count == 0 || acces.EliminarUsuario(listUsuario[0].Id))
                 {
                     Intent login = new Intent(Activity, typeof(Login));
                     StartActivity(login);
@@ -353,7 +366,20 @@ namespace MiviLix.Droid
                            ((s, cert, chain, errors) => errors == SslPolicyErrors.None);
                         // The account is identified by the NIF text shown on screen, so the
                         // profile must have loaded before saving.
-                        ws.Usuario_CambiarEMailUsuario(txtNIF.Text, EmailText.Text, InicialesText.Text);
+                        try
+                        {
+                            ws.Usuario_CambiarEMailUsuario(txtNIF.Text, EmailText.Text, InicialesText.Text);
+                        }
+                        catch (Exception)
+                        {
+                            // The service could not be reached: nothing is saved and the dialog
+                            // stays open.
+                            Android.App.AlertDialog.Builder error = new Android.App.AlertDialog.Builder(Activity);
+                            error.SetTitle("Información");
+                            error.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                            error.Create().Show();
+                            return;
+                        }
 
                         // The new initials are also written to the first local user record. The
                         // email is kept only on the server and is reloaded by the call below.

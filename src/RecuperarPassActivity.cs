@@ -15,6 +15,7 @@ using MiviLix.Droid.AccesoDatos;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 
 namespace MiviLix.Droid
 {
@@ -89,7 +90,7 @@ namespace MiviLix.Droid
             }
         }
 
-        private void aceptar()
+        private async void aceptar()
         {
             string mensaje;
             if (!string.IsNullOrEmpty(txtNif.Text) && !string.IsNullOrEmpty(txtEmail.Text)) 
@@ -99,10 +100,17 @@ namespace MiviLix.Droid
                     ProgressDialog _ProgressDLG;
                     _ProgressDLG = new ProgressDialog(this);
                     _ProgressDLG = ProgressDialog.Show(this, "Espere por favor...", "Accediendo...", true);
-                    // The service call runs inline between showing the progress dialog and
-                    // dismissing it. The dialog stays up until the reply arrives and the alert is
-                    // built.
-                    mensaje = ws.Usuario_RecuperaPassword(txtNif.Text, txtEmail.Text);
+                    // The service call runs off the UI thread between showing the progress dialog
+                    // and dismissing it. The dialog stays up until the reply arrives and the alert
+                    // is built; a failed call is reported in that alert.
+                    try
+                    {
+                        mensaje = await Task.Factory.StartNew(() => ws.Usuario_RecuperaPassword(txtNif.Text, txtEmail.Text));
+                    }
+                    catch (Exception)
+                    {
+                        mensaje = "Se ha producido un error. Inténtelo de nuevo más tarde.";
+                    }
 
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
                     alert.SetTitle("Recuperar contraseña");

@@ -49,22 +49,16 @@ namespace MiviLix.Droid
             }
 
             FirebaseApp.InitializeApp(this);
-            // Forcing a token refresh (true) triggers OnSuccess; the messaging token read there is
-            // the one kept, not the installation token passed in.
-            FirebaseInstallations.Instance.GetToken(true).AddOnSuccessListener(this);
+            // OnSuccess runs once the messaging token task has completed, with the token as its
+            // result.
+            FirebaseMessaging.Instance.GetToken().AddOnSuccessListener(this);
         }
 
         public void OnSuccess(Java.Lang.Object result)
         {
             try
             {
-                string token = "";
-                // Only a task that has already completed is read; if it is still pending, the
-                // token stays empty and this start continues without it.
-                if (FirebaseMessaging.Instance.GetToken().IsSuccessful)
-                {
-                    token = FirebaseMessaging.Instance.GetToken().GetResult(Java.Lang.Class.FromType(typeof(Firebase.Installations.InstallationTokenResult))).ToString();
-                }
+                string token = result.ToString();
                 if (token != null && token.Length > 0)
                 {
                     // The first token obtained in the process wins; later callbacks do not
@@ -171,7 +165,18 @@ namespace MiviLix.Droid
 
                 System.Net.ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
 
-                dsUsuario = datos.Usuario_GetUsuarioPorId(listUsuario[0].UsuarioId);
+                try
+                {
+                    dsUsuario = datos.Usuario_GetUsuarioPorId(listUsuario[0].UsuarioId);
+                }
+                catch (Exception)
+                {
+                    // An unreachable service cannot refresh the stored user either, so login is
+                    // shown.
+                    StartActivity(new Intent(Android.App.Application.Context, typeof(Login)));
+                    Finish();
+                    return;
+                }
 
                 // The user no longer exists on the server, so the local copy is removed and login
                 // is required.

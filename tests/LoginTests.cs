@@ -1,5 +1,10 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using MiviLix.Droid;
 using MiviLix.Droid.ServiciosSqLite;
 using StandIn;
@@ -99,6 +104,62 @@ namespace MiviLix.Tests
 
             Assert.Equal("Login", Screen);
             Assert.Empty(new AccesoDatosSqLite().ObtenerUsuario());
+        }
+
+        [Fact]
+        public void StartLogInAndRecoveryWithTheServerDownDoNotCrash()
+        {
+            LogIn();
+            StopServer();
+            Restart();
+            Assert.Equal("Login", Screen);
+
+            Do("type txtUsuario " + Nif);
+            Do("type txtPass " + Password);
+            Assert.DoesNotContain("app error", Do("tap btnAcceder"));
+            Assert.Equal("Login", Screen);
+
+            Do("tap btnRecuperarPass");
+            Do("type txtNif " + Nif);
+            Do("type txtEmail ana.garcia@example.com");
+            Assert.Contains("Se ha producido un error. Inténtelo de nuevo más tarde.", Do("tap btnAceptar"));
+            Do("dialog Ok");
+            Assert.Equal("RecuperarPassActivity", Screen);
+        }
+
+        [Fact]
+        public void LogInAndRecoveryKeepTheScreenLiveWhileTheServerIsSlow()
+        {
+            Start();
+            Do("check check1");
+            Do("tap btnAceptarClausula");
+            Do("type txtUsuario " + Nif);
+            Do("type txtPass " + Password);
+            Assert.True(ScreenLiveDuringCall("tap btnAcceder"));
+
+            Do("tap btnRecuperarPass");
+            Do("type txtNif " + Nif);
+            Do("type txtEmail ana.garcia@example.com");
+            Assert.True(ScreenLiveDuringCall("tap btnAceptar"));
+        }
+
+        /// <summary>Runs the command against a server that takes the call and does not answer, and
+        /// tells whether the UI thread still runs meanwhile; then the call fails.</summary>
+        bool ScreenLiveDuringCall(string command)
+        {
+            var slow = new TcpListener(IPAddress.Loopback, new Uri(Environment.GetEnvironmentVariable("FICHAJESWS_URL")).Port);
+            StopServer();
+            slow.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            slow.Start();
+            var done = Task.Run(() => Do(command));
+            var call = slow.AcceptTcpClient();
+            slow.Stop();
+            var ran = new ManualResetEventSlim();
+            Ui.Post(ran.Set);
+            bool live = ran.Wait(3000);
+            call.Close();
+            done.Wait();
+            return live;
         }
     }
 }

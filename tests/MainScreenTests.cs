@@ -79,5 +79,32 @@ namespace MiviLix.Tests
             Assert.Contains("No tiene conexión a Internet.", Do("tap btnCerrarSesion"));
             Assert.Equal("MainActivity", Screen);
         }
+
+        [Fact]
+        public void ProfileLoadedOfflineOrWithTheServerDownDoesNotCrash()
+        {
+            LogIn();
+            Do("network off");
+            Do("nav page_MisDatos");
+            Do("back");
+            Do("back");
+            Do("network on");
+            Do("tap btnCerrarSesion");
+            Assert.Equal("Login", Screen);
+            Assert.Empty(new AccesoDatosSqLite().ObtenerUsuario());
+
+            Do("type txtUsuario " + Nif);
+            Do("type txtPass " + Password);
+            Do("tap btnAcceder");
+            StopServer();
+            string screen = Do("nav page_MisDatos");
+            Assert.DoesNotContain("app error", screen);
+            Assert.Contains("[btnCerrarSesion]", screen);
+
+            Do("tap btnEmailModificar");
+            Do("type ETEditEmail nuevo@example.com");
+            Do("type ETEditIniciales AGL");
+            Assert.Contains("Se ha producido un error. Inténtelo de nuevo más tarde.", Do("tap btnBio"));
+        }
     }
 }
