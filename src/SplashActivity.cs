@@ -15,7 +15,6 @@ using MiviLix.Droid.AccesoDatos;
 using Xamarin.Essentials;
 using Android.Gms.Tasks;
 using Firebase;
-using Firebase.Installations;
 using Firebase.Messaging;
 
 namespace MiviLix.Droid

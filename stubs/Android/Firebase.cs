@@ -1,4 +1,4 @@
-// Stand-in for Firebase (Messaging, Installations) and Google Play services' Tasks: a plain
+// Stand-in for Firebase (Messaging) and Google Play services' Tasks: a plain
 // stand-in of Google's push service. The token is the device's (made once per data folder).
 using System;
 using StandIn;
@@ -11,7 +11,6 @@ namespace Android.Gms.Tasks
     {
         readonly Java.Lang.Object result;
         internal Task(Java.Lang.Object result) { this.result = result; }
-        public bool IsSuccessful => true;
         public Java.Lang.Object GetResult(Java.Lang.Class exceptionType) => result;
         public Task AddOnSuccessListener(IOnSuccessListener listener)
         {
@@ -26,17 +25,6 @@ namespace Firebase
     public partial class FirebaseApp : Java.Lang.Object
     {
         public static FirebaseApp InitializeApp(Android.Content.Context context) => new FirebaseApp();
-    }
-}
-
-namespace Firebase.Installations
-{
-    public partial class InstallationTokenResult : Java.Lang.Object { }
-
-    public partial class FirebaseInstallations : Java.Lang.Object
-    {
-        public static FirebaseInstallations Instance { get; } = new FirebaseInstallations();
-        public Android.Gms.Tasks.Task GetToken(bool forceRefresh) => new Android.Gms.Tasks.Task(new InstallationTokenResult());
     }
 }
 

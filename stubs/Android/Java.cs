@@ -14,7 +14,6 @@ namespace Java.Lang
         readonly Type type;
         public Class(Type type) { this.type = type; }
         public string SimpleName => type.Name;
-        public static Class FromType(Type type) => new Class(type);
     }
 
     public partial class String : Object
