@@ -116,7 +116,7 @@ namespace MiviLix.Tests
 
             Do("type txtUsuario " + Nif);
             Do("type txtPass " + Password);
-            Assert.DoesNotContain("app error", Do("tap btnAcceder"));
+            Assert.StartsWith("== Login", Do("tap btnAcceder"));
             Assert.Equal("Login", Screen);
 
             Do("tap btnRecuperarPass");

@@ -98,7 +98,7 @@ namespace MiviLix.Tests
             Do("tap btnAcceder");
             StopServer();
             string screen = Do("nav page_MisDatos");
-            Assert.DoesNotContain("app error", screen);
+            Assert.StartsWith("== MainActivity", screen);
             Assert.Contains("[btnCerrarSesion]", screen);
 
             Do("tap btnEmailModificar");
