@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -125,7 +126,7 @@ namespace MiviLix.Droid
             btnDatos.Click += btnDatos_Click;
 
             swipeContainer = rootView.FindViewById<SwipeRefreshLayout>(Resource.Id.swipeContainer);
-            swipeContainer.SetColorSchemeColors(Resource.Color.colorPrimaryDark, Resource.Color.colorBotonSalida, Resource.Color.colorAccent);
+            swipeContainer.SetColorSchemeResources(Resource.Color.colorPrimaryDark, Resource.Color.colorBotonSalida, Resource.Color.colorAccent);
 
             swipeContainer.Refresh += RefreshLayout_Refresh;
             Android.Util.Log.WriteLine(Android.Util.LogPriority.Error, "MiviLix - MAIN:", "prueba 5 --------------> " + Auxiliar.latitud.ToString() + " /// " + Auxiliar.longitud.ToString());
@@ -304,8 +305,7 @@ namespace MiviLix.Droid
                             {
                                 // An entry is allowed only when today's last record is a SALIDA or
                                 // there is no record today. ultRegistro is reset to "" by
-                                // obtenerDatosUsuario when the newest record belongs to another
-                                // day.
+                                // obtenerDatosUsuario when there is no record of today.
                                 if (ultRegistro.Equals("SALIDA") || ultRegistro.Length == 0)
                                 {
                                     progressBar = new ProgressBar(Activity)
@@ -341,28 +341,32 @@ namespace MiviLix.Droid
                                     // dialogs that follow, so it must be set before that call. "1"
                                     // means entry and "2" means exit.
                                     tipoRegistro = "1";
-                                    realizarRegistroAsync();
+                                    Task<bool?> registro = realizarRegistroAsync();
 
-                                    // The success dialog is shown after a fixed 3000 ms whatever
-                                    // stage realizarRegistroAsync has reached, because that call
-                                    // is not awaited. Any change to how long the request takes is
-                                    // not reflected in this timing.
-                                    Task.Delay(3000).ContinueWith(t =>
+                                    // The result dialog is shown once the registration has ended,
+                                    // and not before 3000 ms: success only when the service
+                                    // recorded it, the error when it failed, and nothing more when
+                                    // realizarRegistroAsync has already told the user (null).
+                                    Task.WhenAll(registro, Task.Delay(3000)).ContinueWith(t =>
                                    {
                                        Activity.RunOnUiThread(() =>
                                         {
                                             alertDialog.Dismiss();
+                                            if (registro.Result == null)
+                                            {
+                                                return;
+                                            }
                                             builder.SetTitle("Información");
-                                            builder.SetMessage("La ENTRADA se ha registrado correctamente.");
+                                            builder.SetMessage(registro.Result == true ? "La ENTRADA se ha registrado correctamente." : "Se ha producido un error. Inténtelo de nuevo más tarde.");
                                             builder.Create();
                                             builder.SetCancelable(true);
                                             dialog = builder.Create();
                                             dialog.Show();
-                                            // verMensaje is set only after an ENTRADA. The next
-                                            // obtenerDatosUsuario call then shows company notices
-                                            // once and clears the flag, so an exit never triggers
-                                            // them.
-                                            verMensaje = true;
+                                            // verMensaje is set only after a recorded ENTRADA. The
+                                            // next obtenerDatosUsuario call then shows company
+                                            // notices once and clears the flag, so an exit never
+                                            // triggers them.
+                                            verMensaje = registro.Result == true;
                                             obtenerDatosUsuario();
                                         });
                                    });
@@ -418,18 +422,21 @@ namespace MiviLix.Droid
                                         .SetCancelable(false)
                                         .Show(); ;
                                     tipoRegistro = "2";
-                                    realizarRegistroAsync();
+                                    Task<bool?> registro = realizarRegistroAsync();
 
-                                    // The call above is not awaited either, so this dialog also
-                                    // appears after a fixed 3000 ms and does not reflect the
-                                    // outcome of the request.
-                                    Task.Delay(3000).ContinueWith(t =>
+                                    // As for an entry, this dialog waits for the registration and
+                                    // reflects its outcome.
+                                    Task.WhenAll(registro, Task.Delay(3000)).ContinueWith(t =>
                                     {
                                         Activity.RunOnUiThread(() =>
                                         {
                                             alertDialog.Dismiss();
+                                            if (registro.Result == null)
+                                            {
+                                                return;
+                                            }
                                             builder.SetTitle("Información");
-                                            builder.SetMessage("La SALIDA se ha registrado correctamente.");
+                                            builder.SetMessage(registro.Result == true ? "La SALIDA se ha registrado correctamente." : "Se ha producido un error. Inténtelo de nuevo más tarde.");
                                             builder.Create();
                                             builder.SetCancelable(true);
                                             dialog = builder.Create();
@@ -489,13 +496,25 @@ namespace MiviLix.Droid
             {
                 progress?.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                ws.Error_NuevoApp(webex.Message.ToString(), webex.Source.ToString(), webex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(webex.Message.ToString(), webex.Source.ToString(), webex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
                 progress?.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
@@ -504,10 +523,19 @@ namespace MiviLix.Droid
 
             Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(Activity);
             versionApp = context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
+            // An unreachable service skips the check until the next start.
+            string nuevaVersion = "";
+            try
+            {
+                nuevaVersion = ws.AplicacionApp_GetDatosApp("MiviLix", versionApp, "APP_KEY_PLACEHOLDER");
+            }
+            catch (WebException)
+            {
+            }
 
             // A non-empty response from the service is taken as meaning a newer version exists.
             // The dialog cannot be cancelled, only sent to the store.
-            if (ws.AplicacionApp_GetDatosApp("MiviLix", versionApp, "APP_KEY_PLACEHOLDER").Length > 0)
+            if (nuevaVersion.Length > 0)
 
             {
                 builder.SetTitle("Información");
@@ -580,7 +608,11 @@ namespace MiviLix.Droid
         private Android.App.Dialog dialog1;
         private Android.App.AlertDialog.Builder builder1;
 
-        private async Task realizarRegistroAsync()
+        /// <summary>
+        /// Returns true when the service recorded the entry or exit, false when it could not, and
+        /// null when the user has already been told the outcome here.
+        /// </summary>
+        private async Task<bool?> realizarRegistroAsync()
         {
             try
             {
@@ -601,7 +633,7 @@ namespace MiviLix.Droid
                     builder2.SetCancelable(true);
                     var dialog2 = builder2.Create();
                     dialog2.Show();
-
+                    return null;
                 }
                 else
                 {
@@ -609,11 +641,12 @@ namespace MiviLix.Droid
                     var locator = Plugin.Geolocator.CrossGeolocator.Current;
                     locator.DesiredAccuracy = 50;
                     GeolocationRequest request = new GeolocationRequest(GeolocationAccuracy.High, TimeSpan.FromSeconds(5));
-                    // A latitude of exactly 0 is treated as having no fix yet. checkLocation may
-                    // show the GPS settings dialog or start location updates.
-                    if (Auxiliar.latitud == 0)
+                    // A latitude of exactly 0 is treated as having no fix yet. checkLocation then
+                    // starts location updates, or shows the GPS settings dialog and nothing is
+                    // registered.
+                    if (Auxiliar.latitud == 0 && checkLocation() == false)
                     {
-                        checkLocation();
+                        return null;
                     }
 
 
@@ -747,32 +780,44 @@ namespace MiviLix.Droid
                         // The timestamp is sent as device local time in "dd/MM/yyyy HH:mm:ss", for
                         // example "05/03/2024 08:15:00". This is one reason automatic device time
                         // is enforced before registering.
-                        var fechaNow = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
+                        var fechaNow = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                         var VersionApp = VersionTracking.CurrentVersion;
                         Android.Util.Log.WriteLine(Android.Util.LogPriority.Error, "[PRUEBA DEV7] ", "Esto es una prueba:" + as1 + " // " + Auxiliar.latitud.ToString());
-                        ws.RegistroUsuario_EntradaSalida2024(tipoRegistro, od, ao, pr, ci, as1, dir, idUsuario, 1, VersionApp, fechaNow, "", "");
+                        return await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(tipoRegistro, od, ao, pr, ci, as1, dir, idUsuario, 1, VersionApp, fechaNow, "", ""));
 
                     }
                     catch (TaskCanceledException ex)
                     {
                         progress?.Dismiss();
                         ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                        ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", int.Parse(idUsuario), versionApp);
+                        try
+                        {
+                            ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", int.Parse(idUsuario), versionApp);
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                     catch (GeolocationException ex)
                     {
                         progress?.Dismiss();
                         ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                        ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", int.Parse(idUsuario), versionApp);
+                        try
+                        {
+                            ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", int.Parse(idUsuario), versionApp);
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                     catch (Exception e)
                     {
                         Android.Util.Log.WriteLine(Android.Util.LogPriority.Error, "[ERROR CONTROLADO AL REGISTRAR] ", e.Message);
                         ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                        var fechaNow = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
+                        var fechaNow = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                         var VersionApp = VersionTracking.CurrentVersion;
 
-                        ws.RegistroUsuario_EntradaSalida2024(tipoRegistro, "", "", "", "", "", "", idUsuario, 1, VersionApp, fechaNow, "", "");
+                        await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(tipoRegistro, "", "", "", "", "", "", idUsuario, 1, VersionApp, fechaNow, "", ""));
                         progress?.Dismiss();
 
                         Android.App.AlertDialog.Builder builder2 = new Android.App.AlertDialog.Builder(Activity);
@@ -794,15 +839,29 @@ namespace MiviLix.Droid
                         obtenerDatosUsuario();
                         versionApp = context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
                         ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                        ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", int.Parse(idUsuario), versionApp);
+                        try
+                        {
+                            ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", int.Parse(idUsuario), versionApp);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        return null;
                     }
                 }
             }
             catch (Exception e)
             {
                 ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
+            return false;
         }
 
         public void obtenerDatosUsuario()
@@ -847,7 +906,7 @@ namespace MiviLix.Droid
                         ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
                         AccesoDatos.dsRegistroUsuario registroUsuario = ws.RegistroUsuario_GetRegistrosPorUsuarioYFechaNow(idUsuario);
 
-                        // With no rows at all, txtInfo and ultRegistro keep their previous values.
+                        // With no rows, as after midnight, txtInfo and ultRegistro are cleared.
                         if (registroUsuario.Tables[0].Rows.Count > 0)
                         {
                             // Fecha is expected as "dd/MM/yyyy HH:mm:ss". It is rebuilt as
@@ -877,6 +936,11 @@ namespace MiviLix.Droid
                             }
 
                         }
+                        else
+                        {
+                            txtInfo.Text = "No existen registros para el día de hoy";
+                            ultRegistro = "";
+                        }
                     }
                     else
                     {
@@ -901,12 +965,24 @@ namespace MiviLix.Droid
             catch (WebException ex)
             {
                 ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
                 ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
@@ -948,7 +1024,13 @@ namespace MiviLix.Droid
             catch (Exception e)
             {
                 ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
                 Android.Util.Log.Info(TAG, e.Message);
             }
         }
@@ -1050,8 +1132,8 @@ namespace MiviLix.Droid
                 else
                 {
                     // A dash-separated value such as "2024-03-05 08:15:00" splits into [2024, 03,
-                    // "05 08:15:00"] and is rebuilt as "05/03/2024 08:15:00". That string is
-                    // parsed with the current culture.
+                    // "05 08:15:00"] and is rebuilt as "05/03/2024 08:15:00", which is read
+                    // day-first whatever the device culture.
                     fechaArrayParaPasar = usuarios.Tables[0].Rows[0]["FechaCambioPass"].ToString().Split('-');
                     if (fechaArrayParaPasar.Length > 1)
                     {
@@ -1059,7 +1141,7 @@ namespace MiviLix.Droid
 
 
                         string fechaParaPasar = splitearAnioHora[0] + "/" + fechaArrayParaPasar[1] + "/" + fechaArrayParaPasar[0] + " " + splitearAnioHora[1];
-                        userNew.FechaCambioPass = DateTime.Parse(fechaParaPasar);
+                        userNew.FechaCambioPass = DateTime.ParseExact(fechaParaPasar, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                     }
 
                 }
@@ -1281,7 +1363,13 @@ namespace MiviLix.Droid
             catch (Exception e)
             {
                 ServicePointManager.ServerCertificateValidationCallback = ValidarCertificado;
-                ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(e.Message.ToString(), e.Source.ToString(), e.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, int.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 

@@ -100,19 +100,37 @@ namespace MiviLix.Tests
             Do("autotime on");
 
             Do("permission location deny");
-            Assert.Contains("Para poder registrar su Entrada o Salida, deberá ACEPTAR los permisos de Ubicación.", Do("tap btnEntrada"));
+            string screen = Do("tap btnEntrada");
+            Assert.Contains("Para poder registrar su Entrada o Salida, deberá ACEPTAR los permisos de Ubicación.", screen);
+            Assert.DoesNotContain("se ha registrado correctamente", screen);
             Do("permission location grant");
 
             Do("gps off");
             Assert.Contains("La geolocalización está desactivada en su dispositivo.", Restart());
-            string screen = Do("tap btnEntrada");
-            Assert.Contains("[txtInfo] TextView \"No existen registros para el día de hoy\"", screen);
-            Do("back");
+            Do("dialog Ajustes");
             Do("dialog Ajustes");
             Assert.Contains("android.settings.LOCATION_SOURCE_SETTINGS", Phone.Opened);
+            screen = Do("tap btnEntrada");
+            Assert.Contains("[txtInfo] TextView \"No existen registros para el día de hoy\"", screen);
+            Assert.Contains("La geolocalización está desactivada en su dispositivo.", screen);
+            Assert.DoesNotContain("se ha registrado correctamente", screen);
+            Assert.DoesNotContain("Se ha producido un error", screen);
             Do("dialog Cancelar");
             Assert.Null(Screen);
             Assert.Equal(0, TodaysRecords().Count);
+        }
+
+        [Fact]
+        public void ServiceDownShowsAnErrorOnClockInAndNoCrash()
+        {
+            LogIn();
+            StopServer();
+            string screen = Do("tap btnEntrada");
+            Assert.Contains("Se ha producido un error. Inténtelo de nuevo más tarde.", screen);
+            Assert.DoesNotContain("se ha registrado correctamente", screen);
+            Do("back");
+            Assert.DoesNotContain("!! app error", screen + Do("swipe swipeContainer") + Do("nav page_Check"));
+            Assert.Equal("MainActivity", Screen);
         }
 
         [Fact]
