@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Diagnostics;
 using System.Net.Security;
@@ -202,7 +203,15 @@ namespace MiviLix.Droid {
 
             // Loading the detail needs codigoAgenda from the intent, so it must follow the read of
             // the extra.
-            cargarDetalle();                        
+            try {
+                cargarDetalle();
+            } catch (Exception) {
+                var alerta = new Android.App.AlertDialog.Builder(this);
+                alerta.SetTitle("Información");
+                alerta.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                alerta.SetCancelable(true);
+                alerta.Create().Show();
+            }
 
             List<Modelo.Usuario> lstUsu = new List<Modelo.Usuario>();
             lstUsu = acces.ObtenerUsuario();
@@ -218,10 +227,10 @@ namespace MiviLix.Droid {
             if (datosComercial.Tables[0].Rows.Count > 0) {
                 txtNombreEmpresa.Text = datosComercial.Tables[0].Rows[0]["Empresa"].ToString().Trim();
                 txtConcepto.Text = datosComercial.Tables[0].Rows[0]["concepto"].ToString();
-                // The date is shown as day-month-year. The same text is parsed again below and in
-                // iniciarVisita.
-                txtFecha.Text = DateTime.Parse(datosComercial.Tables[0].Rows[0]["Fecha"].ToString()).ToString("dd-MM-yyyy");
-                fechaAgenda = DateTime.Parse(txtFecha.Text);
+                // The service's dd/MM/yyyy date is shown as day-month-year and kept in fechaAgenda,
+                // which iniciarVisita compares with today.
+                txtFecha.Text = DateTime.ParseExact(datosComercial.Tables[0].Rows[0]["Fecha"].ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture).ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
+                fechaAgenda = DateTime.ParseExact(txtFecha.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture);
                 txtHoraInicio.Text = datosComercial.Tables[0].Rows[0]["horainicio"].ToString() + " HORAS";
                 txtInfoEstadoVisita.Text = datosComercial.Tables[0].Rows[0]["estado"].ToString();
                 txtTitle.Text = "Datos Generales " + datosComercial.Tables[0].Rows[0]["tipoEntidad"].ToString();
@@ -279,8 +288,9 @@ namespace MiviLix.Droid {
                     btnIniciarVisita.SetBackgroundResource(Resource.Drawable.boton_redondo_gris_900);
                 } else if (tamaño.Equals("xlarge") || tamaño.Equals("large")) {
                     btnIniciarVisita.SetBackgroundResource(Resource.Drawable.boton_redondo_gris);
+                } else {
+                    btnIniciarVisita.SetBackgroundResource(Android.Resource.Color.Transparent);
                 }
-                btnIniciarVisita.SetBackgroundResource(Android.Resource.Color.Transparent);
                 btnIniciarVisita.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.colorGris)));
 
             } else if (btnFinalizarVisita.Enabled == false) {
@@ -288,8 +298,9 @@ namespace MiviLix.Droid {
                     btnFinalizarVisita.SetBackgroundResource(Resource.Drawable.boton_redondo_gris_pequeño);
                 } else if (tamaño.Equals("xlarge") || tamaño.Equals("large")) {
                     btnFinalizarVisita.SetBackgroundResource(Resource.Drawable.boton_redondo_gris_pequeño_2x);
+                } else {
+                    btnFinalizarVisita.SetBackgroundResource(Android.Resource.Color.Transparent);
                 }
-                btnFinalizarVisita.SetBackgroundResource(Android.Resource.Color.Transparent);
                 btnFinalizarVisita.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.colorGris)));
 
             } else if (btnPasarParte.Enabled == false) {
@@ -297,8 +308,9 @@ namespace MiviLix.Droid {
                     btnPasarParte.SetBackgroundResource(Resource.Drawable.boton_redondo_gris_peque_1_900);
                 } else if (tamaño.Equals("xlarge") || tamaño.Equals("large")) {
                     btnPasarParte.SetBackgroundResource(Resource.Drawable.boton_redondo_gris_peque_1);
+                } else {
+                    btnPasarParte.SetBackgroundResource(Android.Resource.Color.Transparent);
                 }
-                btnPasarParte.SetBackgroundResource(Android.Resource.Color.Transparent);
                 btnPasarParte.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.colorGris)));
             }
         }
@@ -309,12 +321,12 @@ namespace MiviLix.Droid {
 
             // A visit can be started only while estado is "0", or a code not listed here. It must
             // also be the agenda's own day, and the device clock must be set automatically.
-            if (estado.Equals("1") || estado.Equals("2") || estado.Equals("3")) {
+            if (estado == null || estado.Equals("1") || estado.Equals("2") || estado.Equals("3")) {
                 alerta.SetMessage("No es posible iniciar la visita.");
                 alerta.SetCancelable(true);
                 alerta.Create().Show();
-            } else if (DateTime.Parse(txtFecha.Text) > DateTime.Today ||
-                          DateTime.Parse(txtFecha.Text) < DateTime.Today) {
+            } else if (fechaAgenda > DateTime.Today ||
+                          fechaAgenda < DateTime.Today) {
                 alerta.SetMessage("No es posible iniciar una visita en un día que no corresponda al actual.");
                 alerta.SetCancelable(true);
                 alerta.Create().Show();
@@ -336,7 +348,7 @@ namespace MiviLix.Droid {
             alerta.SetTitle("Acción incorrecta");
 
             // Finishing needs the visit already started, so estado "1" or a code not listed here.
-            if (estado.Equals("0") || estado.Equals("2") || estado.Equals("3")) {
+            if (estado == null || estado.Equals("0") || estado.Equals("2") || estado.Equals("3")) {
                 alerta.SetMessage("No es posible finalizar la visita. Debe iniciarla previamente");
                 alerta.SetCancelable(true);
                 alerta.Create().Show();
@@ -357,7 +369,7 @@ namespace MiviLix.Droid {
 
             // Passing to parte is blocked for "1" and "2". States "0" and "3" go on to the
             // location flow.
-            if (estado.Equals("1") || estado.Equals("2")) {
+            if (estado == null || estado.Equals("1") || estado.Equals("2")) {
                 alerta.SetMessage("No es posible pasar a parte.");
                 alerta.SetCancelable(true);
                 alerta.Create().Show();
@@ -394,8 +406,11 @@ namespace MiviLix.Droid {
 
             } catch (System.Threading.Tasks.TaskCanceledException ex) {
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(),
-                     ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(),
+                         ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
 
                 Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
                 alert.SetTitle("Información");
@@ -446,8 +461,11 @@ namespace MiviLix.Droid {
                 // A report is sent to the web service and the error is also logged. The caller is
                 // not notified.
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                   this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                       this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -471,8 +489,11 @@ namespace MiviLix.Droid {
                             status.StartResolutionForResult(this, REQUEST_CHECK_SETTINGS);
                         } catch (IntentSender.SendIntentException ex) {
                             ServicePointManager.ServerCertificateValidationCallback = null;
-                            ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                            this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                            try {
+                                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                                this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                            } catch (Exception) {
+                            }
                             Log.Info(TAG, "PendingIntent unable to execute request.");
                         }
                         break;
@@ -484,8 +505,11 @@ namespace MiviLix.Droid {
 
             } catch (Exception ex) {
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                    this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                        this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -496,7 +520,7 @@ namespace MiviLix.Droid {
         /// Ok from the settings dialog runs localization again for the pending action. Canceled
         /// leaves the visit state unchanged.
         /// </summary>
-        protected async void OnActivityResult(int requestCode, Result resultCode, Intent data) {
+        protected override async void OnActivityResult(int requestCode, Result resultCode, Intent data) {
             try {
                 if (requestCode == REQUEST_CHECK_SETTINGS) {
                     switch (resultCode) {
@@ -514,8 +538,11 @@ namespace MiviLix.Droid {
                 }
             } catch (Exception ex) {
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                    this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                        this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -531,8 +558,11 @@ namespace MiviLix.Droid {
                 mLocationRequest.SetPriority(Android.Gms.Location.LocationRequest.PriorityHighAccuracy);
             } catch (Exception ex) {
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                    this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                        this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -542,8 +572,11 @@ namespace MiviLix.Droid {
                 await LocationServices.FusedLocationApi.RequestLocationUpdates(mGoogleApiClient, mLocationRequest, this);
             } catch (Exception ex) {
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                    this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                        this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -554,8 +587,11 @@ namespace MiviLix.Droid {
                 mGoogleApiClient = new GoogleApiClient.Builder(this).AddConnectionCallbacks(this).AddOnConnectionFailedListener(this).AddApi(LocationServices.API).Build();
             } catch (Exception ex) {
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                    this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                        this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -570,8 +606,11 @@ namespace MiviLix.Droid {
                 mLocationSettingsRequest = builder.Build();
             } catch (Exception ex) {
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                   this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                       this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -594,8 +633,11 @@ namespace MiviLix.Droid {
                 }
             } catch (Exception ex) {
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                   this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                       this.Class.SimpleName + ":" + new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -734,8 +776,12 @@ namespace MiviLix.Droid {
                     alerta.SetTitle("Datos correctos");
                     if (tipoVisita == "1") {
                         alerta.SetMessage("Se ha iniciado la visita correctamente.");
-                    } else {
+                    } else if (tipoVisita == "2") {
                         alerta.SetMessage("Se ha finalizado la visita correctamente.");
+                    } else {
+                        // The report action ("3") sends nothing to the service.
+                        alerta.SetTitle("Información");
+                        alerta.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
                     }
                     alerta.SetCancelable(true);
                     alerta.Create().Show();
@@ -748,19 +794,33 @@ namespace MiviLix.Droid {
             } catch (System.Threading.Tasks.TaskCanceledException ex) {
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                    this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                        this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
                 
             } catch (Plugin.Geolocator.Abstractions.GeolocationException ex) {
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                    this.Class.SimpleName + ": LocalizarAsync() GeolocationException", Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                        this.Class.SimpleName + ": LocalizarAsync() GeolocationException", Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
             } catch (Exception ex) {
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = null;
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
-                    this.Class.SimpleName + ": LocalizarAsync() Exception", Int32.Parse(idUsuario), versionApp);
+                try {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
+                        this.Class.SimpleName + ": LocalizarAsync() Exception", Int32.Parse(idUsuario), versionApp);
+                } catch (Exception) {
+                }
+                Android.App.AlertDialog.Builder alerta = new Android.App.AlertDialog.Builder(this);
+                alerta.SetTitle("Información");
+                alerta.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                alerta.SetCancelable(true);
+                alerta.Create().Show();
             }
         }/*Fin localizar*/
 

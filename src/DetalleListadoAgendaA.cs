@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Net;
 using System.Threading;
 using Android;
@@ -197,7 +198,18 @@ namespace MiviLix.Droid
 
             // Loads the visit before the user lookup below. Both call the service or the local
             // database on the UI thread.
-            cargarDetalle();
+            try
+            {
+                cargarDetalle();
+            }
+            catch (Exception)
+            {
+                AlertDialog.Builder alert = new AlertDialog.Builder(this);
+                alert.SetTitle("Información");
+                alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                alert.SetCancelable(true);
+                alert.Show();
+            }
 
             List<Modelo.Usuario> listado = new List<Modelo.Usuario>();
             listado = acces.ObtenerUsuario();
@@ -222,10 +234,10 @@ namespace MiviLix.Droid
             {
                 txtNombreEmpresa.Text = dt.Tables[0].Rows[0]["Empresa"].ToString().Trim();
                 txtConcepto.Text = dt.Tables[0].Rows[0]["concepto"].ToString();
-                // The service date is reformatted as dd-MM-yyyy for display. iniciarVisita later
-                // parses this text back with the current culture to compare it with today.
-                txtFecha.Text = DateTime.Parse(dt.Tables[0].Rows[0]["Fecha"].ToString()).ToString("dd-MM-yyyy");
-                fechaAgenda = DateTime.Parse(txtFecha.Text);
+                // The service's dd/MM/yyyy date is reformatted as dd-MM-yyyy for display, and kept
+                // in fechaAgenda, which iniciarVisita compares with today.
+                txtFecha.Text = DateTime.ParseExact(dt.Tables[0].Rows[0]["Fecha"].ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture).ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
+                fechaAgenda = DateTime.ParseExact(txtFecha.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture);
                 txtHoraInicio.Text = dt.Tables[0].Rows[0]["horainicio"].ToString() + " HORAS";
                 txtInfoEstadoVisita.Text = dt.Tables[0].Rows[0]["estado"].ToString();
                 txtTitle.Text = "Datos Generales " + dt.Tables[0].Rows[0]["tipoEntidad"].ToString();
@@ -302,7 +314,10 @@ namespace MiviLix.Droid
                 {
                     btnIniciarVisita.SetBackgroundResource(Resource.Drawable.visitadiIniciarVisitaXL);
                 }
-                btnIniciarVisita.SetBackgroundResource(Android.Resource.Color.Transparent);
+                else
+                {
+                    btnIniciarVisita.SetBackgroundResource(Android.Resource.Color.Transparent);
+                }
                 btnIniciarVisita.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.gris2)));
                 return;
             }
@@ -317,7 +332,10 @@ namespace MiviLix.Droid
                 {
                     btnFinalizarVisita.SetBackgroundResource(Resource.Drawable.visitadiFinalizarVisitaXL);
                 }
-                btnFinalizarVisita.SetBackgroundResource(Android.Resource.Color.Transparent);
+                else
+                {
+                    btnFinalizarVisita.SetBackgroundResource(Android.Resource.Color.Transparent);
+                }
                 btnFinalizarVisita.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.gris2)));
                 return;
             }
@@ -332,7 +350,10 @@ namespace MiviLix.Droid
                 {
                     btnPasarParte.SetBackgroundResource(Resource.Drawable.visitadiPasarParteXL);
                 }
-                btnPasarParte.SetBackgroundResource(Android.Resource.Color.Transparent);
+                else
+                {
+                    btnPasarParte.SetBackgroundResource(Android.Resource.Color.Transparent);
+                }
                 btnPasarParte.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.gris2)));
             }
         }
@@ -346,7 +367,7 @@ namespace MiviLix.Droid
             AlertDialog.Builder alert = new AlertDialog.Builder(this);
             alert.SetTitle("Acción incorrecta");
 
-            if (estado.Equals("1") || estado.Equals("2") || estado.Equals("3"))
+            if (estado == null || estado.Equals("1") || estado.Equals("2") || estado.Equals("3"))
             {
                 alert.SetMessage("No es posible iniciar la visita.");
                 alert.SetCancelable(true);
@@ -355,7 +376,7 @@ namespace MiviLix.Droid
             }
             // Passes only when the visit date equals DateTime.Today. A visit dated yesterday or
             // tomorrow is rejected.
-            if (DateTime.Parse(txtFecha.Text) > DateTime.Today || DateTime.Parse(txtFecha.Text) < DateTime.Today)
+            if (fechaAgenda > DateTime.Today || fechaAgenda < DateTime.Today)
             {
                 alert.SetMessage("No es posible iniciar una visita en un día que no corresponda al actual.");
                 alert.SetCancelable(true);
@@ -380,7 +401,7 @@ namespace MiviLix.Droid
             AlertDialog.Builder alert = new AlertDialog.Builder(this);
             alert.SetTitle("Acción incorrecta");
             // Finishing is allowed only from status "1", a started visit.
-            if (estado.Equals("0") || estado.Equals("2") || estado.Equals("3"))
+            if (estado == null || estado.Equals("0") || estado.Equals("2") || estado.Equals("3"))
             {
                 alert.SetMessage("No es posible finalizar la visita. Debe iniciarla previamente");
                 alert.SetCancelable(true);
@@ -400,13 +421,14 @@ namespace MiviLix.Droid
 
         /// <summary>
         /// Blocked only for statuses "1" and "2", so it runs from "0" or "3". With tipoVisita "3",
-        /// LocalizarAsync locates the device but calls neither start nor finish on the service.
+        /// LocalizarAsync locates the device but calls neither start nor finish on the service,
+        /// and shows the error message.
         /// </summary>
         private void pasarParte()
         {
             AlertDialog.Builder alert = new AlertDialog.Builder(this);
             alert.SetTitle("Acción incorrecta");
-            if (estado.Equals("1") || estado.Equals("2"))
+            if (estado == null || estado.Equals("1") || estado.Equals("2"))
             {
                 alert.SetMessage("No es posible pasar a parte.");
                 alert.SetCancelable(true);
@@ -460,7 +482,13 @@ namespace MiviLix.Droid
                 ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
                 // The reported method name is taken from the stack frame of the caller. Parsing
                 // idUsuario needs OnCreate to have loaded the user first.
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
 
 
                 AlertDialog.Builder alert = new AlertDialog.Builder(this);
@@ -530,7 +558,13 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
 
@@ -570,7 +604,13 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
                 Log.WriteLine(LogPriority.Info, TAG, ex.Message);
             }
         }
@@ -614,7 +654,8 @@ namespace MiviLix.Droid
 
         /// <summary>
         /// Gets a position, turns it into address coordinates, then sends the start or finish time
-        /// to the service on a worker thread. A success dialog and a reload follow.
+        /// to the service on a worker task. Once it is sent, a success dialog and a reload follow;
+        /// a failure shows the error message.
         /// </summary>
         private async System.Threading.Tasks.Task LocalizarAsync()
         {
@@ -652,19 +693,19 @@ namespace MiviLix.Droid
                     progress.Show();
                 }
                 // The location and web-service work runs off the UI thread. Exceptions inside it
-                // are only logged and never reach the catch blocks below.
-                Thread gilad = new Thread(async () =>
+                // are logged and passed on to the catch blocks below.
+                var gilad = System.Threading.Tasks.Task.Factory.StartNew(async () =>
                 {
                     try
                     {
                         Plugin.Geolocator.CrossGeolocator.Current.DesiredAccuracy = 50;
                         var request = new GeolocationRequest(GeolocationAccuracy.High, TimeSpan.FromSeconds(5));
                         // A latitude of 0 is treated as "no fix yet". The first step refreshes
-                        // location through checkLocation; a one-off high-accuracy request follows
-                        // if it is still 0.
+                        // location through checkLocation on the UI thread; a one-off high-accuracy
+                        // request follows if it is still 0.
                         if (Auxiliar.latitud == 0)
                         {
-                            checkLocation();
+                            RunOnUiThread(() => checkLocation());
                         }
 
                         if (Auxiliar.latitud == 0)
@@ -761,15 +802,12 @@ namespace MiviLix.Droid
                     {
                         Log.WriteLine(LogPriority.Error, "[UBICACIÓN] ", ex.Message);
                         Log.WriteLine(LogPriority.Error, "[UBICACIÓN] ", "Latitud: 000000 Longitud: 000000");
+                        throw;
                     }
                 });
-                gilad.Start();
-                // Polls every 3 s until the worker thread is no longer Running. The dialog below
-                // follows whatever the thread did.
-                while (gilad.ThreadState == ThreadState.Running)
-                {
-                    await System.Threading.Tasks.Task.Delay(3000);
-                }
+                // Waits for the whole worker, including its own awaits; a failure in it goes to
+                // the catch blocks below.
+                await gilad.Unwrap();
 
                 progress.Dismiss();
 
@@ -779,9 +817,15 @@ namespace MiviLix.Droid
                 {
                     alert.SetMessage("Se ha iniciado la visita correctamente.");
                 }
-                else
+                else if (tipoVisita == "2")
                 {
                     alert.SetMessage("Se ha finalizado la visita correctamente.");
+                }
+                else
+                {
+                    // The report action ("3") sends nothing to the service.
+                    alert.SetTitle("Información");
+                    alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
                 }
                 alert.SetCancelable(true);
                 alert.Show();
@@ -793,20 +837,44 @@ namespace MiviLix.Droid
             {
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
 
             }
             catch (Plugin.Geolocator.Abstractions.GeolocationException ex)
             {
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (System.Exception ex)
             {
+                progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
                 ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
+                AlertDialog.Builder alert = new AlertDialog.Builder(this);
+                alert.SetTitle("Información");
+                alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                alert.SetCancelable(true);
+                alert.Show();
             }
         }
 
@@ -1013,10 +1081,11 @@ namespace MiviLix.Droid
                     if (locationCallback == null)
                         locationCallback = new FusedLocationProviderCallback();
 
-                    // Gets a one-off fix first, then toggles continuous updates. A second call
-                    // while updates are running turns them off.
+                    // Gets a one-off fix first, then starts continuous updates unless they are
+                    // already running.
                     GetLastLocationAsync();
-                    RequestLocationUpdates();
+                    if (!isRequestingLocationUpdates)
+                        RequestLocationUpdates();
                 }
                 else
                 {
@@ -1030,7 +1099,13 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
@@ -78,7 +79,7 @@ namespace MiviLix.Droid
             listadoAgenda = view.FindViewById<ListView>(Resource.Id.listView_agenda);
             listadoAgenda.ItemClick += listadoAgenda_ItemClick;
             swipeContainer = view.FindViewById<SwipeRefreshLayout>(Resource.Id.swipeContainer);
-            swipeContainer.SetColorSchemeColors(Resource.Color.grisOscuro, Resource.Color.grisClaro, Resource.Color.negroDark);
+            swipeContainer.SetColorSchemeResources(Resource.Color.grisOscuro, Resource.Color.grisClaro, Resource.Color.negroDark);
             swipeContainer.Refresh += RefreshLayout_Refresh;
             txtInfoList = view.FindViewById<TextView>(Resource.Id.textView_info_list);
 
@@ -114,7 +115,7 @@ namespace MiviLix.Droid
                 if (listadoAgenda.GetChildAt(0) != null)
                 {
                     swipeContainer.Enabled = listadoAgenda.FirstVisiblePosition == 0;
-                    swipeContainer.Enabled = listadoAgenda.GetChildAt(0).Top == 0;
+                    swipeContainer.Enabled &= listadoAgenda.GetChildAt(0).Top == 0;
                 }
             };
 
@@ -144,7 +145,7 @@ namespace MiviLix.Droid
             var frag1 = new ListadoAgendaActivity { Arguments = new Bundle() };
             return frag1;
         }
-        public void obtenerListado(string fecha, string fechaH, string tipoFiltro)
+        public async void obtenerListado(string fecha, string fechaH, string tipoFiltro)
         {
             // Buttons are restyled before the request from whatever filtroTipo the caller has
             // already set. Callers must therefore assign filtroTipo before calling this method.
@@ -173,7 +174,7 @@ namespace MiviLix.Droid
                     listadoAgenda.Adapter = null;
 
                     DataSet ds = new DataSet();
-                    ds = wsTecnico.agendaComercialListado(tecnico, fecha, fechaH, "", empresa);
+                    ds = await Task.Factory.StartNew(() => wsTecnico.agendaComercialListado(tecnico, fecha, fechaH, "", empresa));
 
                     // Only the first table of the returned DataSet is read. When it has no rows,
                     // the info text is shown and the list stays empty.
@@ -231,10 +232,20 @@ namespace MiviLix.Droid
 
                 progress.Dismiss();
 
-                // StackFrame(1) names the method that called this one. The report therefore
-                // carries the class name and the caller, together with the app version read in
-                // OnCreateView.
-                ws.Error_NuevoApp(web.Message.ToString(), web.Source.ToString(), web.StackTrace.ToString(), this.Class.SimpleName + ":" + (new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name), int.Parse(userId), versionApp);
+                // StackFrame(1) names the frame above this one (after the await, the one that
+                // resumed this method). The report carries the class name and that name, together
+                // with the app version read in OnCreateView.
+                try
+                {
+                    ws.Error_NuevoApp(web.Message.ToString(), web.Source.ToString(), web.StackTrace.ToString(), this.Class.SimpleName + ":" + (new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name), int.Parse(userId), versionApp);
+                }
+                catch (Exception)
+                {
+                }
+                alert.SetTitle("Información");
+                alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                alert.SetCancelable(true);
+                alert.Show();
 
 
 
@@ -244,7 +255,17 @@ namespace MiviLix.Droid
 
                 progress.Dismiss();
 
-                ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + (new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name), int.Parse(userId), versionApp);
+                try
+                {
+                    ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + (new StackTrace(new StackFrame(1)).GetFrame(0).GetMethod().Name), int.Parse(userId), versionApp);
+                }
+                catch (Exception)
+                {
+                }
+                alert.SetTitle("Información");
+                alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                alert.SetCancelable(true);
+                alert.Show();
 
             }
         }
@@ -321,7 +342,7 @@ namespace MiviLix.Droid
             if (sender.ToString().Contains("Hoy"))
             {
                 filtroTipo = "Hoy";
-                obtenerListado(DateTime.Today.ToString(), DateTime.Today.ToString(), filtroTipo);
+                obtenerListado(DateTime.Today.ToString("dd-MM-yyyy"), DateTime.Today.ToString("dd-MM-yyyy"), filtroTipo);
             }
             else if (sender.ToString().Contains("Semana"))
             {
@@ -346,7 +367,7 @@ namespace MiviLix.Droid
             if (filtroTipo == "Hoy")
             {
                 filtroTipo = "Hoy";
-                obtenerListado(DateTime.Today.ToString(), DateTime.Today.ToString(), filtroTipo);
+                obtenerListado(DateTime.Today.ToString("dd-MM-yyyy"), DateTime.Today.ToString("dd-MM-yyyy"), filtroTipo);
             }
             else if (filtroTipo == "Semana")
             {
@@ -374,7 +395,7 @@ namespace MiviLix.Droid
         private void RefreshLayout_Refresh(object sender, EventArgs e)
         {
             // The worker only sleeps for one second and then clears Refreshing again. The list
-            // itself is reloaded synchronously below, on the UI thread.
+            // itself is reloaded below; only its web call runs off the UI thread.
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += Work_DoWork;
             worker.RunWorkerCompleted += Work_RunWorkerCompleted;
@@ -386,7 +407,7 @@ namespace MiviLix.Droid
             if (filtroTipo.Contains("Hoy"))
             {
                 filtroTipo = "Hoy";
-                obtenerListado(DateTime.Today.ToString(), DateTime.Today.ToString(), filtroTipo);
+                obtenerListado(DateTime.Today.ToString("dd-MM-yyyy"), DateTime.Today.ToString("dd-MM-yyyy"), filtroTipo);
             }
             else if (filtroTipo.Contains("Semana"))
             {

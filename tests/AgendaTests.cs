@@ -41,6 +41,46 @@ namespace MiviLix.Tests
             Assert.Contains("Entrega de documentación", Do("swipe swipeContainer"));
         }
 
+        const string Fallo = "Se ha producido un error. Inténtelo de nuevo más tarde.";
+
+        [Fact]
+        public void TheAgendaWithTheServiceDownDoesNotCrash()
+        {
+            LogIn("11111111H", "tecnico");
+            Do("nav page_Agenda");
+            StopServer();
+            string detalle = Do("item listView_agenda 1");
+            Assert.Contains(Fallo, detalle);
+            Assert.DoesNotContain("error:", detalle);
+            Do("back");
+            Assert.Contains("No es posible iniciar la visita.", Do("tap buttonIniciarVisita"));
+            Do("back");
+            Assert.DoesNotContain("error:", Do("back"));
+        }
+
+        [Fact]
+        public void ActionsThatRecordNothingShowAnError()
+        {
+            Open(1);
+            Do("gps 48.8566 2.3522");
+            string sinDireccion = Do("tap buttonIniciarVisita");
+            Assert.Contains(Fallo, sinDireccion);
+            Assert.DoesNotContain("correctamente", sinDireccion);
+            Assert.Equal("0", Estado("1001"));
+            Do("back");
+            Do("gps 40.4168 -3.7038");
+
+            string parte = Do("tap buttonPasarParte");
+            Assert.Contains(Fallo, parte);
+            Assert.DoesNotContain("correctamente", parte);
+            Do("back");
+
+            StopServer();
+            string sinServicio = Do("tap buttonIniciarVisita");
+            Assert.Contains(Fallo, sinServicio);
+            Assert.DoesNotContain("correctamente", sinServicio);
+        }
+
         string Open(int position)
         {
             LogIn("11111111H", "tecnico");

@@ -1,8 +1,14 @@
-// Stand-in for Mono.Android's activity result codes (Android.App.Result) and Android's own
-// resources (Android.Resource): called members only.
+// Stand-in for Mono.Android's activity result codes (Android.App.Result), the activity's result
+// callback and Android's own resources (Android.Resource): called members only.
 namespace Android.App
 {
     public enum Result { Canceled = 0, Ok = -1 }
+
+    public partial class Activity
+    {
+        /// <summary>A result for a request the activity started; the base does nothing.</summary>
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data) { }
+    }
 }
 
 namespace Android
