@@ -129,7 +129,7 @@ namespace MiviLix.Tests
             Assert.Contains("Se ha producido un error. Inténtelo de nuevo más tarde.", screen);
             Assert.DoesNotContain("se ha registrado correctamente", screen);
             Do("back");
-            Assert.DoesNotContain("!! app error", screen + Do("swipe swipeContainer") + Do("nav page_Check"));
+            Assert.DoesNotContain("error:", screen + Do("swipe swipeContainer") + Do("nav page_Check"));
             Assert.Equal("MainActivity", Screen);
         }
 
