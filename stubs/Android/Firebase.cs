@@ -9,9 +9,8 @@ namespace Android.Gms.Tasks
 
     public partial class Task : Java.Lang.Object
     {
-        readonly Java.Lang.Object result;
+        internal readonly Java.Lang.Object result;
         internal Task(Java.Lang.Object result) { this.result = result; }
-        public Java.Lang.Object GetResult(Java.Lang.Class exceptionType) => result;
         public Task AddOnSuccessListener(IOnSuccessListener listener)
         {
             Ui.Post(() => listener.OnSuccess(result));

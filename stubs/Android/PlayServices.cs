@@ -38,7 +38,7 @@ namespace Android.Gms.Extensions
     public static partial class TasksExtensions
     {
         public static TaskAwaiter<Java.Lang.Object> GetAwaiter(this Android.Gms.Tasks.Task task) =>
-            System.Threading.Tasks.Task.FromResult(task.GetResult(null)).GetAwaiter();
+            System.Threading.Tasks.Task.FromResult(task.result).GetAwaiter();
     }
 }
 
