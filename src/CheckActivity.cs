@@ -360,6 +360,11 @@ namespace MiviLix.Droid
                 {
                     await GetLastLocationFromDevice();
                 }
+                // With still no fix there is no location to record, so nothing is sent.
+                if (latitud == 0 && longitud == 0)
+                {
+                    throw new Plugin.Geolocator.Abstractions.GeolocationException(Plugin.Geolocator.Abstractions.GeolocationError.PositionUnavailable);
+                }
                 var location = new Position(latitud, longitud);
 
                 Geocoder geocoder = new Geocoder(Activity);
@@ -435,13 +440,17 @@ namespace MiviLix.Droid
                 }
 
 
-                ws.RegistroUsuario_EntradaSalida(tipoRegistro, dirVia, cp, pob, prov, lat, lon, idUsuario);
+                bool registrado = ws.RegistroUsuario_EntradaSalida(tipoRegistro, dirVia, cp, pob, prov, lat, lon, idUsuario);
                 // This closes the current Process object, not the app. The code below still runs.
                 System.Diagnostics.Process.GetCurrentProcess().Close();
 
                 AlertDialog.Builder alert = new AlertDialog.Builder(Activity);
-                alert.SetTitle("Datos correctos");
-                if (this.tipoRegistro.Equals("1"))
+                alert.SetTitle(registrado ? "Datos correctos" : "Información");
+                if (!registrado)
+                {
+                    alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                }
+                else if (this.tipoRegistro.Equals("1"))
                 {
                     alert.SetMessage("La entrada se ha registrado correctamente.");
                 }
@@ -456,7 +465,7 @@ namespace MiviLix.Droid
                 loading_dialog.Dismiss();
 
                 //Abrir ventana con mensaje de bienvenida
-                if (this.tipoRegistro.Equals("1"))
+                if (registrado && this.tipoRegistro.Equals("1"))
                 {
                     // This must be set before obtenerDatosUsuario runs. That method shows the
                     // welcome message only while the flag is true, and only when today's last
@@ -494,12 +503,12 @@ namespace MiviLix.Droid
             catch (Exception ex)
             {
                 // On any other failure, including a failed address lookup or send, the record is
-                // sent again with every address and coordinate field empty. The user is told it
-                // succeeded only when that send works.
+                // sent again with the device's coordinates and every address field empty. The user
+                // is told it succeeded only when the service records that send.
                 bool enviado = true;
                 try
                 {
-                    ws.RegistroUsuario_EntradaSalida(tipoRegistro, "", "", "", "", "", "", idUsuario);
+                    enviado = ws.RegistroUsuario_EntradaSalida(tipoRegistro, "", "", "", "", latitud.ToString(), longitud.ToString(), idUsuario);
                 }
                 catch (Exception)
                 {

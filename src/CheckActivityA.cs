@@ -502,8 +502,9 @@ namespace MiviLix.Droid
 
         /// <summary>
         /// This runs on a worker thread, so its dialogs and view updates are posted to the UI
-        /// thread. It returns true when the entry or exit was sent on the normal path, for the
-        /// caller to confirm; the fallback in the general catch shows its own result.
+        /// thread. It returns true when the service recorded the entry or exit on the normal path,
+        /// for the caller to confirm; a refusal and the fallback in the general catch show their
+        /// own result.
         /// </summary>
         private bool realizarRegistroAsync()
         {
@@ -537,17 +538,22 @@ namespace MiviLix.Droid
                     {
                         GetLastLocationFromDevice().Wait();
                     }
+                    // With still no fix there is no location to record, so nothing is sent.
+                    if (latitud == 0 && longitud == 0)
+                    {
+                        throw new GeolocationException(GeolocationError.PositionUnavailable);
+                    }
                     IList<Android.Locations.Address> addresses = geocoder.GetFromLocation(latitud, longitud, 1);
                     var numeroCalle = "";
                     var cp = "";
                     var pob = "";
                     var prov = "";
-                    var lon = "";
-                    var lat = "";
+                    var lon = longitud.ToString();
+                    var lat = latitud.ToString();
                     // The first result is used when it has both a street and a number. Otherwise
                     // the first later result that has both is used. If none has them, the first
                     // result's feature name and codes are used. With no result at all, the
-                    // address fields stay empty.
+                    // address fields stay empty and the device's own coordinates are sent.
                     if (addresses.ToList().Count == 0 || addresses.ToList()[0].Thoroughfare == null || addresses.ToList()[0].SubThoroughfare == null)
                     {
                         bool encontrado = false;
@@ -616,12 +622,23 @@ namespace MiviLix.Droid
                     }
                     
 
-                    // Coordinates are sent as text taken from the geocoded address, not from the
-                    // raw fix.
-                    ws.RegistroUsuario_EntradaSalida(tipoRegistro, numeroCalle, cp, pob, prov, lat, lon, idUsuario);
+                    // Coordinates are sent as text taken from the geocoded address, or from the
+                    // raw fix when there is none.
+                    bool registrado = ws.RegistroUsuario_EntradaSalida(tipoRegistro, numeroCalle, cp, pob, prov, lat, lon, idUsuario);
 
                     System.Diagnostics.Process.GetCurrentProcess().Close();
-                    return true;
+                    if (!registrado)
+                    {
+                        this.Activity.RunOnUiThread(() =>
+                        {
+                            AlertDialog.Builder alert = new AlertDialog.Builder(this.Activity);
+                            alert.SetTitle("Información");
+                            alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                            alert.SetCancelable(true);
+                            alert.Create().Show();
+                        });
+                    }
+                    return registrado;
                 }
             }
 
@@ -649,13 +666,13 @@ namespace MiviLix.Droid
             }
             catch (Exception e)
             {
-                // Any other failure sends the entry or exit again with empty address fields. The
-                // success dialog, or the error text when that send fails too, is shown on the UI
-                // thread. The error is logged afterwards.
+                // Any other failure sends the entry or exit again with the device's coordinates and
+                // empty address fields. The success dialog, or the error text when that send fails
+                // or is refused too, is shown on the UI thread. The error is logged afterwards.
                 bool enviado = true;
                 try
                 {
-                    ws.RegistroUsuario_EntradaSalida(tipoRegistro, "", "", "", "", "", "", idUsuario);
+                    enviado = ws.RegistroUsuario_EntradaSalida(tipoRegistro, "", "", "", "", latitud.ToString(), longitud.ToString(), idUsuario);
                 }
                 catch (Exception)
                 {

@@ -612,6 +612,12 @@ namespace MiviLix.Droid
                         }
                     }
 
+                    // With still no fix there is no location to record, so nothing is sent.
+                    if (Auxiliar.latitud == 0 && Auxiliar.longitud == 0)
+                    {
+                        throw new GeolocationException(GeolocationError.PositionUnavailable);
+                    }
+
                     // This built value is not used afterwards. The geocoder below reads the shared
                     // coordinates directly.
                     Plugin.Geolocator.Abstractions.Position _position = (new Plugin.Geolocator.Abstractions.Position(Auxiliar.latitud, Auxiliar.longitud));
@@ -623,8 +629,8 @@ namespace MiviLix.Droid
                     codPostal = "";
                     provincia = "";
                     pais = "";
-                    longitud = "";
-                    latitud = "";
+                    longitud = Auxiliar.longitud.ToString();
+                    latitud = Auxiliar.latitud.ToString();
 
                     // This first lookup only logs its failure and keeps nothing. The lookup that
                     // is used is the next block.
@@ -718,8 +724,8 @@ namespace MiviLix.Droid
                     catch (System.Exception ex)
                     {
                         // A geocoder failure, for example no network backend or no result, leaves
-                        // all address fields empty. The record is still sent, with empty
-                        // coordinates.
+                        // all address fields empty. The record is still sent, with the
+                        // device's coordinates.
                         Android.Util.Log.WriteLine(LogPriority.Error, "[ERROR B CONTROLADO AL REGISTRAR] ", ex.Message);
                     }
 
@@ -736,9 +742,8 @@ namespace MiviLix.Droid
 
                     Android.Util.Log.WriteLine(LogPriority.Error, "[PRUEBA DEV7] ", "Esto es una prueba:" + latitud + " // "+ Auxiliar.latitud.ToString());
                     // latitud and longitud here are the geocoder's values for the chosen address,
-                    // not the raw device fix. Both are empty when no address was found.
-                    ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, calle, codPostal, provincia, pais, latitud, longitud, idUsuario, 1, versionApp, fecha, "", "");
-                    return true;
+                    // not the raw device fix. When no address was found they are the device's fix.
+                    return ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, calle, codPostal, provincia, pais, latitud, longitud, idUsuario, 1, versionApp, fecha, "", "");
                 }
                 
             }
@@ -772,15 +777,16 @@ namespace MiviLix.Droid
             {
                 Android.Util.Log.WriteLine(LogPriority.Error, "[ERROR CONTROLADO AL REGISTRAR] ", ex.Message);
                 ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
-                // Fallback send: the record still reaches the service without location data, so a
-                // clock-in or clock-out is not lost when the location or address steps throw. The
-                // user is told it succeeded only when this send works.
+                // Fallback send: the record still reaches the service with the device's coordinates
+                // and no address, so a clock-in or clock-out is not lost when the location or
+                // address steps throw. The user is told it succeeded only when the service records
+                // this send.
                 string fecha = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                 string versionActual = Xamarin.Essentials.VersionTracking.CurrentVersion;
                 bool enviado = true;
                 try
                 {
-                    ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, "", "", "", "", "", "", idUsuario, 1, versionActual, fecha, "", "");
+                    enviado = ws.RegistroUsuario_EntradaSalida2024(this.tipoRegistro, "", "", "", "", Auxiliar.latitud.ToString(), Auxiliar.longitud.ToString(), idUsuario, 1, versionActual, fecha, "", "");
                 }
                 catch (System.Exception)
                 {

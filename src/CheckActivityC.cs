@@ -676,13 +676,19 @@ namespace MiviLix.Droid
 
                     try
                     {
+                        // With still no fix there is no location to record, so nothing is sent.
+                        if (Latitud == 0 && Longitud == 0)
+                        {
+                            throw new GeolocationException(GeolocationError.PositionUnavailable);
+                        }
                         Geocoder geocoder = new Geocoder(Activity, Java.Util.Locale.Default);
                         string od = "";
                         string ao = "";
                         string pr = "";
                         string ci = "";
-                        string dir = "";
-                        string as1 = "";
+                        // Without an address, the device's own coordinates are sent.
+                        string dir = Longitud.ToString();
+                        string as1 = Latitud.ToString();
                         try
                         {
                             geocoder.GetFromLocation(Latitud, Longitud, 1);
@@ -817,7 +823,7 @@ namespace MiviLix.Droid
                         var fechaNow = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                         var VersionApp = VersionTracking.CurrentVersion;
 
-                        await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(tipoRegistro, "", "", "", "", "", "", idUsuario, 1, VersionApp, fechaNow, "", ""));
+                        await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(tipoRegistro, "", "", "", "", Latitud.ToString(), Longitud.ToString(), idUsuario, 1, VersionApp, fechaNow, "", ""));
                         progress?.Dismiss();
 
                         Android.App.AlertDialog.Builder builder2 = new Android.App.AlertDialog.Builder(Activity);

@@ -60,11 +60,16 @@ namespace MiviLix.Tests
             Do("gps 37.3862 -5.9926");
             CloseDialogs(Do("tap btnEntrada"));
             Do("gps 40.4168 -3.7038");
-            Do("tap btnSalida");
+            CloseDialogs(Do("tap btnSalida"));
+            Do("gps 36.5 -20.25");
+            Assert.Contains("La ENTRADA se ha registrado correctamente.", Do("tap btnEntrada"));
 
             DataRowCollection rows = TodaysRecords();
             Assert.Equal(new object[] { "SALIDA", "Madrid", "ENTRADA", "Sevilla" },
-                new[] { rows[0]["TipoRegistro"], rows[0]["Poblacion"], rows[1]["TipoRegistro"], rows[1]["Poblacion"] });
+                new[] { rows[1]["TipoRegistro"], rows[1]["Poblacion"], rows[2]["TipoRegistro"], rows[2]["Poblacion"] });
+            // Far from any address, the entry still carries the device's coordinates.
+            Assert.Equal(new object[] { "ENTRADA", "", "36,5", "-20,25" },
+                new[] { rows[0]["TipoRegistro"], rows[0]["Direccion"], rows[0]["Latitud"], rows[0]["Longitud"] });
         }
 
         [Fact]

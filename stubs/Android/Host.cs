@@ -47,6 +47,7 @@ namespace StandIn
             Activities.Clear(); Dialogs.Clear(); Toasts.Clear(); Opened.Clear();
             NetworkConnected = GpsEnabled = LocationPermission = ExactAlarmPermission = AutoTime = true;
             Alarms.Clear(); Notifications.Clear(); NotificationChannels.Clear(); ClockOffset = TimeSpan.Zero;
+            Latitude = 40.4168; Longitude = -3.7038;
         }
     }
 

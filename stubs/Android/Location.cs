@@ -115,5 +115,10 @@ namespace Plugin.Geolocator.Abstractions
         public Position(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
     }
 
-    public partial class GeolocationException : Exception { }
+    public enum GeolocationError { PositionUnavailable }
+
+    public partial class GeolocationException : Exception
+    {
+        public GeolocationException(GeolocationError error) : base("Geolocation error: " + error) { }
+    }
 }
