@@ -88,7 +88,7 @@ namespace MiviLix.Droid
             tipoSalida.SetOnTouchListener(this);
             // The rounded drawables and background tints are only applied above API 19. Older
             // devices keep the layout's default look.
-            if ((int)Build.VERSION.SdkInt > 19)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
             {
                 btnGuardar.SetBackgroundResource(Resource.Drawable.buttonBack);
                 btnEliminar.SetBackgroundResource(Resource.Drawable.buttonBack);
@@ -121,7 +121,7 @@ namespace MiviLix.Droid
                 progress = ProgressDialog.Show(this, "Espere por favor...", "Accediendo...", true);
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnGuardar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnGuardar.SetBackgroundResource(Resource.Drawable.buttonBack);
@@ -129,7 +129,7 @@ namespace MiviLix.Droid
                     // From API 31 (Android 12), SetAlarmClock needs the exact-alarm permission and
                     // throws SecurityException without it. The check must therefore come before
                     // guardarNotificacion schedules anything.
-                    if ((int)Build.VERSION.SdkInt >= 31)
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
                     {
                         AlarmManager alarmManager = (AlarmManager)GetSystemService(AlarmService);
                         bool alarmPermission = alarmManager.CanScheduleExactAlarms();
@@ -173,7 +173,7 @@ namespace MiviLix.Droid
                 }
                 if (e.Event.Action == MotionEventActions.Move)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnGuardar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnGuardar.SetBackgroundResource(Resource.Drawable.buttonBack);
@@ -181,7 +181,7 @@ namespace MiviLix.Droid
                 }
                 if (e.Event.Action == MotionEventActions.Cancel)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnGuardar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnGuardar.SetBackgroundResource(Resource.Drawable.buttonBack);
@@ -189,7 +189,7 @@ namespace MiviLix.Droid
                 }
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnGuardar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#C2DAE3"));
                         btnGuardar.SetBackgroundResource(Resource.Drawable.buttonClickCancel2);
@@ -203,7 +203,7 @@ namespace MiviLix.Droid
                 progress = ProgressDialog.Show(this, "Espere por favor...", "Accediendo...", true);
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnEliminar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnEliminar.SetBackgroundResource(Resource.Drawable.buttonBack);
@@ -221,7 +221,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Cancel)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnEliminar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnEliminar.SetBackgroundResource(Resource.Drawable.buttonBack);
@@ -229,7 +229,7 @@ namespace MiviLix.Droid
                 }
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnEliminar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#C2DAE3"));
                         btnEliminar.SetBackgroundResource(Resource.Drawable.buttonClickCancel2);
@@ -243,7 +243,7 @@ namespace MiviLix.Droid
                 progress = ProgressDialog.Show(this, "Espere por favor...", "Accediendo...", true);
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnAceptar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnAceptar.SetBackgroundResource(Resource.Drawable.buttonBack);
@@ -251,7 +251,7 @@ namespace MiviLix.Droid
                     // An edit is a delete followed by a fresh save. The reminder ends up with a
                     // new database id and a new alarm request code. The old one is deleted, and its
                     // alarm cancelled, only where the new alarm can be scheduled, just before it.
-                    if ((int)Build.VERSION.SdkInt >= 31)
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
                     {
                         AlarmManager alarmManager = (AlarmManager)GetSystemService(AlarmService);
                         bool alarmPermission = alarmManager.CanScheduleExactAlarms();
@@ -292,7 +292,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Cancel)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnAceptar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnAceptar.SetBackgroundResource(Resource.Drawable.buttonBack);
@@ -300,7 +300,7 @@ namespace MiviLix.Droid
                 }
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnAceptar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#C2DAE3"));
                         btnAceptar.SetBackgroundResource(Resource.Drawable.buttonClickCancel2);
@@ -422,7 +422,7 @@ namespace MiviLix.Droid
                     // both words would be handled as entry.
                     if (butt.ToString().Contains("Entrada"))
                     {
-                        if ((int)Build.VERSION.SdkInt > 19)
+                        if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                         {
                             linearEntrada.SetBackgroundResource(Resource.Drawable.rectangle_roundDaysTrans);
                             linearEntrada.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
@@ -451,7 +451,7 @@ namespace MiviLix.Droid
                     {
                         linearEntrada.SetBackgroundResource(Resource.Drawable.rectangle_roundDays);
                         linearSalida.SetBackgroundResource(Resource.Drawable.rectangle_roundDaysClick);
-                        if ((int)Build.VERSION.SdkInt > 19)
+                        if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                         {
                             linearEntrada.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                             linearSalida.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
@@ -557,7 +557,7 @@ namespace MiviLix.Droid
             // The time is stored zero-padded as "HH:mm". For example, 8 and 5 give "08:05", which
             // sorts and displays with a fixed width and is split on ':' when the reminder is
             // reloaded.
-            if ((int)Build.VERSION.SdkInt > 23)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.M)
             {
                 if (time.Hour.ToString().Length == 1)
                 {
@@ -691,7 +691,7 @@ namespace MiviLix.Droid
             // Alarm-clock alarms fire at the exact time even in idle modes and show up as the
             // user's upcoming alarm. Before Lollipop a plain RTC alarm is used, which does not
             // wake the device.
-            if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.Lollipop)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 AlarmManager.AlarmClockInfo alarmClockInfo = new AlarmManager.AlarmClockInfo(calendar.TimeInMillis, pendingIntent);
 
@@ -748,7 +748,7 @@ namespace MiviLix.Droid
                 tipoSalida.SetTextColor(new Android.Graphics.Color(ContextCompat.GetColor(context, Resource.Color.completedList)));
                 tipoEntrada.SetTextColor(new Android.Graphics.Color(ContextCompat.GetColor(context, Resource.Color.pendingList)));
             }
-            if ((int)Build.VERSION.SdkInt > 23)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.M)
             {
                 time.Hour = int.Parse(noti.Hora.Split(":")[0]);
                 time.Minute = int.Parse(noti.Hora.Split(":")[1]);

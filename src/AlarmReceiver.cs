@@ -98,7 +98,7 @@ namespace MiviLix.Droid
             var notificationManager = NotificationManager.FromContext(context);
 
             // Notification channels exist only from API 26.
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 NotificationChannel channel = new NotificationChannel(CHANNEL_ID, "MiviLix Notifications", NotificationImportance.Max);
                 notificationBuilder.SetChannelId(CHANNEL_ID);

@@ -135,7 +135,7 @@ namespace MiviLix.Droid
             btnEntrada.Touch += delegate(object sender, View.TouchEventArgs e) {
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnEntrada.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnEntrada.SetBackgroundResource(Resource.Drawable.preview_bg);
@@ -144,14 +144,14 @@ namespace MiviLix.Droid
                     realizarEntradaSalida("ENTRADA"); 
                 }
 
-                if (e.Event.Action == MotionEventActions.Cancel && (int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (e.Event.Action == MotionEventActions.Cancel && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnEntrada.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnEntrada.SetBackgroundResource(Resource.Drawable.preview_bg);
 
                 }
 
-                if (e.Event.Action == MotionEventActions.Down && (int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (e.Event.Action == MotionEventActions.Down && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
 
                     btnEntrada.SetBackgroundResource(Resource.Drawable.preview_bg_click);
@@ -167,7 +167,7 @@ namespace MiviLix.Droid
             btnSalida.Touch += delegate (object sender, View.TouchEventArgs e) {
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnSalida.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#f77b55"));
                         btnSalida.SetBackgroundResource(Resource.Drawable.preview_bg);
@@ -176,13 +176,13 @@ namespace MiviLix.Droid
                     realizarEntradaSalida("SALIDA");
                 }
 
-                if (e.Event.Action == MotionEventActions.Cancel && (int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (e.Event.Action == MotionEventActions.Cancel && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnSalida.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#f77b55"));
                     btnSalida.SetBackgroundResource(Resource.Drawable.preview_bg);
                 }
 
-                if (e.Event.Action == MotionEventActions.Down && (int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (e.Event.Action == MotionEventActions.Down && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnSalida.SetBackgroundResource(Resource.Drawable.preview_bg_click);
                     btnSalida.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#DDAC9D"));
@@ -194,7 +194,7 @@ namespace MiviLix.Droid
             //FIN SALIDA
 
             //CONFIGURACION BTN ENTRADA/SALIDA
-            if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+            if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
             {
                 btnEntrada.SetBackgroundResource(Resource.Drawable.preview_bg);
                 btnSalida.SetBackgroundResource(Resource.Drawable.preview_bg);
@@ -722,7 +722,7 @@ namespace MiviLix.Droid
             MyWorker.DoWork += Work_DoWork;
             MyWorker.RunWorkerCompleted += Work_RunWorkerCompleted;
             MyWorker.RunWorkerAsync();
-            if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+            if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
             {
                 btnEntrada.SetBackgroundResource(Resource.Drawable.preview_bg);
                 btnSalida.SetBackgroundResource(Resource.Drawable.preview_bg);

@@ -138,7 +138,7 @@ namespace MiviLix.Droid
                 {
                     // BackgroundTintList only exists from API 21, so tinting is limited to SDK
                     // versions above 19.
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnEntrada.BackgroundTintList= ColorStateList.ValueOf(Color.ParseColor("#23698C")); 
                         btnEntrada.SetBackgroundResource(Resource.Drawable.btn_borders);
@@ -146,13 +146,13 @@ namespace MiviLix.Droid
                     this.realizarEntradaSalidaAsync("ENTRADA");
                 }
 
-                if (e.Event.Action == MotionEventActions.Cancel && (int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (e.Event.Action == MotionEventActions.Cancel && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnEntrada.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#23698C"));
                     btnEntrada.SetBackgroundResource(Resource.Drawable.btn_borders);
                 }           
 
-                if (e.Event.Action == MotionEventActions.Down && (int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (e.Event.Action == MotionEventActions.Down && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnEntrada.SetBackgroundResource(Resource.Drawable.container);
                     btnEntrada.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#C2DAE3"));
@@ -163,7 +163,7 @@ namespace MiviLix.Droid
             {
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnSalida.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#f77b55"));
                         btnSalida.SetBackgroundResource(Resource.Drawable.btn_borders);
@@ -171,13 +171,13 @@ namespace MiviLix.Droid
                     this.realizarEntradaSalidaAsync("SALIDA");
                 }
 
-                if (e.Event.Action == MotionEventActions.Cancel && (int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (e.Event.Action == MotionEventActions.Cancel && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnSalida.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#f77b55"));
                     btnSalida.SetBackgroundResource(Resource.Drawable.btn_borders);
                 }
 
-                if (e.Event.Action == MotionEventActions.Down && (int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (e.Event.Action == MotionEventActions.Down && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnSalida.SetBackgroundResource(Resource.Drawable.container);
                     btnSalida.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#DDAC9D"));
@@ -187,7 +187,7 @@ namespace MiviLix.Droid
 
             // This sets the resting colours and icons. RefreshLayout_Refresh repeats the same
             // values, so the two places must be changed together.
-            if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+            if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
             {
                 btnEntrada.SetBackgroundResource(Resource.Drawable.btn_borders);
                 btnSalida.SetBackgroundResource(Resource.Drawable.btn_borders);
@@ -494,7 +494,7 @@ namespace MiviLix.Droid
         {
             // Looper.IsCurrentThread exists only from API 23. Older versions compare the current
             // thread's looper with the main one.
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 23) 
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M) 
                 return Looper.MainLooper.IsCurrentThread;
             else
                 return Looper.MyLooper() == Looper.MainLooper;
@@ -876,7 +876,7 @@ namespace MiviLix.Droid
             work.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.Work_RunWorkerCompleted);
 
             work.RunWorkerAsync();
-            if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+            if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
             {
                 btnEntrada.SetBackgroundResource(Resource.Drawable.btn_borders);
                 btnSalida.SetBackgroundResource(Resource.Drawable.btn_borders);

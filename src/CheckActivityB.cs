@@ -159,7 +159,7 @@ namespace MiviLix.Droid
             {
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnEntrada.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#23698C"));
                         btnEntrada.SetBackgroundResource(Resource.Drawable.roundorangemini);
@@ -172,7 +172,7 @@ namespace MiviLix.Droid
                         await realizarEntradaSalidaAsync("ENTRADA");
                 }
                 if (e.Event.Action == MotionEventActions.Cancel)
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnEntrada.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#23698C"));
                         btnEntrada.SetBackgroundResource(Resource.Drawable.roundorangemini);
@@ -180,7 +180,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnEntrada.SetBackgroundResource(Resource.Drawable.roundorangemini2);
                         btnEntrada.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#C2DAE3"));
@@ -191,7 +191,7 @@ namespace MiviLix.Droid
             {
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnSalida.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#f77b55"));
                         btnSalida.SetBackgroundResource(Resource.Drawable.roundorangemini);
@@ -201,7 +201,7 @@ namespace MiviLix.Droid
                         await realizarEntradaSalidaAsync("SALIDA");
                 }
                 if (e.Event.Action == MotionEventActions.Cancel)
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnSalida.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#f77b55"));
                         btnSalida.SetBackgroundResource(Resource.Drawable.roundorangemini);
@@ -209,7 +209,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnSalida.SetBackgroundResource(Resource.Drawable.roundorangemini2);
                         btnSalida.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#DDAC9D"));
@@ -217,7 +217,7 @@ namespace MiviLix.Droid
                 }
             };
 
-            if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+            if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
             {
                 btnEntrada.SetBackgroundResource(Resource.Drawable.roundorangemini);
                 btnSalida.SetBackgroundResource(Resource.Drawable.roundorangemini);
@@ -538,7 +538,7 @@ namespace MiviLix.Droid
         /// </summary>
         public bool IsMainThread()
         {
-            if ((int) Android.OS.Build.VERSION.SdkInt >= 23)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
             {
                 return Looper.MainLooper.IsCurrentThread;
             }
@@ -1291,7 +1291,7 @@ namespace MiviLix.Droid
             worker.RunWorkerCompleted += Work_RunWorkerCompleted;
             worker.RunWorkerAsync();
 
-            if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+            if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
             {
                 btnEntrada.SetBackgroundResource(Resource.Drawable.roundorangemini);
                 btnSalida.SetBackgroundResource(Resource.Drawable.roundorangemini);
@@ -1469,7 +1469,7 @@ namespace MiviLix.Droid
         private bool checkAutomaticDate()
         {
             var resultado = false;
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 17)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.JellyBeanMr1)
             {
                 if (Android.Provider.Settings.Global.GetInt(this.Activity.ApplicationContext.ContentResolver, Android.Provider.Settings.Global.AutoTime, 0) == 1)
                 {

@@ -140,7 +140,7 @@ namespace MiviLix.Droid
 
                     // Tints and drawables are changed only above API 19, so older devices keep the
                     // default button style.
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnEntrada.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnEntrada.SetBackgroundResource(Resource.Drawable.btn_solid_rounded);
@@ -153,7 +153,7 @@ namespace MiviLix.Droid
                 }
                 if (e.Event.Action == MotionEventActions.Cancel)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnEntrada.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnEntrada.SetBackgroundResource(Resource.Drawable.btn_solid_rounded);
@@ -162,7 +162,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnEntrada.SetBackgroundResource(Resource.Drawable.btn_rounded_2);
                         btnEntrada.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#C2DAE3"));
@@ -174,7 +174,7 @@ namespace MiviLix.Droid
             {
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnSalida.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#f77b55"));
                         btnSalida.SetBackgroundResource(Resource.Drawable.btn_solid_rounded);
@@ -187,7 +187,7 @@ namespace MiviLix.Droid
                 }
                 if (e.Event.Action == MotionEventActions.Cancel)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnSalida.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#f77b55"));
                         btnSalida.SetBackgroundResource(Resource.Drawable.btn_solid_rounded);
@@ -196,7 +196,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if ((int)Build.VERSION.SdkInt > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnSalida.SetBackgroundResource(Resource.Drawable.btn_rounded_3);
                         btnSalida.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#DDAC9D"));
@@ -204,7 +204,7 @@ namespace MiviLix.Droid
                 }
             };
 
-            if ((int)Build.VERSION.SdkInt > 19)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
             {
                 btnEntrada.SetBackgroundResource(Resource.Drawable.btn_solid_rounded);
                 btnSalida.SetBackgroundResource(Resource.Drawable.btn_solid_rounded);
@@ -593,7 +593,7 @@ namespace MiviLix.Droid
         /// </summary>
         public bool IsMainThread()
         {
-            if ((int)Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 return Looper.MainLooper.IsCurrentThread;
             }
@@ -1059,7 +1059,7 @@ namespace MiviLix.Droid
             workLoad.RunWorkerCompleted += Work_RunWorkerCompleted;
             workLoad.RunWorkerAsync();
 
-            if ((int)Build.VERSION.SdkInt > 19)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
             {
                 btnEntrada.SetBackgroundResource(Resource.Drawable.btn_solid_rounded);
                 btnSalida.SetBackgroundResource(Resource.Drawable.btn_solid_rounded);
@@ -1258,7 +1258,7 @@ namespace MiviLix.Droid
 
             bool fechaAutomatica = false;
             // Before API 17 the setting is read from Settings.System.
-            if ((int)Build.VERSION.SdkInt >= 17)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1)
             {
                 // AutoTime must equal 1. A missing setting reads as 0, which blocks registration.
                 if (Settings.Global.GetInt(Activity.ApplicationContext.ContentResolver, Settings.Global.AutoTime, 0) == 1)

@@ -389,7 +389,7 @@ namespace MiviLix.Droid {
         /// Settings.System. A missing value counts as 0, which means not automatic.
         /// </summary>
         public static bool isTimeAutomaticEnabled(Context context) {
-            if ((int)Build.VERSION.SdkInt >= 17) {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1) {
                 return Settings.Global.GetInt(context.ContentResolver, Settings.Global.AutoTime, 0) == 1;
             }
             return (Settings.System.GetInt(context.ContentResolver, Settings.System.AutoTime, 0) == 1);

@@ -454,7 +454,7 @@ namespace MiviLix.Droid
         {
             // From API 17 the automatic-time setting lives in Settings.Global; older versions keep
             // it in Settings.System.
-            if ((int)Build.VERSION.SdkInt >= 17)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1)
             {
                 return Global.GetInt(context.ContentResolver, Global.AutoTime, 0) == 1;
             }

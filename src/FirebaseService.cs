@@ -42,7 +42,7 @@ namespace MiviLix.Droid
 
             // From API 31 on, a PendingIntent must declare mutability, so Immutable is used there.
             // Older versions use OneShot, so the intent can be fired only once.
-            if ((int)Build.VERSION.SdkInt >= 31)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
             {
                 pendingIntentFlags = PendingIntentFlags.Immutable;
             }
@@ -54,7 +54,7 @@ namespace MiviLix.Droid
             int icon = Resource.Drawable.Icon;
             // Below API 21 the app icon is used as the small icon, and Ic_notification is used
             // from 21 on.
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 icon = Resource.Drawable.Ic_notification;
             }
@@ -74,7 +74,7 @@ namespace MiviLix.Droid
 
             // Notification channels exist only from API 26. Creating a channel that already exists
             // with the same id is harmless, so doing it on every message is fine.
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 NotificationChannel channel = new NotificationChannel(CHANNEL_ID, "MiviLix Notifications", NotificationImportance.Max);
                 notificationBuilder.SetChannelId(CHANNEL_ID);
@@ -113,7 +113,7 @@ namespace MiviLix.Droid
 
             PendingIntentFlags pendingIntentFlags = 0;
 
-            if ((int)Build.VERSION.SdkInt >= 31)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
             {
                 pendingIntentFlags = PendingIntentFlags.Immutable;
             }
@@ -129,7 +129,7 @@ namespace MiviLix.Droid
             string[] palabrasNegrita = boldText.Split("###");
 
             int icon = Resource.Drawable.Icon;
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 icon = Resource.Drawable.Ic_notification;
             }
@@ -163,7 +163,7 @@ namespace MiviLix.Droid
 
             var notificationManager = NotificationManager.FromContext(this);
 
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 NotificationChannel channel = new NotificationChannel(CHANNEL_ID, "MiviLix Notifications", NotificationImportance.Max);
                 notificationBuilder.SetChannelId(CHANNEL_ID);

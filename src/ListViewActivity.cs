@@ -339,7 +339,7 @@ namespace MiviLix.Droid
         {
             // Tints are applied only above API 19. At 19 or below, the buttons keep their layout
             // backgrounds and the active filter is not highlighted.
-            if ((int)Build.VERSION.SdkInt > 19)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
             {
                 linearHoy.SetBackgroundResource(Resource.Drawable.borde_blanco);
                 linearHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
@@ -360,7 +360,7 @@ namespace MiviLix.Droid
             // highlighted.
             if (filtroTipo.Contains("Hoy"))
             {
-                if ((int)Build.VERSION.SdkInt > 19)
+                if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                 {
                     btnHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnHoy.SetTextColor(new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(context, Resource.Color.colorTextNormalWhite)));
@@ -374,7 +374,7 @@ namespace MiviLix.Droid
             }
             else if (filtroTipo.Contains("Semana"))
             {
-                if ((int)Build.VERSION.SdkInt > 19)
+                if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                 {
                     btnSemana.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnSemana.SetTextColor(new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(context, Resource.Color.colorTextNormalWhite)));
@@ -388,7 +388,7 @@ namespace MiviLix.Droid
             }
             else if (filtroTipo.Contains("Mes"))
             {
-                if ((int)Build.VERSION.SdkInt > 19)
+                if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                 {
                     btnMes.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnMes.SetTextColor(new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(context, Resource.Color.colorTextNormalWhite)));
@@ -402,7 +402,7 @@ namespace MiviLix.Droid
             }
             else
             {
-                if ((int)Build.VERSION.SdkInt > 19)
+                if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                 {
                     selectedFecha.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     selectedFecha.SetTextColor(new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(context, Resource.Color.colorTextNormalWhite)));

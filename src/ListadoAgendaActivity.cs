@@ -435,7 +435,7 @@ namespace MiviLix.Droid
         {
             // BackgroundTintList is only applied above API level 19. On older devices the buttons
             // keep their default look.
-            if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+            if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
             {
                 linearHoy.SetBackgroundResource(Resource.Drawable.fondo_redondeado);
                 linearHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
@@ -460,7 +460,7 @@ namespace MiviLix.Droid
             // get a white fill with dark text.
             if (filtroTipo.Contains("Hoy"))
             {
-                if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnHoy.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#FFFFFF")));
@@ -478,7 +478,7 @@ namespace MiviLix.Droid
             }
             else if (filtroTipo.Contains("Semana"))
             {
-                if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnSemana.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnSemana.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#FFFFFF")));
@@ -496,7 +496,7 @@ namespace MiviLix.Droid
             }
             else if (filtroTipo.Contains("Mes"))
             {
-                if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnMes.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnMes.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#FFFFFF")));
@@ -514,7 +514,7 @@ namespace MiviLix.Droid
             }
             else 
             {
-                if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     selectedFecha.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     selectedFecha.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#FFFFFF")));

@@ -208,7 +208,7 @@ namespace MiviLix.Droid
 
                 // From API 31, exact alarms need the user's permission. Without it, a settings
                 // prompt is shown once per notification in the list rather than once overall.
-                if (((int)Build.VERSION.SdkInt) >= 31)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
                 {
                     var alarm = (AlarmManager)Activity.GetSystemService(Context.AlarmService);
                     if (alarm.CanScheduleExactAlarms())
@@ -253,7 +253,7 @@ namespace MiviLix.Droid
             intent2.PutExtra("IdAlarma", idAlarm.ToString());
 
             Android.App.PendingIntent pendingIntent = null;
-            if (((int)Build.VERSION.SdkInt) >= 31)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
             {
                 // The request code is the alarm id, so saving again with the same id and intent
                 // updates that notification's PendingIntent, extras included, instead of adding a

@@ -457,7 +457,7 @@ namespace MiviLix.Droid
         /// </summary>
         void reestablecerBotones()
         {
-            if ((int)Build.VERSION.SdkInt > 19)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
             {
                 linearHoy.SetBackgroundResource(Resource.Drawable.rounded_blanco);
                 linearHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
@@ -476,7 +476,7 @@ namespace MiviLix.Droid
 
             if (filtroTipo.Contains("Hoy"))
             {
-                if ((int)Build.VERSION.SdkInt > 19)
+                if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                 {
                     btnHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnHoy.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#FFFFFF")));
@@ -490,7 +490,7 @@ namespace MiviLix.Droid
             }
             else if (filtroTipo.Contains("Semana"))
             {
-                if ((int)Build.VERSION.SdkInt > 19)
+                if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                 {
                     btnSemana.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnSemana.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#FFFFFF")));
@@ -504,7 +504,7 @@ namespace MiviLix.Droid
             }
             else if (filtroTipo.Contains("Mes"))
             {
-                if ((int)Build.VERSION.SdkInt > 19)
+                if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                 {
                     btnMes.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnMes.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#FFFFFF")));
@@ -518,7 +518,7 @@ namespace MiviLix.Droid
             }
             else
             {
-                if ((int)Build.VERSION.SdkInt > 19)
+                if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                 {
                     selectedFecha.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     selectedFecha.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#FFFFFF")));

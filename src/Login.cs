@@ -95,7 +95,7 @@ namespace MiviLix.Droid
                     // Both checks reduce to API level 24 or higher, since any version above 23 is
                     // also above 19. The pressed tint and background are restored on release
                     // before the login runs.
-                    if (((int)Build.VERSION.SdkInt) > 19 && (int)Build.VERSION.SdkInt > 23)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat && Build.VERSION.SdkInt > BuildVersionCodes.M)
                     {
                         btnAcceder.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnAcceder.SetBackgroundResource(Resource.Drawable.rounded_button_blue);
@@ -108,7 +108,7 @@ namespace MiviLix.Droid
                 }
                 if (e.Event.Action == MotionEventActions.Cancel)
                 {
-                    if (((int)Build.VERSION.SdkInt) > 19 && (int)Build.VERSION.SdkInt > 23)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat && Build.VERSION.SdkInt > BuildVersionCodes.M)
                     {
                         btnAcceder.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnAcceder.SetBackgroundResource(Resource.Drawable.rounded_button_blue);
@@ -118,10 +118,10 @@ namespace MiviLix.Droid
                 // tint is also lightened so the pressed state can be seen.
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if (((int)Build.VERSION.SdkInt) > 19)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                     {
                         btnAcceder.SetBackgroundResource(Resource.Drawable.rounded_button_blue_clicked);
-                        if ((int)Build.VERSION.SdkInt > 23)
+                        if (Build.VERSION.SdkInt > BuildVersionCodes.M)
                         {
                             btnAcceder.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#C2DAE3"));
                         }
@@ -138,7 +138,7 @@ namespace MiviLix.Droid
                 mostrarClausula();
             }
 
-            if (((int)Build.VERSION.SdkInt) > 19)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
             {
                 btnAcceder.SetBackgroundResource(Resource.Drawable.rounded_button_blue);
                 btnAcceder.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
@@ -181,7 +181,7 @@ namespace MiviLix.Droid
             check1 = customView.FindViewById<CheckBox>(Resource.Id.check1);
 
             btnAceptar = customView.FindViewById<Button>(Resource.Id.btnAceptarClausula);
-            if (((int)Build.VERSION.SdkInt) > 19)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
             {
                 btnAceptar.SetBackgroundResource(Resource.Drawable.rounded_button_blue);
             }

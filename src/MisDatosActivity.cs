@@ -71,7 +71,7 @@ namespace MiviLix.Droid
             {
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnCambiarContraseña.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#23698C"));
                         btnCambiarContraseña.SetBackgroundResource(Resource.Drawable.BotonCorners25);
@@ -87,7 +87,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnCambiarContraseña.SetBackgroundResource(Resource.Drawable.BotonCorners);
                         btnCambiarContraseña.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#C2DAE3"));
@@ -96,7 +96,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Cancel)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnCambiarContraseña.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#23698C"));
                         btnCambiarContraseña.SetBackgroundResource(Resource.Drawable.BotonCorners25);
@@ -109,7 +109,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnCerrarSesion.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#f77b55"));
                         btnCerrarSesion.SetBackgroundResource(Resource.Drawable.BotonCorners25);
@@ -120,7 +120,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Down)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnCerrarSesion.SetBackgroundResource(Resource.Drawable.BotonCorners);
                         btnCerrarSesion.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#DDAC9D"));
@@ -129,7 +129,7 @@ namespace MiviLix.Droid
 
                 if (e.Event.Action == MotionEventActions.Cancel)
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                    if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                     {
                         btnCerrarSesion.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#f77b55"));
                         btnCerrarSesion.SetBackgroundResource(Resource.Drawable.BotonCorners25);
@@ -140,7 +140,7 @@ namespace MiviLix.Droid
 
             // On API 19 and below the icons and rounded backgrounds are not applied, and neither
             // are the tint changes in the touch handlers.
-            if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+            if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
             {
                 view.FindViewById<ImageView>(Resource.Id.ImgMisDatosNombre).SetImageResource(Resource.Drawable.ID);
                 view.FindViewById<ImageView>(Resource.Id.ImgMisDatosEmpresa).SetImageResource(Resource.Drawable.empresa);

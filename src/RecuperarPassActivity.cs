@@ -54,7 +54,7 @@ namespace MiviLix.Droid
                 // The release action restores the normal look and then submits the form.
                 if (e.Event.Action == MotionEventActions.Up)
                 {
-                    if ((int)(Build.VERSION.SdkInt) > 19 && (int)(Build.VERSION.SdkInt) > 23)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat && Build.VERSION.SdkInt > BuildVersionCodes.M)
                     {
                         btnAceptar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                         btnAceptar.SetBackgroundResource(Resource.Drawable.bgBoton3);
@@ -63,7 +63,7 @@ namespace MiviLix.Droid
                 }
 
                 // A cancelled touch only restores the normal look and does not submit.
-                if (e.Event.Action == MotionEventActions.Cancel && (int)(Build.VERSION.SdkInt) > 19 && (int)(Build.VERSION.SdkInt) > 23)
+                if (e.Event.Action == MotionEventActions.Cancel && Build.VERSION.SdkInt > BuildVersionCodes.Kitkat && Build.VERSION.SdkInt > BuildVersionCodes.M)
                 {
                     btnAceptar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
                     btnAceptar.SetBackgroundResource(Resource.Drawable.bgBoton3);
@@ -71,10 +71,10 @@ namespace MiviLix.Droid
 
                 // Pressing shows the pressed background. The tint is applied only above API level
                 // 23.
-                if (e.Event.Action == MotionEventActions.Down && (int)(Build.VERSION.SdkInt) > 19)
+                if (e.Event.Action == MotionEventActions.Down && Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                 {
                     btnAceptar.SetBackgroundResource(Resource.Drawable.bgBoton2);
-                    if ((int)(Build.VERSION.SdkInt) > 23)
+                    if (Build.VERSION.SdkInt > BuildVersionCodes.M)
                     {
                         btnAceptar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#C2DAE3"));
                     }
@@ -83,7 +83,7 @@ namespace MiviLix.Droid
 
             // This sets the initial button look so it matches the restored state used in the touch
             // handler.
-            if ((int)(Build.VERSION.SdkInt) > 19)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
             {
                 btnAceptar.SetBackgroundResource(Resource.Drawable.bgBoton3);
                 btnAceptar.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));

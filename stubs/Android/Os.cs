@@ -11,7 +11,7 @@ namespace Android.OS
         internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
     }
 
-    public enum BuildVersionCodes { Lollipop = 21 }
+    public enum BuildVersionCodes { JellyBeanMr1 = 17, Kitkat = 19, Lollipop = 21, M = 23, O = 26, S = 31 }
 
     public static partial class Build
     {
