@@ -236,8 +236,7 @@ namespace MiviLix.Droid
 
         public static CheckActivityA NewInstance()
         {
-            var frag1 = new CheckActivityA { Arguments = new Bundle() };
-            return frag1;
+            return new CheckActivityA { Arguments = new Bundle() };
         }
 
         private void realizarEntradaSalida(String tipo)
@@ -384,10 +383,10 @@ namespace MiviLix.Droid
                 // both, the FeatureName of the first address is used as the street text.
                 if (addresses.ToList()[0].Thoroughfare == null || addresses.ToList()[0].SubThoroughfare == null)
                 {
-                    Boolean find = false;
+                    Boolean encontrado = false;
                     if (addresses.ToList().Count > 1)
                     {
-                        for (int i = 1; i < addresses.ToList().Count && !find; i++) {
+                        for (int i = 1; i < addresses.ToList().Count && !encontrado; i++) {
                             if (addresses.ToList()[i].Thoroughfare != null && addresses.ToList()[i].SubThoroughfare != null)
                             {
                                 dirVia = addresses.ToList()[i].Thoroughfare == null ? "" : addresses.ToList()[i].Thoroughfare;
@@ -397,12 +396,12 @@ namespace MiviLix.Droid
                                 prov = addresses.ToList()[i].SubAdminArea;
                                 lon = addresses.ToList()[i].Longitude.ToString();
                                 lat = addresses.ToList()[i].Latitude.ToString();
-                                find = true;
+                                encontrado = true;
                             }
                         }
                     }
 
-                    if (!find)
+                    if (!encontrado)
                     {
                         dirVia = addresses.ToList()[0].FeatureName == null ? "" : addresses.ToList()[0].FeatureName;
                         cp = addresses.ToList()[0].PostalCode;
@@ -425,15 +424,15 @@ namespace MiviLix.Droid
                 // When there is no postal code, the Locality of a later address is stored in the
                 // postal code field instead. If nothing is found, null is sent.
                 if (cp == null) {
-                    Boolean find = false;
+                    Boolean encontrado = false;
                     if (addresses.ToList().Count > 1)
                     {
-                        for (int i = 1; i < addresses.ToList().Count && !find; i++)
+                        for (int i = 1; i < addresses.ToList().Count && !encontrado; i++)
                         {
                             if (addresses.ToList()[i].Locality != null)
                             {
                                 cp = addresses.ToList()[i].Locality;
-                                find = true;
+                                encontrado = true;
                             }
                         }
                     }
@@ -516,23 +515,23 @@ namespace MiviLix.Droid
                 }
 
                 loading_dialog.Dismiss();
-                AlertDialog.Builder alert1 = new AlertDialog.Builder(Activity);
-                alert1.SetTitle(enviado ? "Datos correctos" : "Información");
+                AlertDialog.Builder alert = new AlertDialog.Builder(Activity);
+                alert.SetTitle(enviado ? "Datos correctos" : "Información");
 
                 if (!enviado)
                 {
-                    alert1.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
+                    alert.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
                 }
                 else if (this.tipoRegistro.Equals("1"))
                 {
-                    alert1.SetMessage("La entrada se ha registrado correctamente.");
+                    alert.SetMessage("La entrada se ha registrado correctamente.");
                 }
                 else
                 {
-                    alert1.SetMessage("La salida se ha registrado correctamente.");
+                    alert.SetMessage("La salida se ha registrado correctamente.");
                 }
-                alert1.SetCancelable(true);
-                var dialog1 = alert1.Create();
+                alert.SetCancelable(true);
+                var dialog1 = alert.Create();
                 dialog1.Show();
 
                 //Cada vez que se realiza el registro, se vuelve a obtener los datos del usuario
@@ -560,31 +559,31 @@ namespace MiviLix.Droid
             {
                 if (MiviLix.Droid.Connectivity.IsConnected(Activity))
                 {
-                    List<MiviLix.Droid.Modelo.Usuario> u = acces.ObtenerUsuario();
+                    List<MiviLix.Droid.Modelo.Usuario> usuarios = acces.ObtenerUsuario();
                     // idUsuario is taken from the first local user row. The error handlers parse
                     // it with int.Parse, so with an empty local table or an unset id the error
                     // report is skipped as well.
-                    idUsuario = u[0].UsuarioId.ToString();
+                    idUsuario = usuarios[0].UsuarioId.ToString();
                     // The server copy is written to the local database first, so the re-read on
                     // the next line shows the current workplace and job title.
                     ActualizarUsuarioBD();
-                    u = acces.ObtenerUsuario();
-                    if (u[0].CentroTrabajo == null)
+                    usuarios = acces.ObtenerUsuario();
+                    if (usuarios[0].CentroTrabajo == null)
                     {
                         txtCentro.Text = "";
                     }
                     else
                     {
-                        txtCentro.Text = u[0].CentroTrabajo.ToString();
+                        txtCentro.Text = usuarios[0].CentroTrabajo.ToString();
                     }
 
-                    if (u[0].PuestoTrabajo == null)
+                    if (usuarios[0].PuestoTrabajo == null)
                     {
                         txtPuesto.Text = "";
                     }
                     else
                     {
-                        txtPuesto.Text = u[0].PuestoTrabajo.ToString();
+                        txtPuesto.Text = usuarios[0].PuestoTrabajo.ToString();
                     }
 
                     MiviLix.Droid.AccesoDatos.dsRegistroUsuario rs = ws.RegistroUsuario_GetRegistrosPorUsuarioYFecha(idUsuario, DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
@@ -775,17 +774,17 @@ namespace MiviLix.Droid
                 MiviLix.Droid.ServiciosSqLite.AccesoDatosSqLite acces = new ServiciosSqLite.AccesoDatosSqLite();
                 // This assumes a local user row already exists. Only that row's fields are
                 // updated, and it is then saved back.
-                List<Usuario> u = acces.ObtenerUsuario();
+                List<Usuario> usuarios = acces.ObtenerUsuario();
 
-                u[0].Iniciales = us.Tables[0].Rows[0]["Iniciales"].ToString();
-                u[0].Nombre = us.Tables[0].Rows[0]["Nombre"].ToString();
-                u[0].PuestoTrabajo = us.Tables[0].Rows[0]["PuestoTrabajo"].ToString();
-                u[0].Empresa = us.Tables[0].Rows[0]["Empresa"].ToString();
-                u[0].CentroTrabajo = us.Tables[0].Rows[0]["CentroTrabajo"].ToString();
-                u[0].FechaCambioPass = DateTime.Parse(us.Tables[0].Rows[0]["FechaCambioPass"].ToString());
+                usuarios[0].Iniciales = us.Tables[0].Rows[0]["Iniciales"].ToString();
+                usuarios[0].Nombre = us.Tables[0].Rows[0]["Nombre"].ToString();
+                usuarios[0].PuestoTrabajo = us.Tables[0].Rows[0]["PuestoTrabajo"].ToString();
+                usuarios[0].Empresa = us.Tables[0].Rows[0]["Empresa"].ToString();
+                usuarios[0].CentroTrabajo = us.Tables[0].Rows[0]["CentroTrabajo"].ToString();
+                usuarios[0].FechaCambioPass = DateTime.Parse(us.Tables[0].Rows[0]["FechaCambioPass"].ToString());
 
 
-                acces.GuardarUsuario(u[0]);
+                acces.GuardarUsuario(usuarios[0]);
 
             }
 
@@ -797,7 +796,7 @@ namespace MiviLix.Droid
             var displayInfo = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo;
             double width = displayInfo.Width / 2;
             double height = displayInfo.Height / 2;
-            double widthN = displayInfo.Width / displayInfo.Density;
+            double widthDp = displayInfo.Width / displayInfo.Density;
 
             View dialogLayout;
             dialogLayout = LayoutInflater.Inflate(Resource.Layout.loading_en, null);
@@ -837,13 +836,13 @@ namespace MiviLix.Droid
                     var displayInfo = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo;
                     double width = displayInfo.Width / 2;
                     double height = displayInfo.Height / 2;
-                    double widthN = displayInfo.Width / displayInfo.Density;
+                    double widthDp = displayInfo.Width / displayInfo.Density;
                     View dialogLayout;
                     AlertDialog.Builder builder = new AlertDialog.Builder(Activity);
 
-                    // widthN is in density-independent units. This uses the same 500 limit as the
+                    // widthDp is in density-independent units. This uses the same 500 limit as the
                     // main layout to choose the wide or narrow dialog.
-                    if (widthN > 500)
+                    if (widthDp > 500)
                     {
                         dialogLayout = LayoutInflater.Inflate(Resource.Layout.text_dialog_message, null);
                     }
@@ -853,12 +852,12 @@ namespace MiviLix.Droid
                     }
 
 
-                    TextView buttonTextView = dialogLayout.FindViewById<TextView>(Resource.Id.btnTextView);
-                    TextView buttonTextView2 = dialogLayout.FindViewById<TextView>(Resource.Id.btnTextView2);
-                    Android.Widget.Button buttonSave = dialogLayout.FindViewById<Android.Widget.Button>(Resource.Id.ANTEAbtnEntrar);
+                    TextView txtMensaje = dialogLayout.FindViewById<TextView>(Resource.Id.btnTextView);
+                    TextView txtAutor = dialogLayout.FindViewById<TextView>(Resource.Id.btnTextView2);
+                    Android.Widget.Button btnAceptar = dialogLayout.FindViewById<Android.Widget.Button>(Resource.Id.ANTEAbtnEntrar);
 
-                    buttonTextView.Text = mess.Tables[0].Rows[0]["Mensaje"].ToString();
-                    buttonTextView2.Text = mess.Tables[0].Rows[0]["Autor"].ToString();
+                    txtMensaje.Text = mess.Tables[0].Rows[0]["Mensaje"].ToString();
+                    txtAutor.Text = mess.Tables[0].Rows[0]["Autor"].ToString();
 
 
                     builder.SetView(dialogLayout);
@@ -877,7 +876,7 @@ namespace MiviLix.Droid
                         dialogMensaje.Window.SetLayout((int)width + 350, (int)height + 300);
                     }
 
-                    buttonSave.Click += (object o, EventArgs e) =>
+                    btnAceptar.Click += (object o, EventArgs e) =>
                     {
 
                         dialogMensaje.Dismiss();
