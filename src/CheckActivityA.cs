@@ -93,7 +93,7 @@ namespace MiviLix.Droid
             Xamarin.Essentials.Platform.Init(this.Activity, savedInstanceState); 
             // The application context is kept so the package lookup does not depend on the hosting
             // activity.
-            context = (Context)this.Activity.ApplicationContext;
+            context = this.Activity.ApplicationContext;
             versionApp = context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
             Android.Util.Log.Error("MiviLix - MAIN:", "prueba 4");
            
@@ -223,8 +223,7 @@ namespace MiviLix.Droid
         {
              // An empty Arguments bundle is attached so the fragment manager can recreate the
              // fragment.
-             var frag1 = new CheckActivityA { Arguments = new Bundle() };
-             return frag1;
+             return new CheckActivityA { Arguments = new Bundle() };
         }
 
         /// <summary>
@@ -326,8 +325,8 @@ namespace MiviLix.Droid
                             alert.SetMessage("Debe registrar una SALIDA para poder registrar una ENTRADA.");
                             alert.Create();
                             alert.SetCancelable(true);
-                            var d = alert.Create();
-                            d.Show();
+                            var dialog = alert.Create();
+                            dialog.Show();
                         }
                     }
                     else
@@ -410,8 +409,8 @@ namespace MiviLix.Droid
                                 alert.SetMessage("Debe registrar una ENTRADA para poder registrar una SALIDA.");
                                 alert.Create();
                                 alert.SetCancelable(true);
-                                var d = alert.Create();
-                                d.Show();
+                                var dialog = alert.Create();
+                                dialog.Show();
                             }
                         }
                         else
@@ -421,8 +420,8 @@ namespace MiviLix.Droid
                             alert.SetMessage("Debe registrar una SALIDA para poder registrar una ENTRADA.");
                             alert.Create();
                             alert.SetCancelable(true);
-                            var d = alert.Create();
-                            d.Show();
+                            var dialog = alert.Create();
+                            dialog.Show();
                         }
                     }
                 }
@@ -432,8 +431,8 @@ namespace MiviLix.Droid
                     alert.SetMessage("No tiene conexión a Internet.");
                     alert.Create();
                     alert.SetCancelable(true);
-                    var d = alert.Create();
-                    d.Show();
+                    var dialog = alert.Create();
+                    dialog.Show();
                 }
                 
             }
@@ -513,7 +512,7 @@ namespace MiviLix.Droid
             {
                 // Without fine location permission, the request is made and nothing is recorded on
                 // this tap. The user must tap again after granting it.
-                if (ContextCompat.CheckSelfPermission(this.Activity, Android.Manifest.Permission.AccessFineLocation) != (int)Permission.Granted)
+                if (ContextCompat.CheckSelfPermission(this.Activity, Android.Manifest.Permission.AccessFineLocation) != Permission.Granted)
                 {
                     ActivityCompat.RequestPermissions(this.Activity, new String[] { Android.Manifest.Permission.AccessFineLocation, Android.Manifest.Permission.AccessCoarseLocation }, 1);
 
@@ -524,8 +523,8 @@ namespace MiviLix.Droid
                         alert.SetMessage("Para poder registrar su Entrada o Salida, deberá ACEPTAR los permisos de Ubicación.");
                         alert.Create();
                         alert.SetCancelable(true);
-                        var d = alert.Create();
-                        d.Show();
+                        var dialog = alert.Create();
+                        dialog.Show();
                     });
                 }
                 else
@@ -755,11 +754,11 @@ namespace MiviLix.Droid
                     dsRegistroUsuario dsRegUsu = ws.RegistroUsuario_GetRegistrosPorUsuarioYFecha(idUsuario, DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
                     if (dsRegUsu.Tables[0].Rows.Count > 0)
                     {
-                        var partes = dsRegUsu.RegistroUsuario[0].Fecha.Split(" ")[0];
+                        var fecha = dsRegUsu.RegistroUsuario[0].Fecha.Split(" ")[0];
                         // Fecha is expected as "dd/MM/yyyy time". The date part is rearranged to
                         // yyyy-MM-dd so it can be compared with today. A record from another day,
                         // like no record at all, clears ultRegistro.
-                        if(DateTime.Today.ToString("yyyy-MM-dd").Equals(partes.Split('/')[2] +"-"+ partes.Split('/')[1] + "-" + partes.Split('/')[0]))
+                        if(DateTime.Today.ToString("yyyy-MM-dd").Equals(fecha.Split('/')[2] +"-"+ fecha.Split('/')[1] + "-" + fecha.Split('/')[0]))
                         {
                             txtInfo.Text = "Último registro: " + dsRegUsu.Tables[0].Rows[0]["Fecha"].ToString() + "  (" + dsRegUsu.Tables[0].Rows[0]["TipoRegistro"].ToString() + ")";
                             // ultRegistro holds the type text, ENTRADA or SALIDA, which
@@ -790,8 +789,8 @@ namespace MiviLix.Droid
                     alert.SetMessage("No tiene conexión a Internet.");
                     alert.Create();
                     alert.SetCancelable(true);
-                    var d = alert.Create();
-                    d.Show();
+                    var dialog = alert.Create();
+                    dialog.Show();
                 }
             }
             catch (WebException e)
@@ -992,11 +991,11 @@ namespace MiviLix.Droid
                         {
                             dialogLayout = base.LayoutInflater.Inflate(Resource.Layout.MensajeSmall, null);
                         }
-                        TextView text = dialogLayout.FindViewById<TextView>(Resource.Id.txtMensaje);
-                        TextView author = dialogLayout.FindViewById<TextView>(Resource.Id.txtAutor);
+                        TextView txtMensaje = dialogLayout.FindViewById<TextView>(Resource.Id.txtMensaje);
+                        TextView txtAutor = dialogLayout.FindViewById<TextView>(Resource.Id.txtAutor);
                         Button btnAceptar = dialogLayout.FindViewById<Button>(Resource.Id.btnClose);
-                        text.Text = dsMen.Tables[0].Rows[0]["Mensaje"].ToString();
-                        author.Text = dsMen.Tables[0].Rows[0]["Autor"].ToString();
+                        txtMensaje.Text = dsMen.Tables[0].Rows[0]["Mensaje"].ToString();
+                        txtAutor.Text = dsMen.Tables[0].Rows[0]["Autor"].ToString();
 
 
                         AlertDialog.Builder builder = new AlertDialog.Builder(this.Activity);
@@ -1050,8 +1049,8 @@ namespace MiviLix.Droid
                     this.Activity.Finish();
                 }
                 );
-                var d = alert.Create();
-                d.Show();
+                var dialog = alert.Create();
+                dialog.Show();
                 resultado = false;
             }
             else
@@ -1133,7 +1132,7 @@ namespace MiviLix.Droid
         void GetLastLocationAsync()
         {
 
-            if (ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.AccessFineLocation) == (int)Permission.Granted)
+            if (ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.AccessFineLocation) == Permission.Granted)
             {
                 // This starts the fetch without awaiting it. The 0,0 check below may run before a
                 // location is stored.
@@ -1189,7 +1188,7 @@ namespace MiviLix.Droid
             }
             else
             {
-                if (ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.AccessFineLocation) == (int)Permission.Granted)
+                if (ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.AccessFineLocation) == Permission.Granted)
                 {
                     StartRequestingLocationUpdates();
                     isRequestingLocationUpdates = true;
@@ -1223,7 +1222,7 @@ namespace MiviLix.Droid
 
             // Updates resume only when they were started before. Without permission, permission is
             // requested again on every resume.
-            if (ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.AccessFineLocation) == (int)Permission.Granted)
+            if (ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.AccessFineLocation) == Permission.Granted)
             {
                 if (isRequestingLocationUpdates == true)
                 {
