@@ -116,15 +116,15 @@ namespace MiviLix.Droid
             var mainDisplayInfo = DeviceDisplay.MainDisplayInfo;
             var width = mainDisplayInfo.Width;
             var height = mainDisplayInfo.Height;
-            // Despite its name, this is the width in density-independent units. For example, 1080
+            // This is the width in density-independent units. For example, 1080
             // px at density 2.75 gives about 393, so the compact layout is chosen.
-            double hDisplayPixels = mainDisplayInfo.Width / mainDisplayInfo.Density;
-            double wDisplayPixels = mainDisplayInfo.Height / mainDisplayInfo.Density;
+            double widthDp = mainDisplayInfo.Width / mainDisplayInfo.Density;
+            double heightDp = mainDisplayInfo.Height / mainDisplayInfo.Density;
 
             // Below 500 units of width, the compact layout and its own loading overlay id are
             // used. The two layouts do not share the overlay id, so cargando must be looked up per
             // layout.
-            if (hDisplayPixels < 500)
+            if (widthDp < 500)
             {
                 view = inflater.Inflate(Resource.Layout.CheckALayout2, null);
                 cargando = (RelativeLayout)view.FindViewById(Resource.Id.cargando2);
@@ -229,7 +229,7 @@ namespace MiviLix.Droid
 
             // Very narrow screens, under 350 units, get smaller text so the name and last-record
             // line fit.
-            if (hDisplayPixels < 350)
+            if (widthDp < 350)
             {
                 txtInfo.TextSize = 15;
                 txtNombreUsu.TextSize = 15;
@@ -253,8 +253,7 @@ namespace MiviLix.Droid
 
         public static CheckActivityB NewInstance()
         {
-            var frag = new CheckActivityB { Arguments = new Bundle() };
-            return frag;
+            return new CheckActivityB { Arguments = new Bundle() };
         }
 
         /// <summary>
@@ -858,8 +857,8 @@ namespace MiviLix.Droid
                             // The service date is "dd/MM/yyyy HH:mm:ss". The date part is rebuilt
                             // as "yyyy-MM-dd" so it can be compared as a string with today's date
                             // in the same form.
-                            string fecha2 = fecha.Split('/')[2] + "-" + fecha.Split('/')[1] + "-" + fecha.Split('/')[0];
-                            if (DateTime.Today.ToString("yyyy-MM-dd").Equals(fecha2))
+                            string fechaAnioMesDia = fecha.Split('/')[2] + "-" + fecha.Split('/')[1] + "-" + fecha.Split('/')[0];
+                            if (DateTime.Today.ToString("yyyy-MM-dd").Equals(fechaAnioMesDia))
                             {
                                 txtInfo.Text = "Último registro: " + regDatos.Tables[0].Rows[0]["Fecha"].ToString() + "  (" + regDatos.Tables[0].Rows[0]["TipoRegistro"].ToString() + ")";
                                 ultRegistro = regDatos.RegistroUsuario[0].TipoRegistro;
@@ -1387,8 +1386,8 @@ namespace MiviLix.Droid
 
             double width = mainDisplayInfo.Width / 2;
             double height = mainDisplayInfo.Height / 2;
-            double hDisplayPixels = mainDisplayInfo.Width / mainDisplayInfo.Density;
-            double wDisplayPixels = mainDisplayInfo.Height / mainDisplayInfo.Density;
+            double widthDp = mainDisplayInfo.Width / mainDisplayInfo.Density;
+            double heightDp = mainDisplayInfo.Height / mainDisplayInfo.Density;
             View view;
             var builder1 = new AlertDialog.Builder(this.Activity);
             view = LayoutInflater.Inflate(Resource.Layout.CargandoLayout, null);
@@ -1422,11 +1421,11 @@ namespace MiviLix.Droid
                     var mainDisplayInfo = DeviceDisplay.MainDisplayInfo;
                     var width = mainDisplayInfo.Width / 2;
                     var height = mainDisplayInfo.Height / 2;
-                    double wDisplayPixels = mainDisplayInfo.Width / mainDisplayInfo.Density;
+                    double widthDp = mainDisplayInfo.Width / mainDisplayInfo.Density;
                     View view;
 
                     var builder1 = new AlertDialog.Builder(this.Activity);
-                    if (wDisplayPixels > 500)
+                    if (widthDp > 500)
                     {
                         view = LayoutInflater.Inflate(Resource.Layout.MsgLayout, null);
                     }
