@@ -100,7 +100,7 @@ namespace MiviLix.Droid
             // reports no policy errors. The same delegate is set again before each web service
             // call, which keeps that rule even if other code has replaced the global callback in
             // the meantime.
-            ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+            ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
             // Xamarin.Essentials needs the hosting activity before DeviceDisplay, Connectivity or
             // VersionTracking are used below, so this call must come first.
             Xamarin.Essentials.Platform.Init(Activity, savedInstanceState);
@@ -453,7 +453,7 @@ namespace MiviLix.Droid
             catch (System.Net.WebException ex)
             {
                 progress?.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 // The calling method name is taken from the frame one above this one. idUsuario
                 // must already hold a number here, or Int32.Parse throws and the report is skipped.
                 try
@@ -467,7 +467,7 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 progress?.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -557,7 +557,7 @@ namespace MiviLix.Droid
         private async Task<bool> realizarRegistroAsync()
         {
             #region "prueba"
-            ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+            ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
             #endregion
 
             Geocoder geoCoder;
@@ -728,7 +728,7 @@ namespace MiviLix.Droid
                         Android.Util.Log.WriteLine(LogPriority.Error, "[ERROR B CONTROLADO AL REGISTRAR] ", ex.Message);
                     }
 
-                    ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                    ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
 
                     // The timestamp is the device's local time in the form "dd/MM/yyyy HH:mm:ss".
                     // It depends on the automatic time check done before, which is why that check
@@ -751,7 +751,7 @@ namespace MiviLix.Droid
                 // These catches run on the worker thread. Dismissing the progress dialog from here
                 // touches a dialog that was created on the UI thread.
                 progress.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", Int32.Parse(idUsuario), versionApp);
@@ -763,7 +763,7 @@ namespace MiviLix.Droid
             catch (GeolocationException ex)
             {
                 progress.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", Int32.Parse(idUsuario), versionApp);
@@ -775,7 +775,7 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 Android.Util.Log.WriteLine(LogPriority.Error, "[ERROR CONTROLADO AL REGISTRAR] ", ex.Message);
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 // Fallback send: the record still reaches the service with the device's coordinates
                 // and no address, so a clock-in or clock-out is not lost when the location or
                 // address steps throw. The user is told it succeeded only when the service records
@@ -811,7 +811,7 @@ namespace MiviLix.Droid
 
                 obtenerDatosUsuario();
                 versionApp = context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", Int32.Parse(idUsuario), versionApp);
@@ -848,7 +848,7 @@ namespace MiviLix.Droid
                         txtCentro.Text = (afiliados[0].CentroTrabajo == null ? "" : afiliados[0].CentroTrabajo.ToString());
                         txtPuesto.Text = afiliados[0].PuestoTrabajo == null ? "" : afiliados[0].PuestoTrabajo.ToString();
 
-                        ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                        ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                         dsRegistroUsuario regDatos = ws.RegistroUsuario_GetRegistrosPorUsuarioYFechaNow(idUsuario);
                         // When the service returns no rows, there is no record today either.
                         if (regDatos.Tables[0].Rows.Count > 0)
@@ -903,7 +903,7 @@ namespace MiviLix.Droid
             }
             catch (System.Net.WebException ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -914,7 +914,7 @@ namespace MiviLix.Droid
             }
             catch (System.Exception ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -956,7 +956,7 @@ namespace MiviLix.Droid
             }
             catch (System.Exception ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -1012,7 +1012,7 @@ namespace MiviLix.Droid
             }
             catch (System.Exception ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -1320,7 +1320,7 @@ namespace MiviLix.Droid
         public void ActualizarUsuarioBD()
         {
             #region "prueba"
-            ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+            ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
             #endregion
             dsUsuario afiliados = ws.Usuario_GetUsuarioPorId(Int32.Parse(idUsuario));
             if (afiliados.Tables[0].Rows.Count > 0)
@@ -1450,7 +1450,7 @@ namespace MiviLix.Droid
 
                     // The handler is attached after Show. It closes this local dialog, which hides
                     // the field of the same name.
-                    btnMsg.Click += (e, o) =>
+                    btnMsg.Click += (sender, args) =>
                     {
                         dialogMensaje.Dismiss();
                     };
