@@ -655,10 +655,10 @@ namespace MiviLix.Droid
                         {
                             if (addressList.ToList()[0].Thoroughfare == null || addressList.ToList()[0].SubThoroughfare == null)
                             {
-                                bool result = false;
+                                bool encontrado = false;
                                 if(addressList.ToList().Count > 1)
                                 {
-                                    for (int i = 1; i < addressList.ToList().Count && result == false; i++)
+                                    for (int i = 1; i < addressList.ToList().Count && encontrado == false; i++)
                                     {
                                         if(addressList.ToList()[i].Thoroughfare != null && addressList.ToList()[i].SubThoroughfare != null)
                                         {
@@ -673,11 +673,11 @@ namespace MiviLix.Droid
                                             pais = addressList.ToList()[i].SubAdminArea;
                                             longitud = addressList.ToList()[i].Longitude.ToString();
                                             latitud = addressList.ToList()[i].Latitude.ToString();
-                                            result = true;
+                                            encontrado = true;
                                         }
                                     }
                                 }
-                                if (!result && addressList.ToList().Count > 0)
+                                if (!encontrado && addressList.ToList().Count > 0)
                                 {
                                     // If no result has both a street and a number, the feature
                                     // name of the first result is used as the street, with an
@@ -705,15 +705,15 @@ namespace MiviLix.Droid
                             // same result as the street.
                             if (provincia == null)
                             {
-                                bool result = false;
+                                bool encontrado = false;
                                 if (addressList.ToList().Count > 1)
                                 {
-                                    for (int i = 1; i < addressList.ToList().Count && result == false; i++)
+                                    for (int i = 1; i < addressList.ToList().Count && encontrado == false; i++)
                                     {
                                         if (addressList.ToList()[i].Locality != null)
                                         {
                                             provincia = addressList.ToList()[i].Locality;
-                                            result = true;
+                                            encontrado = true;
                                         }
                                     }
                                 }
