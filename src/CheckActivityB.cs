@@ -100,7 +100,7 @@ namespace MiviLix.Droid
             // reports no policy errors. The same delegate is set again before each web service
             // call, which keeps that rule even if other code has replaced the global callback in
             // the meantime.
-            ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+            ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
             // Xamarin.Essentials needs the hosting activity before DeviceDisplay, Connectivity or
             // VersionTracking are used below, so this call must come first.
             Xamarin.Essentials.Platform.Init(Activity, savedInstanceState);
@@ -116,15 +116,15 @@ namespace MiviLix.Droid
             var mainDisplayInfo = DeviceDisplay.MainDisplayInfo;
             var width = mainDisplayInfo.Width;
             var height = mainDisplayInfo.Height;
-            // Despite its name, this is the width in density-independent units. For example, 1080
+            // This is the width in density-independent units. For example, 1080
             // px at density 2.75 gives about 393, so the compact layout is chosen.
-            double hDisplayPixels = mainDisplayInfo.Width / mainDisplayInfo.Density;
-            double wDisplayPixels = mainDisplayInfo.Height / mainDisplayInfo.Density;
+            double widthDp = mainDisplayInfo.Width / mainDisplayInfo.Density;
+            double heightDp = mainDisplayInfo.Height / mainDisplayInfo.Density;
 
             // Below 500 units of width, the compact layout and its own loading overlay id are
             // used. The two layouts do not share the overlay id, so cargando must be looked up per
             // layout.
-            if (hDisplayPixels < 500)
+            if (widthDp < 500)
             {
                 view = inflater.Inflate(Resource.Layout.CheckALayout2, null);
                 cargando = (RelativeLayout)view.FindViewById(Resource.Id.cargando2);
@@ -229,7 +229,7 @@ namespace MiviLix.Droid
 
             // Very narrow screens, under 350 units, get smaller text so the name and last-record
             // line fit.
-            if (hDisplayPixels < 350)
+            if (widthDp < 350)
             {
                 txtInfo.TextSize = 15;
                 txtNombreUsu.TextSize = 15;
@@ -253,8 +253,7 @@ namespace MiviLix.Droid
 
         public static CheckActivityB NewInstance()
         {
-            var frag = new CheckActivityB { Arguments = new Bundle() };
-            return frag;
+            return new CheckActivityB { Arguments = new Bundle() };
         }
 
         /// <summary>
@@ -454,7 +453,7 @@ namespace MiviLix.Droid
             catch (System.Net.WebException ex)
             {
                 progress?.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 // The calling method name is taken from the frame one above this one. idUsuario
                 // must already hold a number here, or Int32.Parse throws and the report is skipped.
                 try
@@ -468,7 +467,7 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 progress?.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -558,7 +557,7 @@ namespace MiviLix.Droid
         private async Task<bool> realizarRegistroAsync()
         {
             #region "prueba"
-            ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+            ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
             #endregion
 
             Geocoder geoCoder;
@@ -656,10 +655,10 @@ namespace MiviLix.Droid
                         {
                             if (addressList.ToList()[0].Thoroughfare == null || addressList.ToList()[0].SubThoroughfare == null)
                             {
-                                bool result = false;
+                                bool encontrado = false;
                                 if(addressList.ToList().Count > 1)
                                 {
-                                    for (int i = 1; i < addressList.ToList().Count && result == false; i++)
+                                    for (int i = 1; i < addressList.ToList().Count && encontrado == false; i++)
                                     {
                                         if(addressList.ToList()[i].Thoroughfare != null && addressList.ToList()[i].SubThoroughfare != null)
                                         {
@@ -674,11 +673,11 @@ namespace MiviLix.Droid
                                             pais = addressList.ToList()[i].SubAdminArea;
                                             longitud = addressList.ToList()[i].Longitude.ToString();
                                             latitud = addressList.ToList()[i].Latitude.ToString();
-                                            result = true;
+                                            encontrado = true;
                                         }
                                     }
                                 }
-                                if (!result && addressList.ToList().Count > 0)
+                                if (!encontrado && addressList.ToList().Count > 0)
                                 {
                                     // If no result has both a street and a number, the feature
                                     // name of the first result is used as the street, with an
@@ -706,15 +705,15 @@ namespace MiviLix.Droid
                             // same result as the street.
                             if (provincia == null)
                             {
-                                bool result = false;
+                                bool encontrado = false;
                                 if (addressList.ToList().Count > 1)
                                 {
-                                    for (int i = 1; i < addressList.ToList().Count && result == false; i++)
+                                    for (int i = 1; i < addressList.ToList().Count && encontrado == false; i++)
                                     {
                                         if (addressList.ToList()[i].Locality != null)
                                         {
                                             provincia = addressList.ToList()[i].Locality;
-                                            result = true;
+                                            encontrado = true;
                                         }
                                     }
                                 }
@@ -729,7 +728,7 @@ namespace MiviLix.Droid
                         Android.Util.Log.WriteLine(LogPriority.Error, "[ERROR B CONTROLADO AL REGISTRAR] ", ex.Message);
                     }
 
-                    ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                    ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
 
                     // The timestamp is the device's local time in the form "dd/MM/yyyy HH:mm:ss".
                     // It depends on the automatic time check done before, which is why that check
@@ -752,7 +751,7 @@ namespace MiviLix.Droid
                 // These catches run on the worker thread. Dismissing the progress dialog from here
                 // touches a dialog that was created on the UI thread.
                 progress.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", Int32.Parse(idUsuario), versionApp);
@@ -764,7 +763,7 @@ namespace MiviLix.Droid
             catch (GeolocationException ex)
             {
                 progress.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", Int32.Parse(idUsuario), versionApp);
@@ -776,7 +775,7 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 Android.Util.Log.WriteLine(LogPriority.Error, "[ERROR CONTROLADO AL REGISTRAR] ", ex.Message);
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 // Fallback send: the record still reaches the service with the device's coordinates
                 // and no address, so a clock-in or clock-out is not lost when the location or
                 // address steps throw. The user is told it succeeded only when the service records
@@ -812,7 +811,7 @@ namespace MiviLix.Droid
 
                 obtenerDatosUsuario();
                 versionApp = context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", Int32.Parse(idUsuario), versionApp);
@@ -849,7 +848,7 @@ namespace MiviLix.Droid
                         txtCentro.Text = (afiliados[0].CentroTrabajo == null ? "" : afiliados[0].CentroTrabajo.ToString());
                         txtPuesto.Text = afiliados[0].PuestoTrabajo == null ? "" : afiliados[0].PuestoTrabajo.ToString();
 
-                        ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                        ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                         dsRegistroUsuario regDatos = ws.RegistroUsuario_GetRegistrosPorUsuarioYFechaNow(idUsuario);
                         // When the service returns no rows, there is no record today either.
                         if (regDatos.Tables[0].Rows.Count > 0)
@@ -858,8 +857,8 @@ namespace MiviLix.Droid
                             // The service date is "dd/MM/yyyy HH:mm:ss". The date part is rebuilt
                             // as "yyyy-MM-dd" so it can be compared as a string with today's date
                             // in the same form.
-                            string fecha2 = fecha.Split('/')[2] + "-" + fecha.Split('/')[1] + "-" + fecha.Split('/')[0];
-                            if (DateTime.Today.ToString("yyyy-MM-dd").Equals(fecha2))
+                            string fechaAnioMesDia = fecha.Split('/')[2] + "-" + fecha.Split('/')[1] + "-" + fecha.Split('/')[0];
+                            if (DateTime.Today.ToString("yyyy-MM-dd").Equals(fechaAnioMesDia))
                             {
                                 txtInfo.Text = "Último registro: " + regDatos.Tables[0].Rows[0]["Fecha"].ToString() + "  (" + regDatos.Tables[0].Rows[0]["TipoRegistro"].ToString() + ")";
                                 ultRegistro = regDatos.RegistroUsuario[0].TipoRegistro;
@@ -904,7 +903,7 @@ namespace MiviLix.Droid
             }
             catch (System.Net.WebException ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -915,7 +914,7 @@ namespace MiviLix.Droid
             }
             catch (System.Exception ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -957,7 +956,7 @@ namespace MiviLix.Droid
             }
             catch (System.Exception ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -1013,7 +1012,7 @@ namespace MiviLix.Droid
             }
             catch (System.Exception ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -1321,7 +1320,7 @@ namespace MiviLix.Droid
         public void ActualizarUsuarioBD()
         {
             #region "prueba"
-            ServicePointManager.ServerCertificateValidationCallback = delegate (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, SslPolicyErrors v) { return v == SslPolicyErrors.None; };
+            ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) { return sslPolicyErrors == SslPolicyErrors.None; };
             #endregion
             dsUsuario afiliados = ws.Usuario_GetUsuarioPorId(Int32.Parse(idUsuario));
             if (afiliados.Tables[0].Rows.Count > 0)
@@ -1387,8 +1386,8 @@ namespace MiviLix.Droid
 
             double width = mainDisplayInfo.Width / 2;
             double height = mainDisplayInfo.Height / 2;
-            double hDisplayPixels = mainDisplayInfo.Width / mainDisplayInfo.Density;
-            double wDisplayPixels = mainDisplayInfo.Height / mainDisplayInfo.Density;
+            double widthDp = mainDisplayInfo.Width / mainDisplayInfo.Density;
+            double heightDp = mainDisplayInfo.Height / mainDisplayInfo.Density;
             View view;
             var builder1 = new AlertDialog.Builder(this.Activity);
             view = LayoutInflater.Inflate(Resource.Layout.CargandoLayout, null);
@@ -1422,11 +1421,11 @@ namespace MiviLix.Droid
                     var mainDisplayInfo = DeviceDisplay.MainDisplayInfo;
                     var width = mainDisplayInfo.Width / 2;
                     var height = mainDisplayInfo.Height / 2;
-                    double wDisplayPixels = mainDisplayInfo.Width / mainDisplayInfo.Density;
+                    double widthDp = mainDisplayInfo.Width / mainDisplayInfo.Density;
                     View view;
 
                     var builder1 = new AlertDialog.Builder(this.Activity);
-                    if (wDisplayPixels > 500)
+                    if (widthDp > 500)
                     {
                         view = LayoutInflater.Inflate(Resource.Layout.MsgLayout, null);
                     }
@@ -1451,7 +1450,7 @@ namespace MiviLix.Droid
 
                     // The handler is attached after Show. It closes this local dialog, which hides
                     // the field of the same name.
-                    btnMsg.Click += (e, o) =>
+                    btnMsg.Click += (sender, args) =>
                     {
                         dialogMensaje.Dismiss();
                     };
