@@ -238,8 +238,7 @@ namespace MiviLix.Droid
         {
             // An empty Arguments bundle is attached so the fragment can be recreated by the
             // framework.
-            var frag1 = new CheckActivityC { Arguments = new Bundle() };
-            return frag1;
+            return new CheckActivityC { Arguments = new Bundle() };
         }
 
         /// <summary>
@@ -1018,8 +1017,7 @@ namespace MiviLix.Droid
 
                     if (savedInstanceState.KeySet().Contains(KEY_LOCATION))
                     {
-                        var gettype = savedInstanceState.GetParcelable(KEY_LOCATION);
-                        mCurrentLocation = (Android.Locations.Location)(object)gettype;
+                        mCurrentLocation = (Android.Locations.Location)savedInstanceState.GetParcelable(KEY_LOCATION);
                     }
                     if (savedInstanceState.KeySet().Contains(KEY_LAST_UPDATED_TIME_STRING))
                     {
