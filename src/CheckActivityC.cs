@@ -681,13 +681,13 @@ namespace MiviLix.Droid
                             throw new GeolocationException(GeolocationError.PositionUnavailable);
                         }
                         Geocoder geocoder = new Geocoder(Activity, Java.Util.Locale.Default);
-                        string od = "";
-                        string ao = "";
-                        string pr = "";
-                        string ci = "";
+                        string direccion = "";
+                        string codigoPostal = "";
+                        string poblacion = "";
+                        string provincia = "";
                         // Without an address, the device's own coordinates are sent.
-                        string dir = Longitud.ToString();
-                        string as1 = Latitud.ToString();
+                        string longitudRegistro = Longitud.ToString();
+                        string latitudRegistro = Latitud.ToString();
                         try
                         {
                             geocoder.GetFromLocation(Latitud, Longitud, 1);
@@ -717,28 +717,29 @@ namespace MiviLix.Droid
                                         {
                                             if (addressList.ToList()[i].Thoroughfare != null && addressList.ToList()[i].SubThoroughfare != null)
                                             {
-                                                od = addressList.ToList()[i].Thoroughfare == null ? "" : addressList.ToList()[i].Thoroughfare;
-                                                od += " " + (addressList.ToList()[i].SubThoroughfare == null ? "" : addressList.ToList()[i].SubThoroughfare);
-                                                ao = addressList.ToList()[i].PostalCode;
-                                                pr = addressList.ToList()[i].Locality;
-                                                ci = addressList.ToList()[i].SubAdminArea;
-                                                // dir receives the longitude and as1 the latitude of
-                                                // the geocoded address. They are passed to the
-                                                // service in the order as1, dir.
-                                                dir = addressList.ToList()[i].Longitude.ToString();
-                                                as1 = addressList.ToList()[i].Latitude.ToString();
+                                                direccion = addressList.ToList()[i].Thoroughfare == null ? "" : addressList.ToList()[i].Thoroughfare;
+                                                direccion += " " + (addressList.ToList()[i].SubThoroughfare == null ? "" : addressList.ToList()[i].SubThoroughfare);
+                                                codigoPostal = addressList.ToList()[i].PostalCode;
+                                                poblacion = addressList.ToList()[i].Locality;
+                                                provincia = addressList.ToList()[i].SubAdminArea;
+                                                // longitudRegistro receives the longitude and
+                                                // latitudRegistro the latitude of the geocoded
+                                                // address. They are passed to the service in the
+                                                // order latitudRegistro, longitudRegistro.
+                                                longitudRegistro = addressList.ToList()[i].Longitude.ToString();
+                                                latitudRegistro = addressList.ToList()[i].Latitude.ToString();
                                                 encontrado = true;
                                             }
                                         }
                                     }
                                     if (encontrado == false && addressList.ToList().Count > 0)
                                     {
-                                        od = addressList.ToList()[0].FeatureName == null ? "" : addressList.ToList()[0].FeatureName;
-                                        ao = addressList.ToList()[0].PostalCode;
-                                        pr = addressList.ToList()[0].Locality;
-                                        ci = addressList.ToList()[0].SubAdminArea;
-                                        dir = addressList.ToList()[0].Longitude.ToString();
-                                        as1 = addressList.ToList()[0].Latitude.ToString();
+                                        direccion = addressList.ToList()[0].FeatureName == null ? "" : addressList.ToList()[0].FeatureName;
+                                        codigoPostal = addressList.ToList()[0].PostalCode;
+                                        poblacion = addressList.ToList()[0].Locality;
+                                        provincia = addressList.ToList()[0].SubAdminArea;
+                                        longitudRegistro = addressList.ToList()[0].Longitude.ToString();
+                                        latitudRegistro = addressList.ToList()[0].Latitude.ToString();
                                     }
 
                                 }
@@ -746,25 +747,25 @@ namespace MiviLix.Droid
                                 {
                                     if (addressList.ToList().Count > 0)
                                     {
-                                        od = addressList.ToList()[0].Thoroughfare + " " + addressList.ToList()[0].SubThoroughfare;
-                                        ao = addressList.ToList()[0].PostalCode;
-                                        pr = addressList.ToList()[0].Locality;
-                                        ci = addressList.ToList()[0].SubAdminArea;
-                                        dir = addressList.ToList()[0].Longitude.ToString();
-                                        as1 = addressList.ToList()[0].Latitude.ToString();
+                                        direccion = addressList.ToList()[0].Thoroughfare + " " + addressList.ToList()[0].SubThoroughfare;
+                                        codigoPostal = addressList.ToList()[0].PostalCode;
+                                        poblacion = addressList.ToList()[0].Locality;
+                                        provincia = addressList.ToList()[0].SubAdminArea;
+                                        longitudRegistro = addressList.ToList()[0].Longitude.ToString();
+                                        latitudRegistro = addressList.ToList()[0].Latitude.ToString();
                                     }
                                 }
                                 
                                 // If the chosen address has no locality, the first later result
-                                // that does have one fills pr. The other fields stay as they were.
-                                if(pr == null){
+                                // that does have one fills poblacion. The other fields stay as they were.
+                                if(poblacion == null){
                                     bool encontrado = false;
                                     if(addressList.ToList().Count > 1){
                                         for(int i=1; i < addressList.ToList().Count && encontrado == false; i++){
                                         
                                             if (addressList.ToList()[i].Locality != null)
                                             {
-                                                pr = addressList.ToList()[i].Locality;
+                                                poblacion = addressList.ToList()[i].Locality;
                                                 encontrado = true;
                                             }
                                         }
@@ -787,8 +788,8 @@ namespace MiviLix.Droid
                         // is enforced before registering.
                         var fechaNow = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                         var VersionApp = VersionTracking.CurrentVersion;
-                        Android.Util.Log.WriteLine(Android.Util.LogPriority.Error, "[PRUEBA DEV7] ", "Esto es una prueba:" + as1 + " // " + Auxiliar.latitud.ToString());
-                        return await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(tipoRegistro, od, ao, pr, ci, as1, dir, idUsuario, 1, VersionApp, fechaNow, "", ""));
+                        Android.Util.Log.WriteLine(Android.Util.LogPriority.Error, "[PRUEBA DEV7] ", "Esto es una prueba:" + latitudRegistro + " // " + Auxiliar.latitud.ToString());
+                        return await Task.Factory.StartNew(() => ws.RegistroUsuario_EntradaSalida2024(tipoRegistro, direccion, codigoPostal, poblacion, provincia, latitudRegistro, longitudRegistro, idUsuario, 1, VersionApp, fechaNow, "", ""));
 
                     }
                     catch (TaskCanceledException ex)
@@ -1161,12 +1162,12 @@ namespace MiviLix.Droid
             double height = displayInfo.Height / 2;
             var realwidth = displayInfo.Width / displayInfo.Density;
 
-            View dialogLayout2;
+            View layoutCargando;
 
             Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(Activity);
 
-            dialogLayout2 = LayoutInflater.Inflate(Resource.Layout.LoadingLayout, null);
-            builder.SetView(dialogLayout2);
+            layoutCargando = LayoutInflater.Inflate(Resource.Layout.LoadingLayout, null);
+            builder.SetView(layoutCargando);
             builder.SetCancelable(true);
             dialogMensaje = builder.Create();
             dialogMensaje.Show();
@@ -1219,7 +1220,7 @@ namespace MiviLix.Droid
 
                         TextView textoUsuario = dialogLayout.FindViewById<TextView>(Resource.Id.txtUsuarioMensaje);
 
-                        Button botonEnviar = dialogLayout.FindViewById<Button>(Resource.Id.btnCloseMensaje);
+                        Button botonCerrar = dialogLayout.FindViewById<Button>(Resource.Id.btnCloseMensaje);
 
                         textMensaje.Text = mensaje.Tables[0].Rows[0]["Mensaje"].ToString();
 
@@ -1240,7 +1241,7 @@ namespace MiviLix.Droid
                             dialogMensaje.Window.SetLayout((int)width + 350, (int)height + 300);
                         }
 
-                        botonEnviar.Click += delegate
+                        botonCerrar.Click += delegate
                         {
                             dialogMensaje.Dismiss();
                         };
