@@ -144,10 +144,10 @@ namespace MiviLix.Droid
             // covers the time that call takes.
             volverAtras.Click += delegate
             {
-                var guardarLogin = new ProgressDialog(this);
-                var activityLocalizacion = ProgressDialog.Show(this, "Espere por favor...", "Cargando...", true);
+                var progress = new ProgressDialog(this);
+                progress = ProgressDialog.Show(this, "Espere por favor...", "Cargando...", true);
                 OnBackPressed();
-                activityLocalizacion.Dismiss();
+                progress.Dismiss();
             };
 
             //AGENDA Abrir dirección en Google Maps
@@ -228,71 +228,71 @@ namespace MiviLix.Droid
         /// </summary>
         public void cargarDetalle()
         {
-            DataSet dt = new DataSet();
-            dt = wsTecnico.agendaComercialDetalle(codigoAgenda, keyVerificacion);
-            if (dt.Tables[0].Rows.Count > 0)
+            DataSet datosComercial = new DataSet();
+            datosComercial = wsTecnico.agendaComercialDetalle(codigoAgenda, keyVerificacion);
+            if (datosComercial.Tables[0].Rows.Count > 0)
             {
-                txtNombreEmpresa.Text = dt.Tables[0].Rows[0]["Empresa"].ToString().Trim();
-                txtConcepto.Text = dt.Tables[0].Rows[0]["concepto"].ToString();
+                txtNombreEmpresa.Text = datosComercial.Tables[0].Rows[0]["Empresa"].ToString().Trim();
+                txtConcepto.Text = datosComercial.Tables[0].Rows[0]["concepto"].ToString();
                 // The service's dd/MM/yyyy date is reformatted as dd-MM-yyyy for display, and kept
                 // in fechaAgenda, which iniciarVisita compares with today.
-                txtFecha.Text = DateTime.ParseExact(dt.Tables[0].Rows[0]["Fecha"].ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture).ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
+                txtFecha.Text = DateTime.ParseExact(datosComercial.Tables[0].Rows[0]["Fecha"].ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture).ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
                 fechaAgenda = DateTime.ParseExact(txtFecha.Text, "dd-MM-yyyy", CultureInfo.InvariantCulture);
-                txtHoraInicio.Text = dt.Tables[0].Rows[0]["horainicio"].ToString() + " HORAS";
-                txtInfoEstadoVisita.Text = dt.Tables[0].Rows[0]["estado"].ToString();
-                txtTitle.Text = "Datos Generales " + dt.Tables[0].Rows[0]["tipoEntidad"].ToString();
-                txtCodAgenda.Text = dt.Tables[0].Rows[0]["codAgendaComercial"].ToString();
+                txtHoraInicio.Text = datosComercial.Tables[0].Rows[0]["horainicio"].ToString() + " HORAS";
+                txtInfoEstadoVisita.Text = datosComercial.Tables[0].Rows[0]["estado"].ToString();
+                txtTitle.Text = "Datos Generales " + datosComercial.Tables[0].Rows[0]["tipoEntidad"].ToString();
+                txtCodAgenda.Text = datosComercial.Tables[0].Rows[0]["codAgendaComercial"].ToString();
                 // The town is appended to the street here, and the next field adds province and
                 // postcode. The maps query joins both lines.
-                txtDireccion.Text = dt.Tables[0].Rows[0]["direccion"].ToString().Trim() + ", " + dt.Tables[0].Rows[0]["localidad"].ToString().Trim();
-                txtLocalidad.Text = dt.Tables[0].Rows[0]["provincia"].ToString().Trim() + ", " + dt.Tables[0].Rows[0]["cp"].ToString();
-                txtContacto.Text = dt.Tables[0].Rows[0]["personacontacto"].ToString();
+                txtDireccion.Text = datosComercial.Tables[0].Rows[0]["direccion"].ToString().Trim() + ", " + datosComercial.Tables[0].Rows[0]["localidad"].ToString().Trim();
+                txtLocalidad.Text = datosComercial.Tables[0].Rows[0]["provincia"].ToString().Trim() + ", " + datosComercial.Tables[0].Rows[0]["cp"].ToString();
+                txtContacto.Text = datosComercial.Tables[0].Rows[0]["personacontacto"].ToString();
                 // With both numbers present, each gets its own tappable field and the first is
                 // padded to separate them. With only one, it always goes in txtTelefono.
-                if (!string.IsNullOrEmpty(dt.Tables[0].Rows[0]["telefonocita"].ToString().Trim()) && !string.IsNullOrEmpty(dt.Tables[0].Rows[0]["movilcita"].ToString().Trim()))
+                if (!string.IsNullOrEmpty(datosComercial.Tables[0].Rows[0]["telefonocita"].ToString().Trim()) && !string.IsNullOrEmpty(datosComercial.Tables[0].Rows[0]["movilcita"].ToString().Trim()))
                 {
                     txtTelefono.SetPadding(0, 0, 40, 0);
-                    txtTelefono.Text = dt.Tables[0].Rows[0]["telefonocita"].ToString().Trim();
-                    txtTelefono2.Text = dt.Tables[0].Rows[0]["movilcita"].ToString().Trim();
+                    txtTelefono.Text = datosComercial.Tables[0].Rows[0]["telefonocita"].ToString().Trim();
+                    txtTelefono2.Text = datosComercial.Tables[0].Rows[0]["movilcita"].ToString().Trim();
                 }
-                else if (!string.IsNullOrEmpty(dt.Tables[0].Rows[0]["telefonocita"].ToString().Trim()))
+                else if (!string.IsNullOrEmpty(datosComercial.Tables[0].Rows[0]["telefonocita"].ToString().Trim()))
                 {
-                    txtTelefono.Text = dt.Tables[0].Rows[0]["telefonocita"].ToString().Trim();
+                    txtTelefono.Text = datosComercial.Tables[0].Rows[0]["telefonocita"].ToString().Trim();
                 }
-                else if (!string.IsNullOrEmpty(dt.Tables[0].Rows[0]["movilcita"].ToString().Trim()))
+                else if (!string.IsNullOrEmpty(datosComercial.Tables[0].Rows[0]["movilcita"].ToString().Trim()))
                 {
-                    txtTelefono.Text = dt.Tables[0].Rows[0]["movilcita"].ToString().Trim();
+                    txtTelefono.Text = datosComercial.Tables[0].Rows[0]["movilcita"].ToString().Trim();
                 }
                 // Status codes: "0" pending, "1" started, "2" and "3" completed. Any other value
                 // keeps the raw text set above, with no icon or colour change.
-                txtComercial.Text = dt.Tables[0].Rows[0]["comercial"].ToString().Trim().Trim();
+                txtComercial.Text = datosComercial.Tables[0].Rows[0]["comercial"].ToString().Trim().Trim();
 
-                if (dt.Tables[0].Rows[0]["estado"].ToString().Equals("0"))
+                if (datosComercial.Tables[0].Rows[0]["estado"].ToString().Equals("0"))
                 {
                     iconEstado.SetImageResource(Resource.Drawable.visitaPendiente);
                     txtInfoEstadoVisita.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.anarjado)));
-                    txtInfoEstadoVisita.Text = "Visita pendiente de iniciar " + dt.Tables[0].Rows[0]["horainicio"].ToString() + " horas";
+                    txtInfoEstadoVisita.Text = "Visita pendiente de iniciar " + datosComercial.Tables[0].Rows[0]["horainicio"].ToString() + " horas";
                 }
-                else if (dt.Tables[0].Rows[0]["estado"].ToString().Equals("1"))
+                else if (datosComercial.Tables[0].Rows[0]["estado"].ToString().Equals("1"))
                 {
                     iconEstado.SetImageResource(Resource.Drawable.pasarParte);
                     txtInfoEstadoVisita.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.avioleta)));
-                    txtInfoEstadoVisita.Text = "Visita iniciada a las " + dt.Tables[0].Rows[0]["horainicio"].ToString() + " horas";
+                    txtInfoEstadoVisita.Text = "Visita iniciada a las " + datosComercial.Tables[0].Rows[0]["horainicio"].ToString() + " horas";
                 }
-                else if (dt.Tables[0].Rows[0]["estado"].ToString().Equals("2"))
+                else if (datosComercial.Tables[0].Rows[0]["estado"].ToString().Equals("2"))
                 {
                     iconEstado.SetImageResource(Resource.Drawable.finalizarVisita);
                     txtInfoEstadoVisita.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.averde)));
-                    txtInfoEstadoVisita.Text = "Visita completada entre las " + dt.Tables[0].Rows[0]["horainicio"].ToString() + " - " + dt.Tables[0].Rows[0]["horafin"].ToString() + " horas";
+                    txtInfoEstadoVisita.Text = "Visita completada entre las " + datosComercial.Tables[0].Rows[0]["horainicio"].ToString() + " - " + datosComercial.Tables[0].Rows[0]["horafin"].ToString() + " horas";
                 }
-                else if (dt.Tables[0].Rows[0]["estado"].ToString().Equals("3"))
+                else if (datosComercial.Tables[0].Rows[0]["estado"].ToString().Equals("3"))
                 {
                     iconEstado.SetImageResource(Resource.Drawable.finalizarVisita);
                     txtInfoEstadoVisita.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.averde)));
-                    txtInfoEstadoVisita.Text = "Visita completada entre las " + dt.Tables[0].Rows[0]["horainicio"].ToString() + " - " + dt.Tables[0].Rows[0]["horafin"].ToString() + " horas";
+                    txtInfoEstadoVisita.Text = "Visita completada entre las " + datosComercial.Tables[0].Rows[0]["horainicio"].ToString() + " - " + datosComercial.Tables[0].Rows[0]["horafin"].ToString() + " horas";
                 }
                 // The action methods check this raw code to decide which actions are allowed.
-                estado = dt.Tables[0].Rows[0]["estado"].ToString();
+                estado = datosComercial.Tables[0].Rows[0]["estado"].ToString();
                 deshabilitarAcciones();
             }
         }
@@ -630,15 +630,15 @@ namespace MiviLix.Droid
         /// </summary>
         public void OnSuccess(Java.Lang.Object result)
         {
-            var location1 = result as Android.Locations.Location;
-            if (location1 == null)
+            var location = result as Android.Locations.Location;
+            if (location == null)
             {
                 Log.WriteLine(LogPriority.Error, "[UBICACION] ", "Latitud: 000000 Longitud: 000000");
             }
             else
             {
-                Auxiliar.latitud = location1.Latitude;
-                Auxiliar.longitud = location1.Longitude;
+                Auxiliar.latitud = location.Latitude;
+                Auxiliar.longitud = location.Longitude;
                 Log.WriteLine(LogPriority.Error, "[UBICACION] ", "Latitud: " + Auxiliar.latitud + " Longitud: " + Auxiliar.longitud);
             }
         }
@@ -667,12 +667,12 @@ namespace MiviLix.Droid
                 if (ContextCompat.CheckSelfPermission(this, Manifest.Permission.AccessFineLocation) != Android.Content.PM.Permission.Granted)
                 {
                     ActivityCompat.RequestPermissions(this, new string[] { Android.Manifest.Permission.AccessFineLocation, Android.Manifest.Permission.AccessCoarseLocation }, 1);
-                    AlertDialog.Builder alert1 = new AlertDialog.Builder(this);
-                    alert1.SetTitle("Información");
-                    alert1.SetMessage("Para poder Iniciar o Finalizar Visita, deberá ACEPTAR los permisos de Ubicación.");
-                    alert1.Create();
-                    alert1.SetCancelable(true);
-                    alert1.Show();
+                    AlertDialog.Builder alertPermisos = new AlertDialog.Builder(this);
+                    alertPermisos.SetTitle("Información");
+                    alertPermisos.SetMessage("Para poder Iniciar o Finalizar Visita, deberá ACEPTAR los permisos de Ubicación.");
+                    alertPermisos.Create();
+                    alertPermisos.SetCancelable(true);
+                    alertPermisos.Show();
                     return;
                 }
 
@@ -694,7 +694,7 @@ namespace MiviLix.Droid
                 }
                 // The location and web-service work runs off the UI thread. Exceptions inside it
                 // are logged and passed on to the catch blocks below.
-                var gilad = System.Threading.Tasks.Task.Factory.StartNew(async () =>
+                var worker = System.Threading.Tasks.Task.Factory.StartNew(async () =>
                 {
                     try
                     {
@@ -710,18 +710,18 @@ namespace MiviLix.Droid
 
                         if (Auxiliar.latitud == 0)
                         {
-                            var androidLocation = new Android.Gms.Tasks.CancellationTokenSource();
-                            var task = fusedLocationClient.GetCurrentLocation(Android.Gms.Location.LocationRequest.PriorityHighAccuracy, androidLocation.Token).AddOnSuccessListener(this);
+                            var tokenSource = new Android.Gms.Tasks.CancellationTokenSource();
+                            var task = fusedLocationClient.GetCurrentLocation(Android.Gms.Location.LocationRequest.PriorityHighAccuracy, tokenSource.Token).AddOnSuccessListener(this);
                             var result = await task;
-                            var result1 = result as Android.Locations.Location;
-                            if (result1 != null)
+                            var location = result as Android.Locations.Location;
+                            if (location != null)
                             {
                                 // Only positive latitudes are stored, so the cached Auxiliar
                                 // values keep their previous contents otherwise.
-                                if (result1.Latitude > 0)
+                                if (location.Latitude > 0)
                                 {
-                                    Auxiliar.latitud = result1.Latitude;
-                                    Auxiliar.longitud = result1.Longitude;
+                                    Auxiliar.latitud = location.Latitude;
+                                    Auxiliar.longitud = location.Longitude;
                                 }
                             }
 
@@ -807,7 +807,7 @@ namespace MiviLix.Droid
                 });
                 // Waits for the whole worker, including its own awaits; a failure in it goes to
                 // the catch blocks below.
-                await gilad.Unwrap();
+                await worker.Unwrap();
 
                 progress.Dismiss();
 
@@ -890,7 +890,7 @@ namespace MiviLix.Droid
         /// </summary>
         private bool checkLocation()
         {
-            bool flag = true;
+            bool gpsActivado = true;
             if (GetSystemService(Android.Content.Context.LocationService) is LocationManager manager && !manager.IsProviderEnabled("gps"))
             {
                 AndroidX.AppCompat.App.AlertDialog.Builder alert = new AndroidX.AppCompat.App.AlertDialog.Builder(this);
@@ -908,13 +908,13 @@ namespace MiviLix.Droid
                     Finish();
                 });
                 alert.Show();
-                flag = false;
+                gpsActivado = false;
             }
             else
             {
                 getLocationUpdatesAsync();
             }
-            return flag;
+            return gpsActivado;
         }
 
         private bool IsGooglePlayServicesInstalled()
@@ -962,8 +962,8 @@ namespace MiviLix.Droid
         /// </summary>
         private async System.Threading.Tasks.Task GetLastLocationFromDevice()
         {
-            var androidLocation = new Android.Gms.Tasks.CancellationTokenSource();
-            var task = fusedLocationClient.GetCurrentLocation(Android.Gms.Location.LocationRequest.PriorityHighAccuracy, androidLocation.Token).AddOnSuccessListener(this);
+            var tokenSource = new Android.Gms.Tasks.CancellationTokenSource();
+            var task = fusedLocationClient.GetCurrentLocation(Android.Gms.Location.LocationRequest.PriorityHighAccuracy, tokenSource.Token).AddOnSuccessListener(this);
             var result = await task;
             if (result == null)
             {
@@ -971,13 +971,13 @@ namespace MiviLix.Droid
             }
             else
             {
-                var result1 = result as Android.Locations.Location;
-                if (result1 != null)
+                var location = result as Android.Locations.Location;
+                if (location != null)
                 {
-                    if (result1.Latitude > 0)
+                    if (location.Latitude > 0)
                     {
-                        Auxiliar.latitud = result1.Latitude;
-                        Auxiliar.longitud = result1.Longitude;
+                        Auxiliar.latitud = location.Latitude;
+                        Auxiliar.longitud = location.Longitude;
                     }
                     Log.WriteLine(LogPriority.Error, "[UBICACION] ", "Latitud: " + Auxiliar.latitud + " Longitud: " + Auxiliar.longitud);
                 }
