@@ -703,13 +703,13 @@ namespace MiviLix.Droid {
                 // again and the action stops until the user presses the button once more.
                 if (ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.AccessFineLocation) != Android.Content.PM.Permission.Granted) {
                     ActivityCompat.RequestPermissions(this, new string[] { Android.Manifest.Permission.AccessFineLocation, Android.Manifest.Permission.AccessCoarseLocation }, 1);
-                    Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
-                    alert.SetTitle("Información");
-                    alert.SetMessage("Para poder Iniciar o Finalizar Visita, deberá ACEPTAR los permisos de Ubicación.");
+                    Android.App.AlertDialog.Builder alertPermisos = new Android.App.AlertDialog.Builder(this);
+                    alertPermisos.SetTitle("Información");
+                    alertPermisos.SetMessage("Para poder Iniciar o Finalizar Visita, deberá ACEPTAR los permisos de Ubicación.");
 
-                    alert.Create();
-                    alert.SetCancelable(true);
-                    alert.Create().Show();
+                    alertPermisos.Create();
+                    alertPermisos.SetCancelable(true);
+                    alertPermisos.Create().Show();
                 } else {
                     // Any type other than "1" shows the finishing message.
                     if (tipoVisita == "1") {
@@ -726,7 +726,7 @@ namespace MiviLix.Droid {
                     Plugin.Geolocator.Abstractions.Position myPosition = new Plugin.Geolocator.Abstractions.Position(position.Latitude, position.Longitude);
                     // The coordinates sent come from the reverse-geocoded address, not from the
                     // raw fix, so they point at the matched address position.
-                    var address = await locator.GetAddressesForPositionAsync(myPosition);
+                    var addresses = await locator.GetAddressesForPositionAsync(myPosition);
                     var longitude = "";
                     var latitude = "";
 
@@ -735,24 +735,24 @@ namespace MiviLix.Droid {
                     // If no entry qualifies, the first address is used anyway. Example: with three
                     // results where only the third has a number, the third one's coordinates are
                     // sent.
-                    if (address.ToList()[0].Thoroughfare == null || address.ToList()[0].SubThoroughfare == null) {
-                        bool actIzq = false;
-                        if (address.ToList().Count > 1) {
-                            for (int i = 1; i < address.ToList().Count && !actIzq; i++) {
-                                if (address.ToList()[i].Thoroughfare != null && address.ToList()[i].SubThoroughfare != null) {
-                                    longitude = address.ToList()[i].Longitude.ToString();
-                                    latitude = address.ToList()[i].Latitude.ToString();
-                                    actIzq = true;
+                    if (addresses.ToList()[0].Thoroughfare == null || addresses.ToList()[0].SubThoroughfare == null) {
+                        bool dirGuardada = false;
+                        if (addresses.ToList().Count > 1) {
+                            for (int i = 1; i < addresses.ToList().Count && !dirGuardada; i++) {
+                                if (addresses.ToList()[i].Thoroughfare != null && addresses.ToList()[i].SubThoroughfare != null) {
+                                    longitude = addresses.ToList()[i].Longitude.ToString();
+                                    latitude = addresses.ToList()[i].Latitude.ToString();
+                                    dirGuardada = true;
                                 }
                             }
                         }
-                        if (!actIzq) {
-                            longitude = address.ToList()[0].Longitude.ToString();
-                            latitude = address.ToList()[0].Latitude.ToString();
+                        if (!dirGuardada) {
+                            longitude = addresses.ToList()[0].Longitude.ToString();
+                            latitude = addresses.ToList()[0].Latitude.ToString();
                         }
                     } else {
-                        longitude = address.ToList()[0].Longitude.ToString();
-                        latitude = address.ToList()[0].Latitude.ToString();
+                        longitude = addresses.ToList()[0].Longitude.ToString();
+                        latitude = addresses.ToList()[0].Latitude.ToString();
                     }
 
                     ServicePointManager.ServerCertificateValidationCallback = null;
