@@ -426,13 +426,13 @@ namespace MiviLix.Droid {
         private string getSizeName(Context context) {
             // The masked ScreenLayout size gives 1 small, 2 normal, 3 large or 4 xlarge. Any other
             // value gives "undefined".
-            if (((int)context.Resources.Configuration.ScreenLayout & (int)Android.Content.Res.ScreenLayout.SizeMask) == 4) {
+            if ((context.Resources.Configuration.ScreenLayout & Android.Content.Res.ScreenLayout.SizeMask) == Android.Content.Res.ScreenLayout.SizeXlarge) {
                 return "xlarge";
-            } else if (((int)context.Resources.Configuration.ScreenLayout & (int)Android.Content.Res.ScreenLayout.SizeMask) == 3) {
+            } else if ((context.Resources.Configuration.ScreenLayout & Android.Content.Res.ScreenLayout.SizeMask) == Android.Content.Res.ScreenLayout.SizeLarge) {
                 return "large";
-            } else if (((int)context.Resources.Configuration.ScreenLayout & (int)Android.Content.Res.ScreenLayout.SizeMask) == 2) {
+            } else if ((context.Resources.Configuration.ScreenLayout & Android.Content.Res.ScreenLayout.SizeMask) == Android.Content.Res.ScreenLayout.SizeNormal) {
                 return "normal";
-            } else if (((int)context.Resources.Configuration.ScreenLayout & (int)Android.Content.Res.ScreenLayout.SizeMask) == 1) {
+            } else if ((context.Resources.Configuration.ScreenLayout & Android.Content.Res.ScreenLayout.SizeMask) == Android.Content.Res.ScreenLayout.SizeSmall) {
                 return "small";
             }
             return "undefined";

@@ -507,19 +507,19 @@ namespace MiviLix.Droid
         private string getSizeName(Context context)
         {
             // 0xf ; 0x4
-            if ((int)(context.Resources.Configuration.ScreenLayout & ScreenLayout.SizeMask) == (int)ScreenLayout.SizeXlarge)
+            if ((context.Resources.Configuration.ScreenLayout & ScreenLayout.SizeMask) == ScreenLayout.SizeXlarge)
             {
                 return "xlarge";
             }
-            if ((((int)context.Resources.Configuration.ScreenLayout) & (int)ScreenLayout.SizeMask) == (int)ScreenLayout.SizeLarge)
+            if ((context.Resources.Configuration.ScreenLayout & ScreenLayout.SizeMask) == ScreenLayout.SizeLarge)
             {
                 return "large";
             }
-            if ((((int)context.Resources.Configuration.ScreenLayout) & (int)ScreenLayout.SizeMask) == (int)ScreenLayout.SizeNormal)
+            if ((context.Resources.Configuration.ScreenLayout & ScreenLayout.SizeMask) == ScreenLayout.SizeNormal)
             {
                 return "normal";
             }
-            if ((((int)context.Resources.Configuration.ScreenLayout) & (int)ScreenLayout.SizeMask) == (int)ScreenLayout.SizeSmall)
+            if ((context.Resources.Configuration.ScreenLayout & ScreenLayout.SizeMask) == ScreenLayout.SizeSmall)
             {
                 return "small";
             }
