@@ -132,8 +132,7 @@ namespace MiviLix.Droid
                     if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
                     {
                         AlarmManager alarmManager = (AlarmManager)GetSystemService(AlarmService);
-                        bool alarmPermission = alarmManager.CanScheduleExactAlarms();
-                        if (alarmPermission)
+                        if (alarmManager.CanScheduleExactAlarms())
                         {
                             // guardarNotificacion returns the new database id, and only a positive
                             // id counts as success. On failure the screen stays open and shows no
@@ -254,10 +253,9 @@ namespace MiviLix.Droid
                     if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
                     {
                         AlarmManager alarmManager = (AlarmManager)GetSystemService(AlarmService);
-                        bool alarmPermission = alarmManager.CanScheduleExactAlarms();
-                        if (alarmPermission)
+                        if (alarmManager.CanScheduleExactAlarms())
                         {
-                            bool eliminada = eliminarNotificacion(int.Parse(idDelete));
+                            eliminarNotificacion(int.Parse(idDelete));
                             if (guardarNotificacion() > 0)
                             {
                                 Toast.MakeText(this.ApplicationContext, "Notificación creada correctamente", ToastLength.Short).Show();
@@ -281,7 +279,7 @@ namespace MiviLix.Droid
                     }
                     else
                     {
-                        bool eliminada = eliminarNotificacion(int.Parse(idDelete));
+                        eliminarNotificacion(int.Parse(idDelete));
                         if (guardarNotificacion() > 0)
                         {
                             Toast.MakeText(this.ApplicationContext, "Notificación creada correctamente", ToastLength.Short).Show();
@@ -635,10 +633,10 @@ namespace MiviLix.Droid
             // result becomes the alarm's PendingIntent request code. Example: 1,700,000,000,000 ms
             // keeps 3,487,918,080 in its low 32 bits. As a signed int that is -807,049,216, so the
             // id is 807049216.
-            string ree = System.Math.Abs((int)Java.Lang.JavaSystem.CurrentTimeMillis()).ToString();
+            string idAlarma = System.Math.Abs((int)Java.Lang.JavaSystem.CurrentTimeMillis()).ToString();
             // crearNotificacion reads the tipoNotificacion field for the title, so it has to run
             // after the type is resolved above. The alarm is scheduled before the row is saved.
-            crearNotificacion(dias, hora, int.Parse(ree));
+            crearNotificacion(dias, hora, int.Parse(idAlarma));
             notification = new Notificacion();
             notification.RepetirDias = repDias;
             notification.TipoNotificacion = tipoNotificacion;
@@ -646,7 +644,7 @@ namespace MiviLix.Droid
 
             // Storing the request code lets eliminarNotificacion rebuild a matching PendingIntent
             // later and cancel this exact alarm.
-            notification.IdsAlarmas = ree;
+            notification.IdsAlarmas = idAlarma;
             idNotificacion = acces.GuardarNotificaciones(notification);
             return idNotificacion;
         }
