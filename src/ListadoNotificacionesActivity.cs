@@ -85,8 +85,7 @@ namespace MiviLix.Droid
 
         public static ListadoNotificacionesActivity NewInstance()
         {
-            var frag1 = new ListadoNotificacionesActivity { Arguments = new Bundle() };
-            return frag1;
+            return new ListadoNotificacionesActivity { Arguments = new Bundle() };
         }
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
@@ -244,13 +243,13 @@ namespace MiviLix.Droid
         private void resetearAlarma(string day, string hora, int idAlarm, string title)
         {
             AlarmManager alarmManager = (AlarmManager)Activity.GetSystemService(Context.AlarmService);
-            Intent intent2 = new Intent(Activity, typeof(AlarmReceiver));
-            intent2.PutExtra("Title", title);
-            intent2.PutExtra("Body", "Recuerde registrar su entrada al centro de trabajo");
-            intent2.PutExtra("Body2", "Recuerde registrar su salida al centro de trabajo");
-            intent2.PutExtra("Dia", day.ToString());
-            intent2.PutExtra("Hora", hora);
-            intent2.PutExtra("IdAlarma", idAlarm.ToString());
+            Intent intent = new Intent(Activity, typeof(AlarmReceiver));
+            intent.PutExtra("Title", title);
+            intent.PutExtra("Body", "Recuerde registrar su entrada al centro de trabajo");
+            intent.PutExtra("Body2", "Recuerde registrar su salida al centro de trabajo");
+            intent.PutExtra("Dia", day);
+            intent.PutExtra("Hora", hora);
+            intent.PutExtra("IdAlarma", idAlarm.ToString());
 
             Android.App.PendingIntent pendingIntent = null;
             if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
@@ -258,11 +257,11 @@ namespace MiviLix.Droid
                 // The request code is the alarm id, so saving again with the same id and intent
                 // updates that notification's PendingIntent, extras included, instead of adding a
                 // second one.
-                pendingIntent = Android.App.PendingIntent.GetBroadcast(Activity, idAlarm, intent2, PendingIntentFlags.Mutable | PendingIntentFlags.UpdateCurrent);
+                pendingIntent = Android.App.PendingIntent.GetBroadcast(Activity, idAlarm, intent, PendingIntentFlags.Mutable | PendingIntentFlags.UpdateCurrent);
             }
             else
             {
-                pendingIntent = Android.App.PendingIntent.GetBroadcast(Activity, idAlarm, intent2, PendingIntentFlags.UpdateCurrent);
+                pendingIntent = Android.App.PendingIntent.GetBroadcast(Activity, idAlarm, intent, PendingIntentFlags.UpdateCurrent);
             }
 
 
@@ -282,8 +281,8 @@ namespace MiviLix.Droid
 
             // SetAlarmClock schedules one exact alarm, not a repeating one. The "Dia" extra
             // carries the weekday list for the receiver to use.
-            AlarmManager.AlarmClockInfo ac = new AlarmManager.AlarmClockInfo(startDateTime.TimeInMillis, pendingIntent);
-            alarmManager.SetAlarmClock(ac, pendingIntent);
+            AlarmManager.AlarmClockInfo alarmClockInfo = new AlarmManager.AlarmClockInfo(startDateTime.TimeInMillis, pendingIntent);
+            alarmManager.SetAlarmClock(alarmClockInfo, pendingIntent);
         }
 
         public override void OnResume()
