@@ -50,7 +50,7 @@ namespace MiviLix.Droid
             // which is under 500 and picks the small layout.
             double width = mainDisplayInfo.Width / mainDisplayInfo.Density;
 
-            var itemRegsitroWorkLog = items[position];
+            var itemAgenda = items[position];
             View view = convertView;
 
             if (view == null)
@@ -69,49 +69,49 @@ namespace MiviLix.Droid
 
             TextView textView_Empresa = view.FindViewById<TextView>(Resource.Id.textView33);
             //-- EN LOS PARTES DE TIPO ASESORÍA PINTAMOS EL CÓDIGO INTERNO DE LA EMPRESA --//
-            if (!String.IsNullOrEmpty(itemRegsitroWorkLog.Empresa.Trim()))
+            if (!String.IsNullOrEmpty(itemAgenda.Empresa.Trim()))
             {
                 // Advisory firms show the full company text. Others drop everything from the first
                 // "(" on, so "Name (X1)" shows "Name".
-                if (itemRegsitroWorkLog.TipoEntidad.Contains("ASESORIA"))
+                if (itemAgenda.TipoEntidad.Contains("ASESORIA"))
                 {
-                    textView_Empresa.Text = itemRegsitroWorkLog.Empresa;
+                    textView_Empresa.Text = itemAgenda.Empresa;
                 }
                 else
                 {
-                    textView_Empresa.Text = itemRegsitroWorkLog.Empresa.Split('(')[0].Trim();
+                    textView_Empresa.Text = itemAgenda.Empresa.Split('(')[0].Trim();
                 }
             }
             else
             {
                 // Here the name is empty or blank, so the field gets an empty text and no recycled
                 // value is left behind.
-                textView_Empresa.Text = itemRegsitroWorkLog.Empresa.Trim();
+                textView_Empresa.Text = itemAgenda.Empresa.Trim();
             }
             
 
             TextView textView_Concepto = view.FindViewById<TextView>(Resource.Id.textView26);
-            textView_Concepto.Text = itemRegsitroWorkLog.Concepto;
+            textView_Concepto.Text = itemAgenda.Concepto;
             // The row position is stored as a tag so a handler on these views can find the item it
             // belongs to.
             textView_Concepto.Tag = position;
 
             TextView textView_Fecha = view.FindViewById<TextView>(Resource.Id.textView34);
-            textView_Fecha.Text = itemRegsitroWorkLog.Fecha.Split(" ")[0];
+            textView_Fecha.Text = itemAgenda.Fecha.Split(" ")[0];
             textView_Fecha.Tag = position;
 
             TextView textView_Hora = view.FindViewById<TextView>(Resource.Id.textView35);
-            textView_Hora.Text = itemRegsitroWorkLog.HoraInicio;
+            textView_Hora.Text = itemAgenda.HoraInicio;
             textView_Hora.Tag = position;
 
             //-- DIFERENCIAMOS LOS TIPOS DE CLIENTES AL SELECCIONAR --//
-            if (itemRegsitroWorkLog.TipoEntidad.Contains("EMPRESA"))
+            if (itemAgenda.TipoEntidad.Contains("EMPRESA"))
             {
                 // EMPRESA is tested before ASESORIA, so a type containing both words gets the blue
                 // colour.
                 view.FindViewById<TextView>(Resource.Id.textView33).SetTextColor(new Color(Color.ParseColor("#23698C")));
             }
-            else if (itemRegsitroWorkLog.TipoEntidad.Contains("ASESORIA"))
+            else if (itemAgenda.TipoEntidad.Contains("ASESORIA"))
             {
                 view.FindViewById<TextView>(Resource.Id.textView33).SetTextColor(new Color(Color.ParseColor("#f77b55")));
             }

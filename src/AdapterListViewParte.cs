@@ -53,7 +53,7 @@ namespace MiviLix.Droid
             // screen at density 3, the small layout is used.
             double width = mainDisplayInfo.Width / mainDisplayInfo.Density;
 
-            var itemRegsitroWorkLog = items[position];
+            var itemParte = items[position];
             View view = convertView;
 
             if (view == null)
@@ -71,39 +71,39 @@ namespace MiviLix.Droid
             }
             var textView_Empresa = view.FindViewById<TextView>(Resource.Id.textView33);
             //-- EN LOS PARTES DE TIPO ASESORÍA PINTAMOS EL CÓDIGO INTERNO DE LA EMPRESA --//
-            if (!String.IsNullOrEmpty(itemRegsitroWorkLog.Empresa.Trim()))
+            if (!String.IsNullOrEmpty(itemParte.Empresa.Trim()))
             {
-                if (itemRegsitroWorkLog.TipoEntidad.Contains("ASESORIA"))
+                if (itemParte.TipoEntidad.Contains("ASESORIA"))
                 {
-                    textView_Empresa.Text = itemRegsitroWorkLog.Empresa;
+                    textView_Empresa.Text = itemParte.Empresa;
                 }
                 else
                 {
                     // Non-advisory entries drop everything from the first "(" on, so "Name (X1)"
                     // shows "Name". Advisory entries keep the full text.
-                    textView_Empresa.Text = itemRegsitroWorkLog.Empresa.Split('(')[0].Trim();
+                    textView_Empresa.Text = itemParte.Empresa.Split('(')[0].Trim();
                 }
             }
             else
             {
                 // Here the name is empty or blank, so the field is cleared and no recycled value
                 // is left behind.
-                textView_Empresa.Text = itemRegsitroWorkLog.Empresa.Trim();
+                textView_Empresa.Text = itemParte.Empresa.Trim();
             }
             //-- ACTUALIZAMOS LA INFORMACIÓN EN LA LISTA SEGÚN LOS DATOS DE LA BBDD --//
-            view.FindViewById<TextView>(Resource.Id.textView26).Text = itemRegsitroWorkLog.Concepto;
-            view.FindViewById<TextView>(Resource.Id.textView34).Text = itemRegsitroWorkLog.Fecha.Split(" ")[0];
+            view.FindViewById<TextView>(Resource.Id.textView26).Text = itemParte.Concepto;
+            view.FindViewById<TextView>(Resource.Id.textView34).Text = itemParte.Fecha.Split(" ")[0];
             // Start and end are joined as given, so "09:00" and "11:30" show as "09:00 - 11:30".
-            view.FindViewById<TextView>(Resource.Id.textView35).Text = itemRegsitroWorkLog.HoraInicio + " - " + itemRegsitroWorkLog.HoraFin;
+            view.FindViewById<TextView>(Resource.Id.textView35).Text = itemParte.HoraInicio + " - " + itemParte.HoraFin;
 
             //-- DIFERENCIAMOS LOS TIPOS DE CLIENTES AL SELECCIONAR --//
-            if (itemRegsitroWorkLog.TipoEntidad.Contains("EMPRESA"))
+            if (itemParte.TipoEntidad.Contains("EMPRESA"))
             {
                 // EMPRESA is checked before ASESORIA, so a type containing both gets blue; a type
                 // with neither gets black.
                 view.FindViewById<TextView>(Resource.Id.textView33).SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
             }
-            else if (itemRegsitroWorkLog.TipoEntidad.Contains("ASESORIA"))
+            else if (itemParte.TipoEntidad.Contains("ASESORIA"))
             {
                 view.FindViewById<TextView>(Resource.Id.textView33).SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#f77b55")));
             }
