@@ -102,7 +102,7 @@ namespace MiviLix.Droid
                 // Any other list swaps ";" for "," and drops the last character, which is the
                 // trailing separator, so "Lu;Mi;" shows "Lu,Mi". This needs at least one character
                 // in the value.
-                textViewRepetir.Text = itemNotificacion.RepetirDias.ToString().Replace(";", ",").Substring(0, itemNotificacion.RepetirDias.Length-1);
+                textViewRepetir.Text = itemNotificacion.RepetirDias.Replace(";", ",").Substring(0, itemNotificacion.RepetirDias.Length-1);
             }
 
             return view;
