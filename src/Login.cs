@@ -220,8 +220,7 @@ namespace MiviLix.Droid
             dialogo.Create();
             dialogo.SetCancelable(false);
 
-            Dialog d = dialogo.Create();
-            d.Show();
+            dialogo.Create().Show();
         }
 
         /// <summary>
@@ -369,12 +368,12 @@ namespace MiviLix.Droid
                             // that table is empty, this throws and no screen is opened. The token
                             // saved there is Auxiliar.tokenGlobal as it was at acceptance time,
                             // not its current value.
-                            bool estado = await Task.Factory.StartNew(() => ws.UsuarioToken_GuardaToken(txtUsuario.Text.ToUpper(), configuracion[0].Token));
+                            bool tokenGuardado = await Task.Factory.StartNew(() => ws.UsuarioToken_GuardaToken(txtUsuario.Text.ToUpper(), configuracion[0].Token));
 
                             // A failed token registration only shows a message and still goes on
                             // to navigation. Because Finish() runs right after, the dialog belongs
                             // to an activity that is closing.
-                            if (!estado)
+                            if (!tokenGuardado)
                             {
                                 AlertDialog.Builder builder1 = new AlertDialog.Builder(this);
                                 builder1.SetTitle("Error");

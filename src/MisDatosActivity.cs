@@ -190,8 +190,7 @@ namespace MiviLix.Droid
 
         public static MisDatosActivity NewInstance()
         {
-            var frag1 = new MisDatosActivity { Arguments = new Bundle() };
-            return frag1;
+            return new MisDatosActivity { Arguments = new Bundle() };
         }
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
@@ -246,8 +245,7 @@ namespace MiviLix.Droid
                     alert.SetMessage("No tiene conexión a Internet.");
                     alert.Create();
                     alert.SetCancelable(true);
-                    Dialog dialog = alert.Create();
-                    dialog.Show();
+                    alert.Create().Show();
                 }
             }
             catch (WebException ex)
@@ -308,8 +306,7 @@ namespace MiviLix.Droid
                 alert.SetMessage("No tiene conexión a Internet.");
                 alert.Create();
                 alert.SetCancelable(true);
-                Dialog dialog = alert.Create();
-                dialog.Show();
+                alert.Create().Show();
             }
         }
 
@@ -338,14 +335,14 @@ namespace MiviLix.Droid
                 Dialog dialogEmail = alert.Create();
                 dialogEmail.Show();
 
-                btnVolver.Click += (ds, o) =>
+                btnVolver.Click += (senderVolver, args) =>
                 {
                     dialogEmail.Dismiss();
                 };
 
                 // Save checks run in order: email not empty, initials 1 to 4 characters, then
                 // email format. The first failure marks its field and keeps the dialog open.
-                btnGuardar.Click += (id, o) =>
+                btnGuardar.Click += (senderGuardar, args) =>
                 {
 
                     if (string.IsNullOrEmpty(EmailText.Text))
@@ -408,8 +405,7 @@ namespace MiviLix.Droid
                 alert.SetMessage("No tiene conexión a Internet.");
                 alert.Create();
                 alert.SetCancelable(true);
-                Dialog dialog = alert.Create();
-                dialog.Show();
+                alert.Create().Show();
             }
         }
 

@@ -126,8 +126,7 @@ namespace MiviLix.Droid
                         // login.
                         if (accesoDatosSqLite.EliminarUsuario(listUsuario[0].Id))
                         {
-                            Intent i = new Intent(this, typeof(Login));
-                            StartActivity(i);
+                            StartActivity(new Intent(this, typeof(Login)));
                             Finish();
                         }
                     }
