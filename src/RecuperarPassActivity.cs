@@ -170,34 +170,34 @@ namespace MiviLix.Droid
             }
         }
 
-        public static bool comprobarFormatoEmail(string strIn)
+        public static bool comprobarFormatoEmail(string email)
         {
             // Only letters, digits and hyphens are allowed in domain labels, and dots only
             // separate labels. No dot is required, so "a@b" matches.
-            Regex objNotNaturalPattern = new Regex(@"^[a-zA-Z0-9.!#$%&'*+/=?^_`{|}~-]+@[a-zA-Z0-9-]+(?:\.[a-zA-Z0-9-]+)*$");//obligar a que cumpla la estructura o sino da fallo
+            Regex patronEmail = new Regex(@"^[a-zA-Z0-9.!#$%&'*+/=?^_`{|}~-]+@[a-zA-Z0-9-]+(?:\.[a-zA-Z0-9-]+)*$");//obligar a que cumpla la estructura o sino da fallo
             bool result = false;
             // Null or empty input returns false before the pattern is applied.
-            if (String.IsNullOrEmpty(strIn))
+            if (String.IsNullOrEmpty(email))
                 return result;
             //Expresiones regulares para comprobar formato
-            if (Regex.IsMatch(strIn, objNotNaturalPattern.ToString()))
+            if (Regex.IsMatch(email, patronEmail.ToString()))
             {
                 result = true;
             }
             return result;
         }
 
-        public static bool comprobarFormatoNif(string strIn)
+        public static bool comprobarFormatoNif(string nif)
         {
             // The input is upper-cased before matching, so a lowercase control letter is accepted.
             // A null argument throws here.
-            strIn = strIn.ToUpper();
-            string valido = "TRWAGMYFPDXBNJZSQVHLCKE";
-            Regex objNotNaturalPattern = new Regex(@"^[0-9]{8}[A-Z]$");//obligar a que cumpla la estructura o sino da fallo
+            nif = nif.ToUpper();
+            string letrasControl = "TRWAGMYFPDXBNJZSQVHLCKE";
+            Regex patronNif = new Regex(@"^[0-9]{8}[A-Z]$");//obligar a que cumpla la estructura o sino da fallo
             // The control letter is the table entry at the 8-digit number mod 23. For example,
-            // 12345678 % 23 = 14 and valido[14] is 'Z', so "12345678Z" passes. The regex runs
+            // 12345678 % 23 = 14 and letrasControl[14] is 'Z', so "12345678Z" passes. The regex runs
             // first, so int.Parse only ever sees exactly eight digits.
-            return Regex.IsMatch(strIn, objNotNaturalPattern.ToString()) && valido[(int.Parse(strIn.Substring(0, 8))) % 23] == strIn[8];
+            return Regex.IsMatch(nif, patronNif.ToString()) && letrasControl[(int.Parse(nif.Substring(0, 8))) % 23] == nif[8];
             
         }
     }
