@@ -138,14 +138,14 @@ namespace MiviLix.Droid
             {
                 if (palabrasNegrita[i].Length > 0)
                 {
-                    StringBuilder tituloModificado = new StringBuilder();
-                    tituloModificado.Append("<b>");
-                    tituloModificado.Append(palabrasNegrita[i]);
-                    tituloModificado.Append("</b>");
+                    StringBuilder fraseNegrita = new StringBuilder();
+                    fraseNegrita.Append("<b>");
+                    fraseNegrita.Append(palabrasNegrita[i]);
+                    fraseNegrita.Append("</b>");
 
                     // Every occurrence of each phrase is wrapped in b tags. For example, "Cita
                     // mañana" with BoldText "mañana" becomes "Cita <b>mañana</b>".
-                    actionMsg = actionMsg.Replace(palabrasNegrita[i], tituloModificado.ToString());
+                    actionMsg = actionMsg.Replace(palabrasNegrita[i], fraseNegrita.ToString());
                 }
             }
 
