@@ -39,7 +39,7 @@ namespace MiviLix.Droid
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            ServicePointManager.ServerCertificateValidationCallback = (sendeer, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
             Xamarin.Essentials.Platform.Init(this.Activity, savedInstanceState);
             context = this.Activity.ApplicationContext;
             this.versionApp = context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
@@ -120,8 +120,7 @@ namespace MiviLix.Droid
         /// </summary>
         public static ListViewActivity NewInstance()
         {
-            var frag1 = new ListViewActivity { Arguments = new Bundle() };
-            return frag1;
+            return new ListViewActivity { Arguments = new Bundle() };
         }
 
         /// <summary>
@@ -181,7 +180,7 @@ namespace MiviLix.Droid
                     items.Clear();
                     miLista.Adapter = null;
                     //Iniciar TLS
-                    ServicePointManager.ServerCertificateValidationCallback = (sendeer, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
+                    ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
 
                     dsRegistroUsuario dsListadoRegistrosUsuario = await Task.Factory.StartNew(() => ws.RegistroUsuario_GetRegistrosPorUsuarioYFechaYFiltro(usuarioId, fecha, fechaH, tipoFiltro));
 
@@ -232,7 +231,7 @@ namespace MiviLix.Droid
                 alert.Create().Show();
 
                 //Iniciar TLS
-                ServicePointManager.ServerCertificateValidationCallback = (sendeer, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
                 // Errors are reported back through the same web service; if that call fails too,
                 // the report is dropped.
                 try
@@ -251,7 +250,7 @@ namespace MiviLix.Droid
                 alert.Create().Show();
 
                 //Iniciar TLS
-                ServicePointManager.ServerCertificateValidationCallback = (sendeer, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
                 // The caller name is taken from the stack frame one level up, which in this async
                 // method is the code that runs or resumes it.
                 try
@@ -271,7 +270,7 @@ namespace MiviLix.Droid
             // filter button has been clicked at least once.
             DateTime localDate = DateTime.Now;
             //Si es domingo, la semana es del lunes del día anterior al domingo actual
-            if (Convert.ToDouble(localDate.DayOfWeek) == 0)
+            if (localDate.DayOfWeek == DayOfWeek.Sunday)
             {
                 wkStDt = localDate.AddDays(-6 - Convert.ToDouble(localDate.DayOfWeek));
                 wkEndDt = localDate.AddDays(0 - Convert.ToDouble(localDate.DayOfWeek));
