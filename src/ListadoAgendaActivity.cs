@@ -142,8 +142,7 @@ namespace MiviLix.Droid
         /// </summary>
         public static ListadoAgendaActivity NewInstance()
         {
-            var frag1 = new ListadoAgendaActivity { Arguments = new Bundle() };
-            return frag1;
+            return new ListadoAgendaActivity { Arguments = new Bundle() };
         }
         public async void obtenerListado(string fecha, string fechaH, string tipoFiltro)
         {
@@ -173,8 +172,7 @@ namespace MiviLix.Droid
                     // screen while the new list is built.
                     listadoAgenda.Adapter = null;
 
-                    DataSet ds = new DataSet();
-                    ds = await Task.Factory.StartNew(() => wsTecnico.agendaComercialListado(tecnico, fecha, fechaH, "", empresa));
+                    DataSet ds = await Task.Factory.StartNew(() => wsTecnico.agendaComercialListado(tecnico, fecha, fechaH, "", empresa));
 
                     // Only the first table of the returned DataSet is read. When it has no rows,
                     // the info text is shown and the list stays empty.
@@ -187,16 +185,16 @@ namespace MiviLix.Droid
                         // order must stay the same as the adapter's rows.
                         listAgenda = new List<MiviLix.Droid.Modelo.Agenda>();
 
-                        for (int nU = 0; nU < ds.Tables[0].Rows.Count; nU++)
+                        for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                         {
                             MiviLix.Droid.Modelo.Agenda ag = new MiviLix.Droid.Modelo.Agenda();
 
-                            ag.CodAgendaComercial = ds.Tables[0].Rows[nU]["codagendacomercial"].ToString();
-                            ag.Concepto = ds.Tables[0].Rows[nU]["concepto"].ToString();
-                            ag.Fecha = ds.Tables[0].Rows[nU]["fecha"].ToString();
-                            ag.HoraInicio = ds.Tables[0].Rows[nU]["horainicio"].ToString();
-                            ag.TipoEntidad = ds.Tables[0].Rows[nU]["tipoEntidad"].ToString();
-                            ag.Empresa = ds.Tables[0].Rows[nU]["Empresa"].ToString();
+                            ag.CodAgendaComercial = ds.Tables[0].Rows[i]["codagendacomercial"].ToString();
+                            ag.Concepto = ds.Tables[0].Rows[i]["concepto"].ToString();
+                            ag.Fecha = ds.Tables[0].Rows[i]["fecha"].ToString();
+                            ag.HoraInicio = ds.Tables[0].Rows[i]["horainicio"].ToString();
+                            ag.TipoEntidad = ds.Tables[0].Rows[i]["tipoEntidad"].ToString();
+                            ag.Empresa = ds.Tables[0].Rows[i]["Empresa"].ToString();
 
                             listAgenda.Add(ag);
                         }
@@ -223,8 +221,7 @@ namespace MiviLix.Droid
                     alert.Create();
                     alert.SetCancelable(true);
 
-                    var dialog = alert.Create();
-                    dialog.Show();
+                    alert.Create().Show();
                 }
             }
             catch (System.Net.WebException web)
@@ -282,10 +279,10 @@ namespace MiviLix.Droid
 
             // e.Position refers to listAgenda because the adapter was built from that same list.
             string codAgenda = listAgenda[e.Position].CodAgendaComercial.Trim();
-            var activity2 = new Intent(this.Activity, typeof(DetalleListadoAgendaA));
+            var intentDetalle = new Intent(this.Activity, typeof(DetalleListadoAgendaA));
             // The detail activity receives the trimmed agenda code under the key "codAgenda".
-            activity2.PutExtra("codAgenda", codAgenda);
-            StartActivity(activity2);
+            intentDetalle.PutExtra("codAgenda", codAgenda);
+            StartActivity(intentDetalle);
 
 
         }
@@ -317,24 +314,24 @@ namespace MiviLix.Droid
 
         void buttonFiltrar_OnClick(object sender, EventArgs eventArgs)
         {
-            DateTime dtKey = DateTime.Now;
+            DateTime hoy = DateTime.Now;
 
             // DayOfWeek counts Sunday as 0, so Sunday needs its own branch for the week to run
             // Monday to Sunday. On a Sunday the start is today minus 6 days and the end is today.
             // On a Wednesday (3) the start is today minus 2 days (Monday) and the end is today
             // plus 4 days (Sunday).
-            if (Convert.ToDouble(dtKey.DayOfWeek) == 0)
+            if (hoy.DayOfWeek == DayOfWeek.Sunday)
             {
-                wkStDt = dtKey.AddDays(-6 - (Convert.ToDouble(dtKey.DayOfWeek)));
-                wkEndDt = dtKey.AddDays(0 - (Convert.ToDouble(dtKey.DayOfWeek)));
+                wkStDt = hoy.AddDays(-6 - (Convert.ToDouble(hoy.DayOfWeek)));
+                wkEndDt = hoy.AddDays(0 - (Convert.ToDouble(hoy.DayOfWeek)));
 
             }
             else
             {
                 // For Monday (1) to Saturday (6), 1 - day lands on Monday and 7 - day lands on the
                 // following Sunday.
-                wkStDt = dtKey.AddDays(1 - (Convert.ToDouble(dtKey.DayOfWeek)));
-                wkEndDt = dtKey.AddDays(7 - (Convert.ToDouble(dtKey.DayOfWeek)));
+                wkStDt = hoy.AddDays(1 - (Convert.ToDouble(hoy.DayOfWeek)));
+                wkEndDt = hoy.AddDays(7 - (Convert.ToDouble(hoy.DayOfWeek)));
             }
 
             // Which filter runs depends on the sender's string form containing "Hoy", "Semana" or
@@ -353,8 +350,7 @@ namespace MiviLix.Droid
             else if (sender.ToString().Contains("Mes"))
             {
                 filtroTipo = "Mes";
-                DateTime fecha = DateTime.Today;
-                DateTime primerDiaMes = new DateTime(fecha.Date.Year, DateTime.Today.Month, 1);
+                DateTime primerDiaMes = new DateTime(DateTime.Today.Date.Year, DateTime.Today.Month, 1);
                 // The last day of the month is the first of the next month minus one day. From 1
                 // February 2024 that is 1 March 2024 minus 1, giving 29 February 2024.
                 DateTime ultimoDiaMes = primerDiaMes.AddMonths(1).AddDays(-1);
@@ -379,8 +375,7 @@ namespace MiviLix.Droid
             {
                 filtroTipo = "Mes";
 
-                DateTime fecha = DateTime.Today;
-                DateTime primerDiaMes = new DateTime(fecha.Date.Year, DateTime.Today.Month, 1);
+                DateTime primerDiaMes = new DateTime(DateTime.Today.Date.Year, DateTime.Today.Month, 1);
                 DateTime ultimoDiaMes = primerDiaMes.AddMonths(1).AddDays(-1);
 
                 obtenerListado(primerDiaMes.ToString("dd-MM-yyyy"), ultimoDiaMes.ToString("dd-MM-yyyy"), "Mes");
@@ -418,8 +413,7 @@ namespace MiviLix.Droid
             else if (filtroTipo.Contains("Mes"))
             {
                 filtroTipo = "Mes";
-                DateTime fecha = DateTime.Today;
-                DateTime primerDiaMes = new DateTime(fecha.Date.Year, DateTime.Today.Month, 1);
+                DateTime primerDiaMes = new DateTime(DateTime.Today.Date.Year, DateTime.Today.Month, 1);
                 DateTime ultimoDiaMes = primerDiaMes.AddMonths(1).AddDays(-1);
 
                 obtenerListado(primerDiaMes.ToString("dd-MM-yyyy"), ultimoDiaMes.ToString("dd-MM-yyyy"), "Mes");
@@ -463,16 +457,16 @@ namespace MiviLix.Droid
                 if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
-                    btnHoy.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#FFFFFF")));
+                    btnHoy.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#FFFFFF")));
 
                     btnSemana.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    btnSemana.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    btnSemana.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                     btnMes.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    btnMes.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    btnMes.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                     selectedFecha.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    selectedFecha.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    selectedFecha.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                 }
             }
@@ -481,16 +475,16 @@ namespace MiviLix.Droid
                 if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnSemana.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
-                    btnSemana.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#FFFFFF")));
+                    btnSemana.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#FFFFFF")));
 
                     btnHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    btnHoy.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    btnHoy.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                     btnMes.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    btnMes.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    btnMes.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                     selectedFecha.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    selectedFecha.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    selectedFecha.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                 }
             }
@@ -499,16 +493,16 @@ namespace MiviLix.Droid
                 if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     btnMes.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
-                    btnMes.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#FFFFFF")));
+                    btnMes.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#FFFFFF")));
 
                     btnSemana.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    btnSemana.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    btnSemana.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                     btnHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    btnHoy.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    btnHoy.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                     selectedFecha.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    selectedFecha.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    selectedFecha.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                 }
             }
@@ -517,16 +511,16 @@ namespace MiviLix.Droid
                 if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     selectedFecha.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#23698C"));
-                    selectedFecha.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#FFFFFF")));
+                    selectedFecha.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#FFFFFF")));
 
                     btnMes.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    btnMes.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    btnMes.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                     btnSemana.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    btnSemana.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    btnSemana.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                     btnHoy.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#FFFFFF"));
-                    btnHoy.SetTextColor(new Android.Graphics.Color((int)Android.Graphics.Color.ParseColor("#23698C")));
+                    btnHoy.SetTextColor(new Android.Graphics.Color(Android.Graphics.Color.ParseColor("#23698C")));
 
                 }
             }
