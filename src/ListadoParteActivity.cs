@@ -82,8 +82,8 @@ namespace MiviLix.Droid
             // Certificate check accepts a server certificate only when there are no SSL policy
             // errors. The same callback is assigned again before each service call and in both
             // error handlers.
-            ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)((
-                                        page, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; });
+            ServicePointManager.ServerCertificateValidationCallback = (
+                                        sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
 
             // Xamarin.Essentials needs the host activity before DeviceDisplay is used.
             Xamarin.Essentials.Platform.Init(Activity, savedInstanceState);
@@ -194,32 +194,30 @@ namespace MiviLix.Droid
                     listadoParte.Adapter = null;
 
                     ServicePointManager.ServerCertificateValidationCallback =
-                    (RemoteCertificateValidationCallback)
-                    ((page, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; });
+                    (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
 
-                    DataSet dr = new DataSet();
-                    dr = await Task.Factory.StartNew(() => wsTecnico.agendaComercialListado(nif, fecha, fechaH, "", gestor));
+                    DataSet ds = await Task.Factory.StartNew(() => wsTecnico.agendaComercialListado(nif, fecha, fechaH, "", gestor));
 
                     // Only the first table of the returned DataSet is read. The column names below
                     // must match what the service returns.
-                    if (dr.Tables[0].Rows.Count > 0)
+                    if (ds.Tables[0].Rows.Count > 0)
                     {
                         txtInfoList.Visibility = Android.Views.ViewStates.Invisible;
                         txtInfoList.SetPadding(0, 0, 0, 0);
 
                         listParte = new List<Parte>();
 
-                        for (int i = 0; i < dr.Tables[0].Rows.Count; i++)
+                        for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                         {
                             Parte pt = new Parte();
 
-                            pt.CodAgendaComercial = dr.Tables[0].Rows[i]["codagendacomercial"].ToString();
-                            pt.Concepto = dr.Tables[0].Rows[i]["concepto"].ToString();
-                            pt.Fecha = dr.Tables[0].Rows[i]["fecha"].ToString();
-                            pt.HoraInicio = dr.Tables[0].Rows[i]["horainicio"].ToString();
-                            pt.HoraFin = dr.Tables[0].Rows[i]["horafin"].ToString();
-                            pt.TipoEntidad = dr.Tables[0].Rows[i]["tipoEntidad"].ToString();
-                            pt.Empresa = dr.Tables[0].Rows[i]["Empresa"].ToString();
+                            pt.CodAgendaComercial = ds.Tables[0].Rows[i]["codagendacomercial"].ToString();
+                            pt.Concepto = ds.Tables[0].Rows[i]["concepto"].ToString();
+                            pt.Fecha = ds.Tables[0].Rows[i]["fecha"].ToString();
+                            pt.HoraInicio = ds.Tables[0].Rows[i]["horainicio"].ToString();
+                            pt.HoraFin = ds.Tables[0].Rows[i]["horafin"].ToString();
+                            pt.TipoEntidad = ds.Tables[0].Rows[i]["tipoEntidad"].ToString();
+                            pt.Empresa = ds.Tables[0].Rows[i]["Empresa"].ToString();
 
                             listParte.Add(pt);
                         }
@@ -255,8 +253,7 @@ namespace MiviLix.Droid
                 ErrorDialog.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
                 ErrorDialog.Create().Show();
                 ServicePointManager.ServerCertificateValidationCallback =
-                (RemoteCertificateValidationCallback)
-                ((page, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; });
+                (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
                 // Reports to the server with the method name from the stack frame one level up.
                 // codUsuario is parsed, so it is -1 if the user was never read. A report that fails
                 // too is dropped.
@@ -277,8 +274,7 @@ namespace MiviLix.Droid
                 ErrorDialog.SetMessage("Se ha producido un error. Inténtelo de nuevo más tarde.");
                 ErrorDialog.Create().Show();
                 ServicePointManager.ServerCertificateValidationCallback =
-                (RemoteCertificateValidationCallback)
-                ((page, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; });
+                (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(),
@@ -303,11 +299,11 @@ namespace MiviLix.Droid
         {
             // Index into listParte by the tapped position. The detail activity receives the
             // trimmed agenda code under "codAgenda".
-            string idModificacion = listParte[e.Position].CodAgendaComercial.Trim();
-            Intent gestorLineas = new Intent(Activity, typeof(DetalleListadoParte));
-            gestorLineas.PutExtra("codAgenda", idModificacion);
+            string codAgenda = listParte[e.Position].CodAgendaComercial.Trim();
+            Intent intentDetalle = new Intent(Activity, typeof(DetalleListadoParte));
+            intentDetalle.PutExtra("codAgenda", codAgenda);
 
-            StartActivity(gestorLineas);
+            StartActivity(intentDetalle);
         }
 
         /// <summary>
@@ -342,7 +338,7 @@ namespace MiviLix.Droid
             // Monday before. On Sunday the start is now + (1 - 7) - 0 = 6 days back and the end is
             // today. On Wednesday (3) the start is now + 1 - 3 = 2 days back and the end is now +
             // 7 - 3 = 4 days ahead.
-            if (Convert.ToDouble(CurrentDateTime.DayOfWeek) == 0)
+            if (CurrentDateTime.DayOfWeek == DayOfWeek.Sunday)
             {
                 wkStDt = (CurrentDateTime.AddDays(
                      Convert.ToDouble((int)DayOfWeek.Monday - 7) - Convert.ToDouble(CurrentDateTime.DayOfWeek)));
@@ -373,11 +369,11 @@ namespace MiviLix.Droid
                 filtroTipo = "Mes";
                 // For example, on 14-02-2024 this gives 01-02-2024, then 01-03-2024, and minus one
                 // day 29-02-2024, so leap years and month lengths need no special case.
-                var firstDayPreviousMonth = new DateTime(DateTime.Today.Date.Year, DateTime.Today.Month, 1); //Primer día del mes actual
-                var firstDayMonth = firstDayPreviousMonth.AddMonths(1);   //Primer día del mes siguiente 
-                var lastDayPreviousMonth = firstDayMonth.AddDays(-1);     //último día del mes
+                var primerDiaMes = new DateTime(DateTime.Today.Date.Year, DateTime.Today.Month, 1); //Primer día del mes actual
+                var primerDiaMesSiguiente = primerDiaMes.AddMonths(1);   //Primer día del mes siguiente 
+                var ultimoDiaMes = primerDiaMesSiguiente.AddDays(-1);     //último día del mes
 
-                obtenerListado(firstDayPreviousMonth.ToString("dd-MM-yyyy"), lastDayPreviousMonth.ToString("dd-MM-yyyy"), "Mes");
+                obtenerListado(primerDiaMes.ToString("dd-MM-yyyy"), ultimoDiaMes.ToString("dd-MM-yyyy"), "Mes");
             }
         }
 
@@ -400,11 +396,11 @@ namespace MiviLix.Droid
             else if (filtroTipo == "Mes")
             {
                 filtroTipo = "Mes";
-                var firstDayPreviousMonth = new DateTime(DateTime.Today.Date.Year, DateTime.Today.Month, 1); //Primer día del mes actual
-                var firstDayMonth = firstDayPreviousMonth.AddMonths(1);   //Primer día del mes siguiente 
-                var lastDayPreviousMonth = firstDayMonth.AddDays(-1);     //último día del mes
+                var primerDiaMes = new DateTime(DateTime.Today.Date.Year, DateTime.Today.Month, 1); //Primer día del mes actual
+                var primerDiaMesSiguiente = primerDiaMes.AddMonths(1);   //Primer día del mes siguiente 
+                var ultimoDiaMes = primerDiaMesSiguiente.AddDays(-1);     //último día del mes
 
-                obtenerListado(firstDayPreviousMonth.ToString("dd-MM-yyyy"), lastDayPreviousMonth.ToString("dd-MM-yyyy"), "Mes");
+                obtenerListado(primerDiaMes.ToString("dd-MM-yyyy"), ultimoDiaMes.ToString("dd-MM-yyyy"), "Mes");
             }
             else
             {
@@ -438,11 +434,11 @@ namespace MiviLix.Droid
             else if (filtroTipo.Contains("Mes"))
             {
                 filtroTipo = "Mes";
-                var firstDayPreviousMonth = new DateTime(DateTime.Today.Date.Year, DateTime.Today.Month, 1); //Primer día del mes actual
-                var firstDayMonth = firstDayPreviousMonth.AddMonths(1);   //Primer día del mes siguiente 
-                var lastDayPreviousMonth = firstDayMonth.AddDays(-1);     //último día del mes
+                var primerDiaMes = new DateTime(DateTime.Today.Date.Year, DateTime.Today.Month, 1); //Primer día del mes actual
+                var primerDiaMesSiguiente = primerDiaMes.AddMonths(1);   //Primer día del mes siguiente 
+                var ultimoDiaMes = primerDiaMesSiguiente.AddDays(-1);     //último día del mes
 
-                obtenerListado(firstDayPreviousMonth.ToString("dd-MM-yyyy"), lastDayPreviousMonth.ToString("dd-MM-yyyy"), "Mes");
+                obtenerListado(primerDiaMes.ToString("dd-MM-yyyy"), ultimoDiaMes.ToString("dd-MM-yyyy"), "Mes");
             }
             else
             {
