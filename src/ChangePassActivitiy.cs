@@ -72,9 +72,9 @@ namespace MiviLix.Droid
             try
             {
                 ServicePointManager.ServerCertificateValidationCallback =
-                (object o, X509Certificate c, X509Chain t, SslPolicyErrors v) =>
+                (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
                 {
-                    return v == SslPolicyErrors.None;
+                    return sslPolicyErrors == SslPolicyErrors.None;
                 };
                 List<Modelo.Usuario> listUsuario = acces.ObtenerUsuario();
 

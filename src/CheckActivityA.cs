@@ -143,7 +143,7 @@ namespace MiviLix.Droid
                         btnEntrada.BackgroundTintList= ColorStateList.ValueOf(Color.ParseColor("#23698C")); 
                         btnEntrada.SetBackgroundResource(Resource.Drawable.btn_borders);
                     }
-                    this.realizarEntradaSalidaAsync("ENTRADA");
+                    this.realizarEntradaSalida("ENTRADA");
                 }
 
                 if (e.Event.Action == MotionEventActions.Cancel && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
@@ -168,7 +168,7 @@ namespace MiviLix.Droid
                         btnSalida.BackgroundTintList = ColorStateList.ValueOf(Color.ParseColor("#f77b55"));
                         btnSalida.SetBackgroundResource(Resource.Drawable.btn_borders);
                     }
-                    this.realizarEntradaSalidaAsync("SALIDA");
+                    this.realizarEntradaSalida("SALIDA");
                 }
 
                 if (e.Event.Action == MotionEventActions.Cancel && Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
@@ -230,7 +230,7 @@ namespace MiviLix.Droid
         /// Only the order ENTRADA, SALIDA, ENTRADA is accepted for today. An empty ultRegistro
         /// means there is no record today, so either type is allowed.
         /// </summary>
-        private void realizarEntradaSalidaAsync(String tipo)
+        private void realizarEntradaSalida(String tipo)
         {
             AlertDialog.Builder alert = new AlertDialog.Builder(this.Activity);
             try
@@ -263,7 +263,7 @@ namespace MiviLix.Droid
                             {
                                 try
                                 {
-                                    // "1" marks an entry and "2" an exit. MethodOnUIThread reads
+                                    // "1" marks an entry and "2" an exit. mostrarRegistroCorrecto reads
                                     // this field afterwards to pick the confirmation text.
                                     tipoRegistro = "1";
                                     return realizarRegistroAsync();
@@ -310,11 +310,11 @@ namespace MiviLix.Droid
                                 }
                                 if (IsMainThread())
                                 {
-                                    MethodOnUIThread();
+                                    mostrarRegistroCorrecto();
                                 }
                                 else
                                 {
-                                    Xamarin.Forms.Device.BeginInvokeOnMainThread(MethodOnUIThread);
+                                    Xamarin.Forms.Device.BeginInvokeOnMainThread(mostrarRegistroCorrecto);
                                 }
                             }, TaskScheduler.FromCurrentSynchronizationContext());
                         }
@@ -395,11 +395,11 @@ namespace MiviLix.Droid
                                     }
                                     if (IsMainThread())
                                     {
-                                        MethodOnUIThread();
+                                        mostrarRegistroCorrecto();
                                     }
                                     else
                                     {
-                                        Xamarin.Forms.Device.BeginInvokeOnMainThread(MethodOnUIThread);
+                                        Xamarin.Forms.Device.BeginInvokeOnMainThread(mostrarRegistroCorrecto);
                                     }
                                 }, TaskScheduler.FromCurrentSynchronizationContext());
                             }
@@ -465,7 +465,7 @@ namespace MiviLix.Droid
         /// This must run on the UI thread because it builds a dialog and updates views. verMensaje
         /// is set only after an entry, so company messages appear once, after clocking in.
         /// </summary>
-        private void MethodOnUIThread()
+        private void mostrarRegistroCorrecto()
         {
             AlertDialog.Builder alert = new AlertDialog.Builder(this.Activity);
             alert.SetTitle("Datos correctos");
@@ -762,7 +762,7 @@ namespace MiviLix.Droid
                         {
                             txtInfo.Text = "Último registro: " + dsRegUsu.Tables[0].Rows[0]["Fecha"].ToString() + "  (" + dsRegUsu.Tables[0].Rows[0]["TipoRegistro"].ToString() + ")";
                             // ultRegistro holds the type text, ENTRADA or SALIDA, which
-                            // realizarEntradaSalidaAsync compares against.
+                            // realizarEntradaSalida compares against.
                             ultRegistro= dsRegUsu.RegistroUsuario[0].TipoRegistro;
                             // The flag is cleared here, so the message shows at most once per
                             // entry.

@@ -509,7 +509,7 @@ namespace MiviLix.Droid
         /// Shows the same success message and refresh as the inline paths after a registration. It
         /// must run on the UI thread, because it builds dialogs and touches views.
         /// </summary>
-        void MethodOnUIThread()
+        void mostrarRegistroCorrecto()
         {
             AlertDialog.Builder alert2 = new AlertDialog.Builder(Activity);
             alert2.SetTitle("Datos correctos");

@@ -147,7 +147,7 @@ namespace MiviLix.Droid
                     }
                     if (Activity != null)
                     {
-                        realizarEntradaSalidaAsync("ENTRADA");
+                        realizarEntradaSalida("ENTRADA");
                     }
 
                 }
@@ -181,7 +181,7 @@ namespace MiviLix.Droid
                     }
                     if (Activity != null)
                     {
-                        realizarEntradaSalidaAsync("SALIDA");
+                        realizarEntradaSalida("SALIDA");
                     }
 
                 }
@@ -284,7 +284,7 @@ namespace MiviLix.Droid
             }
         }
 
-        void realizarEntradaSalidaAsync(string tipo)
+        void realizarEntradaSalida(string tipo)
         {
             Android.App.Dialog dialog;
             Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(Activity);
@@ -557,7 +557,7 @@ namespace MiviLix.Droid
 
         ProgressBar progressBar;
         private AlertDialog alertDialog;
-        void MethodOnUIThread()
+        void mostrarRegistroCorrecto()
         {
 
             Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(Activity);
@@ -1294,7 +1294,7 @@ namespace MiviLix.Droid
         private bool checkLocation()
         {
 
-            bool checkLocation = true;
+            bool gpsActivado = true;
             // Only the GPS provider is checked. Network-only location is treated as disabled.
             LocationManager manager = (LocationManager)Activity.GetSystemService(Context.LocationService);
             if (!manager.IsProviderEnabled(LocationManager.GpsProvider))
@@ -1318,14 +1318,14 @@ namespace MiviLix.Droid
                 });
                 var dialog = builder.Create();
                 dialog.Show();
-                checkLocation = false;
+                gpsActivado = false;
             }
             else
             {
                 // This is not awaited, so checkLocation returns true before any fix has arrived.
                 getLocationUpdatesAsync();
             }
-            return checkLocation;
+            return gpsActivado;
         }
 
         private async Task getLocationUpdatesAsync()

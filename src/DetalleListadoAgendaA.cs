@@ -90,7 +90,7 @@ namespace MiviLix.Droid
             // Process-wide TLS check: a server certificate is accepted only when the platform
             // reports no policy errors. The same callback is set again before each web-service
             // call below.
-            ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
+            ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
 
             base.OnCreate(savedInstanceState);
             context = ApplicationContext;
@@ -479,7 +479,7 @@ namespace MiviLix.Droid
             }
             catch (System.Threading.Tasks.TaskCanceledException ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 // The reported method name is taken from the stack frame of the caller. Parsing
                 // idUsuario needs OnCreate to have loaded the user first.
                 try
@@ -557,7 +557,7 @@ namespace MiviLix.Droid
             }
             catch (System.Exception ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -603,7 +603,7 @@ namespace MiviLix.Droid
             }
             catch (System.Exception ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);
@@ -780,7 +780,7 @@ namespace MiviLix.Droid
                             latitudParameter = addresses.ToList()[0].Latitude.ToString();
                         }
 
-                        ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
+                        ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                         // Hour without padding and minutes padded to two digits. For example, 9:05
                         // becomes "9:05" and 14:30 becomes "14:30".
                         string hora = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString("00");//horaActual
@@ -836,7 +836,7 @@ namespace MiviLix.Droid
             catch (System.Threading.Tasks.TaskCanceledException ex)
             {
                 progress.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() TaskCanceledException", Int32.Parse(idUsuario), versionApp);
@@ -849,7 +849,7 @@ namespace MiviLix.Droid
             catch (Plugin.Geolocator.Abstractions.GeolocationException ex)
             {
                 progress.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() GeolocationException", Int32.Parse(idUsuario), versionApp);
@@ -861,8 +861,8 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 progress.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
-                ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ": LocalizarAsync() Exception", Int32.Parse(idUsuario), versionApp);
@@ -1098,7 +1098,7 @@ namespace MiviLix.Droid
             }
             catch (System.Exception ex)
             {
-                ServicePointManager.ServerCertificateValidationCallback = (object e, System.Security.Cryptography.X509Certificates.X509Certificate o, System.Security.Cryptography.X509Certificates.X509Chain t, System.Net.Security.SslPolicyErrors v) => { return v == System.Net.Security.SslPolicyErrors.None; };
+                ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 try
                 {
                     ws.Error_NuevoApp(ex.Message.ToString(), ex.Source.ToString(), ex.StackTrace.ToString(), this.Class.SimpleName + ":" + new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(1)).GetFrame(0).GetMethod().Name, Int32.Parse(idUsuario), versionApp);

@@ -57,9 +57,9 @@ namespace MiviLix.Droid
             // The callback accepts a certificate only when there are no SSL policy errors. It is
             // set again before each web-service call below.
             ServicePointManager.ServerCertificateValidationCallback =
-           (object e, X509Certificate o, X509Chain t, SslPolicyErrors v) =>
+           (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
            {
-               return v == SslPolicyErrors.None;
+               return sslPolicyErrors == SslPolicyErrors.None;
            };
             base.OnCreate(savedInstanceState);
             // The application context is kept statically rather than the activity, so the static
@@ -285,9 +285,9 @@ namespace MiviLix.Droid
                         Xamarin.Essentials.Geolocation.GetLocationAsync(new GeolocationRequest(GeolocationAccuracy.High, TimeSpan.FromSeconds(5)));
 
                         ServicePointManager.ServerCertificateValidationCallback =
-                        (object e, X509Certificate o, X509Chain t, SslPolicyErrors v) =>
+                        (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
                         {
-                            return v == SslPolicyErrors.None;
+                            return sslPolicyErrors == SslPolicyErrors.None;
                         };
                         dsUsuario = await Task.Factory.StartNew(() => ws.Usuario_Login(txtUsuario.Text, txtClave.Text, ""));
 
@@ -358,9 +358,9 @@ namespace MiviLix.Droid
                             configuracion = acces.ObtenerConfiguracion();
 
                             ServicePointManager.ServerCertificateValidationCallback =
-                            (object e, X509Certificate o, X509Chain t, SslPolicyErrors v) =>
+                            (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
                             {
-                                return v == SslPolicyErrors.None;
+                                return sslPolicyErrors == SslPolicyErrors.None;
                             };
 
                             // configuracion[0] only exists after the clause has been accepted,
@@ -440,9 +440,9 @@ namespace MiviLix.Droid
 
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback =
-                (object e, X509Certificate o, X509Chain t, SslPolicyErrors v) =>
+                (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
                 {
-                    return v == SslPolicyErrors.None;
+                    return sslPolicyErrors == SslPolicyErrors.None;
                 };
                 // The web-service error is reported back through the same service. If that call
                 // fails too, its exception is dropped. The second Dismiss repeats the one above.
@@ -459,9 +459,9 @@ namespace MiviLix.Droid
             {
                 progress.Dismiss();
                 ServicePointManager.ServerCertificateValidationCallback =
-                (object e, X509Certificate o, X509Chain t, SslPolicyErrors v) =>
+                (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
                 {
-                    return v == SslPolicyErrors.None;
+                    return sslPolicyErrors == SslPolicyErrors.None;
                 };
                 // Any other failure is logged remotely with the app version and shown to the user.
                 // Errors include parsing, a missing column and an empty configuration.
