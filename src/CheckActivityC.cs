@@ -335,7 +335,7 @@ namespace MiviLix.Droid
                                         .SetTitle("Espere por favor")
                                         .SetView(layout)
                                         .SetCancelable(false)
-                                        .Show(); ;
+                                        .Show();
                                     // tipoRegistro is read by realizarRegistroAsync and by the
                                     // dialogs that follow, so it must be set before that call. "1"
                                     // means entry and "2" means exit.
@@ -419,7 +419,7 @@ namespace MiviLix.Droid
                                         .SetTitle("Espere por favor")
                                         .SetView(layout)
                                         .SetCancelable(false)
-                                        .Show(); ;
+                                        .Show();
                                     tipoRegistro = "2";
                                     Task<bool?> registro = realizarRegistroAsync();
 

@@ -220,8 +220,7 @@ namespace MiviLix.Droid {
         }
 
         public void cargarDetalle() {
-            DataSet datosComercial = new DataSet();
-            datosComercial = wsTecnico.agendaComercialDetalle(codigoAgenda, keyVerificacion);
+            DataSet datosComercial = wsTecnico.agendaComercialDetalle(codigoAgenda, keyVerificacion);
 
             /*RELLENAR VALORES*/
             if (datosComercial.Tables[0].Rows.Count > 0) {

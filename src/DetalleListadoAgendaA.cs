@@ -228,8 +228,7 @@ namespace MiviLix.Droid
         /// </summary>
         public void cargarDetalle()
         {
-            DataSet datosComercial = new DataSet();
-            datosComercial = wsTecnico.agendaComercialDetalle(codigoAgenda, keyVerificacion);
+            DataSet datosComercial = wsTecnico.agendaComercialDetalle(codigoAgenda, keyVerificacion);
             if (datosComercial.Tables[0].Rows.Count > 0)
             {
                 txtNombreEmpresa.Text = datosComercial.Tables[0].Rows[0]["Empresa"].ToString().Trim();
@@ -861,7 +860,6 @@ namespace MiviLix.Droid
             catch (System.Exception ex)
             {
                 progress.Dismiss();
-                ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 ServicePointManager.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 try
                 {

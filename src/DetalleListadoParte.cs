@@ -6,9 +6,7 @@ using Android.Widget;
 using MiviLix.Droid.AccesoDatos;
 using MiviLix.Droid.AccesoDatosTecnico;
 using Xamarin.Essentials;
-using Android.App;
 using Android.Content.PM;
-using Android.OS;
 using Firebase;
 using Firebase.Iid;
 using Firebase.Messaging;
@@ -18,7 +16,6 @@ using AndroidX.Core.App;
 
 using Android.Locations;
 
-using Android.Content;
 using Android.Runtime;
 using Plugin.Geolocator;
 using System.Data;
@@ -187,8 +184,7 @@ namespace MiviLix.Droid
         /// there are no rows, every field keeps its layout default.
         /// </summary>
         public void cargarDetalle() {
-            DataSet result = new DataSet();
-            result = wsTecnico.agendaComercialDetalle(codigoAgenda, keyVerificacion);
+            DataSet result = wsTecnico.agendaComercialDetalle(codigoAgenda, keyVerificacion);
 
             if (result.Tables[0].Rows.Count > 0)
             {
